@@ -12,8 +12,6 @@ using C1.Win.C1Ribbon;
 using C1.C1Report;
 using System.Data.SqlTypes;
 using System.ComponentModel.Design;
-using SystemClass = BrironexControls.General.SystemClass;
-using GeneralClass = BrironexControls.General.GeneralClass;
 using BrironexControls;
 
 namespace ReportDesigner

@@ -1,0 +1,88 @@
+// Stand-in for the ComponentOne report engine (C1.C1Report), which can't be had: the fields of a
+// section, or (report.Fields) of the whole report in section order. List order is z-order.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace C1.C1Report
+{
+    public class FieldCollection : IEnumerable
+    {
+        private readonly Section section;      // null: the report-wide view
+        private readonly C1Report report;
+        private readonly List<Field> list = new List<Field>();
+
+        internal FieldCollection(Section section) { this.section = section; report = section.ParentReport; }
+        internal FieldCollection(C1Report report) { this.report = report; }
+
+        private IList<Field> Items
+        {
+            get
+            {
+                if (section != null) return list;
+                List<Field> all = new List<Field>();
+                foreach (Section s in report.Sections) all.AddRange(s.Fields.list);
+                return all;
+            }
+        }
+
+        public int Count { get { return Items.Count; } }
+        public Field this[int index] { get { return Items[index]; } }
+        public Field this[string name]
+        {
+            get
+            {
+                foreach (Field f in Items)
+                    if (string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase)) return f;
+                return null;
+            }
+        }
+
+        public IEnumerator GetEnumerator() { return new List<Field>(Items).GetEnumerator(); }
+
+        public Field Add(string name, string text, double left, double top, double width, double height)
+        {
+            Section target = section ?? report.Sections[SectionTypeEnum.Detail];
+            Field f = new Field(target, name, text) { Left = left, Top = top, Width = width, Height = height };
+            target.Fields.list.Add(f);
+            return f;
+        }
+
+        public Field Add(string name, string text, Rectangle bounds)
+        {
+            return Add(name, text, bounds.X, bounds.Y, bounds.Width, bounds.Height);
+        }
+
+        public void Remove(Field field)
+        {
+            if (field != null && field.owner != null) field.owner.Fields.Detach(field);
+        }
+
+        public void RemoveAt(int index) { Remove(Items[index]); }
+
+        public int IndexOf(Field field) { return Items.IndexOf(field); }
+
+        public bool Contains(Field field) { return Items.Contains(field); }
+
+        public void Clear()
+        {
+            foreach (Field f in new List<Field>(Items)) Remove(f);
+        }
+
+        internal void Detach(Field f) { list.Remove(f); f.owner = null; }
+
+        internal void Attach(Field f) { Attach(f, list.Count); }
+
+        internal void Attach(Field f, int index)
+        {
+            if (f.owner != null) f.owner.Fields.Detach(f);
+            f.owner = section;
+            list.Insert(Math.Max(0, Math.Min(index, list.Count)), f);
+        }
+
+        /// <summary>Moves a field to the top (drawn last) or bottom of its section's z-order.</summary>
+        internal static void BringToFront(Field f) { Section s = f.owner; if (s != null) s.Fields.Attach(f); }
+        internal static void SendToBack(Field f) { Section s = f.owner; if (s != null) s.Fields.Attach(f, 0); }
+    }
+}

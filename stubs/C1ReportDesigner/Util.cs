@@ -1,0 +1,242 @@
+// Stand-in for the ComponentOne report designer control, which can't be had: its clipboard and
+// undo helpers, both working on the report's definition XML (ReportDefinition).
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using C1.C1Report;
+
+namespace C1.Win.C1ReportDesigner.Util
+{
+    using C1Report = global::C1.C1Report.C1Report;
+
+    /// <summary>Copies, cuts, pastes and deletes the designer's selected fields.</summary>
+    public class ClipboardHandler
+    {
+        static string _clip;   // the copied <Field> elements, shared by every designer
+        readonly C1ReportDesigner _d;
+        internal ClipboardHandler(C1ReportDesigner d) { _d = d; }
+
+        public bool CanPaste { get { return _clip != null; } }
+
+        public void Copy()
+        {
+            if (_d.Report == null || _d.SelectedFields.Length == 0) return;
+            XmlElement fields = ReportModel.FieldsElement(ReportModel.Definition(_d.Report));
+            string xml = "";
+            foreach (Field f in _d.SelectedFields)
+            {
+                XmlElement el = ReportModel.ElementOf(_d.Report, fields, f);
+                if (el != null) xml += el.OuterXml;
+            }
+            _clip = "<Fields>" + xml + "</Fields>";
+        }
+
+        public void Cut() { Copy(); Delete(); }
+
+        public void Delete()
+        {
+            if (_d.Report == null || _d.SelectedFields.Length == 0) return;
+            XmlDocument doc = ReportModel.Definition(_d.Report);
+            XmlElement fields = ReportModel.FieldsElement(doc);
+            foreach (Field f in _d.SelectedFields)
+            {
+                XmlElement el = ReportModel.ElementOf(_d.Report, fields, f);
+                if (el != null) fields.RemoveChild(el);
+            }
+            _d.Reload(doc, null);
+        }
+
+        /// <summary>Pastes into the selected section, or each field's own section when none is selected.</summary>
+        public void Paste()
+        {
+            if (_d.Report == null || _clip == null) return;
+            XmlDocument doc = ReportModel.Definition(_d.Report);
+            XmlElement fields = ReportModel.FieldsElement(doc);
+            XmlDocument clip = new XmlDocument();
+            clip.LoadXml(_clip);
+            int section = ReportModel.IndexOf(_d.Report, _d.SelectedSection);
+            HashSet<string> names = new HashSet<string>();
+            foreach (Field f in _d.Report.Fields) names.Add(f.Name);
+            List<XmlElement> added = new List<XmlElement>();
+            foreach (XmlNode n in clip.DocumentElement.ChildNodes)
+            {
+                XmlElement el = (XmlElement)doc.ImportNode(n, true);
+                XmlElement name = ReportModel.Child(el, "Name");
+                string stem = name.InnerText.TrimEnd("0123456789".ToCharArray());
+                if (stem.Length == 0) stem = "Field";
+                string unique = name.InnerText;
+                for (int i = 1; names.Contains(unique) || unique.Length == 0; i++) unique = stem + i;
+                names.Add(unique);
+                name.InnerText = unique;
+                if (section >= 0) ReportModel.Child(el, "Section").InnerText = section.ToString();
+                fields.AppendChild(el);
+                added.Add(el);
+            }
+            _d.Reload(doc, added);
+        }
+
+        // BringToFront / SendToBack: the selected fields go to the end / start of the drawing order
+        internal void Reorder(bool front)
+        {
+            XmlDocument doc = ReportModel.Definition(_d.Report);
+            XmlElement fields = ReportModel.FieldsElement(doc);
+            List<XmlElement> sel = new List<XmlElement>();
+            foreach (Field f in _d.SelectedFields)
+            {
+                XmlElement el = ReportModel.ElementOf(_d.Report, fields, f);
+                if (el != null) sel.Add(el);
+            }
+            for (int i = 0; i < sel.Count; i++)
+            {
+                fields.RemoveChild(sel[i]);
+                if (front) fields.AppendChild(sel[i]);
+            }
+            for (int i = sel.Count - 1; i >= 0 && !front; i--) fields.PrependChild(sel[i]);
+            _d.Reload(doc, sel);
+        }
+    }
+
+    /// <summary>Snapshots of the report definition for undo and redo.</summary>
+    public class UndoStack
+    {
+        readonly Stack<string> _undo = new Stack<string>(), _redo = new Stack<string>();
+        readonly C1ReportDesigner _d;
+        internal UndoStack(C1ReportDesigner d) { _d = d; }
+
+        public bool CanUndo { get { return _undo.Count > 0; } }
+        public bool CanRedo { get { return _redo.Count > 0; } }
+
+        /// <summary>Remembers the report as it is now, before a change.</summary>
+        public void SaveState()
+        {
+            if (_d.Report == null) return;
+            _undo.Push(_d.Report.ReportDefinition);
+            _redo.Clear();
+        }
+
+        public void Undo() { Step(_undo, _redo); }
+        public void Redo() { Step(_redo, _undo); }
+
+        void Step(Stack<string> from, Stack<string> to)
+        {
+            if (_d.Report == null || from.Count == 0) return;
+            to.Push(_d.Report.ReportDefinition);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(from.Pop());
+            _d.Reload(doc, null);
+        }
+
+        internal void Clear() { _undo.Clear(); _redo.Clear(); }
+    }
+
+    /// <summary>What the designer needs from the report model, through its definition XML.</summary>
+    internal static class ReportModel
+    {
+        internal static XmlDocument Definition(C1Report r)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(r.ReportDefinition);
+            return doc;
+        }
+
+        internal static XmlElement FieldsElement(XmlDocument doc)
+        {
+            XmlElement report = doc.DocumentElement.Name == "Report" ? doc.DocumentElement : Child(doc.DocumentElement, "Report");
+            XmlElement fields = Child(report, "Fields");
+            if (fields == null) fields = (XmlElement)report.AppendChild(doc.CreateElement("Fields"));
+            return fields;
+        }
+
+        internal static XmlElement Child(XmlElement el, string name)
+        {
+            foreach (XmlNode n in el.ChildNodes)
+                if (n is XmlElement && n.Name == name) return (XmlElement)n;
+            return null;
+        }
+
+        // A field and its element are matched by name, and among fields of one name by their order.
+        static string NameOf(XmlElement el) { XmlElement n = Child(el, "Name"); return n == null ? "" : n.InnerText; }
+
+        internal static XmlElement ElementOf(C1Report r, XmlElement fields, Field f)
+        {
+            int ordinal = 0;
+            foreach (Field x in r.Fields)
+            {
+                if (x == f) break;
+                if (x.Name == f.Name) ordinal++;
+            }
+            foreach (XmlNode n in fields.ChildNodes)
+                if (n is XmlElement && n.Name == "Field" && NameOf((XmlElement)n) == f.Name && ordinal-- == 0) return (XmlElement)n;
+            return null;
+        }
+
+        internal static Field FieldOf(C1Report r, XmlElement el)
+        {
+            int ordinal = 0;
+            string name = NameOf(el);
+            foreach (XmlNode n in el.ParentNode.ChildNodes)
+            {
+                if (n == el) break;
+                if (n is XmlElement && n.Name == "Field" && NameOf((XmlElement)n) == name) ordinal++;
+            }
+            foreach (Field f in r.Fields)
+                if (f.Name == name && ordinal-- == 0) return f;
+            return null;
+        }
+
+        internal static int IndexOf(C1Report r, Section s)
+        {
+            int i = 0;
+            if (s != null)
+                foreach (Section x in r.Sections) { if (x == s) return i; i++; }
+            return -1;
+        }
+
+        internal static Section At(C1Report r, int index)
+        {
+            int i = 0;
+            foreach (Section x in r.Sections) if (i++ == index) return x;
+            return null;
+        }
+
+        static readonly SectionTypeEnum[] Top = { SectionTypeEnum.Header, SectionTypeEnum.PageHeader };
+        static readonly SectionTypeEnum[] Bottom = { SectionTypeEnum.PageFooter, SectionTypeEnum.Footer };
+
+        /// <summary>Report header, page header, group headers, detail, group footers, page footer, report footer.</summary>
+        internal static List<Section> DisplayOrder(C1Report r)
+        {
+            List<Section> all = new List<Section>(), order = new List<Section>();
+            foreach (Section s in r.Sections) all.Add(s);
+            foreach (SectionTypeEnum t in Top) AddType(r, t, order);
+            Section detail = Find(r, SectionTypeEnum.Detail);
+            List<Section> groups = new List<Section>();
+            foreach (Section s in all)
+                if (s != detail && !order.Contains(s) && Find(r, SectionTypeEnum.PageFooter) != s && Find(r, SectionTypeEnum.Footer) != s) groups.Add(s);
+            // group sections come in header/footer pairs: headers outermost first, footers innermost first
+            for (int i = 0; i < groups.Count; i += 2) order.Add(groups[i]);
+            if (detail != null) order.Add(detail);
+            for (int i = groups.Count - 1 - groups.Count % 2; i >= 1; i -= 2) order.Add(groups[i]);
+            if (groups.Count % 2 == 1) order.Add(groups[groups.Count - 1]);
+            foreach (SectionTypeEnum t in Bottom) AddType(r, t, order);
+            return order;
+        }
+
+        internal static bool IsGroup(C1Report r, Section s)
+        {
+            foreach (SectionTypeEnum t in new[] { SectionTypeEnum.Header, SectionTypeEnum.PageHeader, SectionTypeEnum.Detail, SectionTypeEnum.PageFooter, SectionTypeEnum.Footer })
+                if (Find(r, t) == s) return false;
+            return true;
+        }
+
+        static void AddType(C1Report r, SectionTypeEnum t, List<Section> order)
+        {
+            Section s = Find(r, t);
+            if (s != null && !order.Contains(s)) order.Add(s);
+        }
+
+        static Section Find(C1Report r, SectionTypeEnum t)
+        {
+            try { return r.Sections[t]; } catch (Exception) { return null; }
+        }
+    }
+}
