@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.IO;
 using System.Linq;
+using System.Data;
 using System.Windows.Forms;
 
 using System.Xml;

@@ -220,7 +220,7 @@ namespace ReportDesigner
             DialogResult dr = psd.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                Layout ly = ReportDesigner.Report.Layout;
+                C1.C1Report.Layout ly = ReportDesigner.Report.Layout;
                 // The layout is pulled from the print document first, and then paper kind and
                 // orientation are set explicitly. The dialog's choices therefore win over anything
                 // UpdateFromPrintDoc copies.

@@ -130,8 +130,7 @@ namespace C1.Win.C1List
         {
             if (Text == text) return;
             binding = true;
-            try { SelectedIndex = -1; } finally { binding = false; }
-            Text = text;
+            try { SelectedIndex = -1; Text = text; } finally { binding = false; }
         }
 
         /// <summary>Number of rows in the list.</summary>

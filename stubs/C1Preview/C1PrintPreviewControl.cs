@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -82,14 +83,14 @@ namespace C1.Win.C1Preview
             set { document = value; pageSettings = null; Render(); if (ViewHistory.Count == 0) AddCurrentViewStateToHistory(HistorySavedActionsEnum.All, "Open Document", true); }
         }
 
-        PrintDocument PrintDoc
+        internal PrintDocument PrintDoc
         {
             get
             {
                 var d = document as PrintDocument;
                 if (d != null || document == null) return d;
-                var p = document.GetType().GetProperty("Document", typeof(PrintDocument));
-                return p == null ? null : (PrintDocument)p.GetValue(document, null);
+                var p = document.GetType().GetProperty("Document");
+                return p == null ? null : p.GetValue(document, null) as PrintDocument;
             }
         }
 
@@ -123,7 +124,7 @@ namespace C1.Win.C1Preview
                 int v = Math.Max(0, Math.Min(value, pages.Count - 1));
                 bool changed = v != startPage;
                 startPage = v;
-                if (continuous) ScrollToPage(v); else Relayout();
+                if (continuous) ScrollToPage(v); else { Relayout(); AutoScrollPosition = new Point(-AutoScrollPosition.X, 0); }
                 if (changed) { Record(HistorySavedActionsEnum.CurrentPage, "Page " + (v + 1)); if (StartPageChanged != null) StartPageChanged(this, EventArgs.Empty); }
             }
         }
@@ -146,13 +147,13 @@ namespace C1.Win.C1Preview
         public int Cols
         {
             get { return cols; }
-            set { int v = Math.Max(1, value); if (v == cols) return; cols = v; Relayout(); Record(HistorySavedActionsEnum.Cols, v + (v == 1 ? " page" : " pages") + " across"); }
+            set { int v = Math.Max(1, value); if (v == cols) return; cols = v; Relayout(); if (continuous) ScrollToPage(startPage); Record(HistorySavedActionsEnum.Cols, v + (v == 1 ? " page" : " pages") + " across"); }
         }
 
         public bool Continuous
         {
             get { return continuous; }
-            set { if (value == continuous) return; continuous = value; Relayout(); Record(HistorySavedActionsEnum.ViewMode, value ? "Continuous view" : "Single page view"); }
+            set { if (value == continuous) return; continuous = value; Relayout(); if (continuous) ScrollToPage(startPage); Record(HistorySavedActionsEnum.ViewMode, value ? "Continuous view" : "Single page view"); }
         }
 
         // ---- history ----
@@ -233,7 +234,7 @@ namespace C1.Win.C1Preview
                         bool land = Safe(() => ps.Landscape, ps, "landscape", false);
                         var m = Safe(() => ps.Margins, ps, "margins", null) ?? new Margins(100, 100, 100, 100);
                         int w = land ? paper.Height : paper.Width, h = land ? paper.Width : paper.Height;
-                        var bmp = new Bitmap(Math.Max(1, w), Math.Max(1, h));
+                        var bmp = new Bitmap(Math.Max(1, w), Math.Max(1, h), PixelFormat.Format24bppRgb);
                         bmp.SetResolution(100, 100);
                         PrintPageEventArgs e;
                         using (var g = Graphics.FromImage(bmp))
@@ -261,14 +262,15 @@ namespace C1.Win.C1Preview
         }
 
         // ---- layout and painting ----
-        float PixelScale { get { using (var g = CreateGraphics()) return zoom * g.DpiX / 100f; } }
+        float Dpi { get { if (!IsHandleCreated) return 96f; using (var g = CreateGraphics()) return g.DpiX; } }
+        float PixelScale { get { return zoom * Dpi / 100f; } }
 
         Size Shown(int i, float s) { return new Size((int)(sizes[i].Width * s), (int)(sizes[i].Height * s)); }
 
         float FitZoom()
         {
             if (sizes.Count == 0) return zoom;
-            float dpi; using (var g = CreateGraphics()) dpi = g.DpiX / 100f;
+            float dpi = Dpi / 100f;
             var c = ClientSize;
             var p = sizes[Math.Min(startPage, sizes.Count - 1)];
             float fw = (c.Width - 2 * Gap - SystemInformation.VerticalScrollBarWidth) / (float)(p.Width * dpi);
@@ -502,7 +504,7 @@ namespace C1.Win.C1Preview
                 t.Navigation.GoFirst, t.Navigation.GoPrev, t.Navigation.LblPage, t.Navigation.PageNo, t.Navigation.LblOfPages, t.Navigation.GoNext, t.Navigation.GoLast,
                 t.Navigation.HistoryPrev, t.Navigation.HistoryNext, t.Page.Single, t.Page.Continuous, t.Page.Facing, t.Page.FacingContinuous,
                 t.Zoom.ZoomOut, t.Zoom.ZoomFactor, t.Zoom.DropZoomFactor, t.Zoom.ZoomIn, t.Zoom.ZoomTool, t.Text.Hand, t.Text.SelectText, t.Text.Find });
-            t.File.Print.Click += (s, e) => { var d = PrintDocOf(); if (d != null) d.Print(); };
+            t.File.Print.Click += (s, e) => { var d = PreviewPane.PrintDoc; if (d != null) d.Print(); };
             t.File.PageSetup.Click += (s, e) => PreviewPane.PageSetup();
             t.Navigation.GoFirst.Click += (s, e) => PreviewPane.StartPageIdx = 0;
             t.Navigation.GoPrev.Click += (s, e) => PreviewPane.DoGoPreviousPage();
@@ -528,14 +530,6 @@ namespace C1.Win.C1Preview
             Controls.Add(statusStrip);
             PreviewPane.PagesChanged += (s, e) => { PreviewThumbnailView.Fill(); UpdateStatus(); };
             PreviewPane.StartPageChanged += (s, e) => { PreviewThumbnailView.Sync(); UpdateStatus(); };
-        }
-
-        PrintDocument PrintDocOf()
-        {
-            var d = PreviewPane.Document as PrintDocument;
-            if (d != null || PreviewPane.Document == null) return d;
-            var p = PreviewPane.Document.GetType().GetProperty("Document", typeof(PrintDocument));
-            return p == null ? null : (PrintDocument)p.GetValue(PreviewPane.Document, null);
         }
 
         void UpdateStatus()

@@ -81,13 +81,28 @@ namespace C1.C1Preview
             if (pages == null) pages = Paginate(report);
             if (next >= pages.Count) { e.HasMorePages = false; return; }
             report.Page = next + 1;
-            Graphics g = e.Graphics;
-            GraphicsState st = g.Save();
-            g.PageUnit = GraphicsUnit.Point;
-            g.PageScale = 1f;
-            g.ScaleTransform(1 / 20f, 1 / 20f);         // draw in twips
-            DrawPage(g, report, pages, next);
-            g.Restore(st);
+            // drawn on a 150 dpi bitmap in twips, then placed on the page: scaled text goes
+            // wrong on mono's metafile (preview) graphics, images do not
+            SizeF paper = report.Layout.PaperTwips;
+            const float dpi = 150f;
+            using (Bitmap bmp = new Bitmap(Math.Max(1, (int)(paper.Width * dpi / 1440)), Math.Max(1, (int)(paper.Height * dpi / 1440))))
+            {
+                bmp.SetResolution(dpi, dpi);
+                using (Graphics bg = Graphics.FromImage(bmp))
+                {
+                    bg.Clear(Color.White);
+                    bg.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                    bg.PageUnit = GraphicsUnit.Pixel;
+                    bg.ScaleTransform(dpi / 1440f, dpi / 1440f);     // world units: twips
+                    DrawPage(bg, report, pages, next);
+                }
+                Graphics g = e.Graphics;
+                GraphicsState st = g.Save();
+                g.PageUnit = GraphicsUnit.Point;
+                g.PageScale = 1f;
+                g.DrawImage(bmp, new RectangleF(0, 0, paper.Width / 20f, paper.Height / 20f));
+                g.Restore(st);
+            }
             next++;
             int max = report.MaxPages;
             e.HasMorePages = next < pages.Count && !report.Cancel && (max <= 0 || next < max);

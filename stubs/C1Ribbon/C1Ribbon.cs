@@ -194,16 +194,17 @@ namespace C1.Win.C1Ribbon
     /// <summary>A group of items on a tab, with its caption under them.</summary>
     public class RibbonGroup : RibbonItem
     {
-        internal readonly RibbonGroupPanel Panel = new RibbonGroupPanel { Height = 98, Margin = new Padding(2, 2, 2, 0), BorderStyle = BorderStyle.FixedSingle };
-        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.None, AutoSize = true, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false, RenderMode = ToolStripRenderMode.System, Location = new Point(1, 1) };
+        internal readonly RibbonGroupPanel Panel = new RibbonGroupPanel { Height = 86, Margin = new Padding(2, 2, 2, 0), BorderStyle = BorderStyle.FixedSingle };
+        // items flow top-down in columns: a large button fills a column, small ones stack three high
+        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.None, AutoSize = false, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false, RenderMode = ToolStripRenderMode.System, Location = new Point(1, 1), Height = 67, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly Label caption = new Label { Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
 
         public RibbonGroup()
         {
-            Items = new RibbonItemCollection(this, () => strip.Items, false);
+            Items = new RibbonItemCollection(this, () => strip.Items, false) { ItemsChanged = Fit };
+            ((FlowLayoutSettings)strip.LayoutSettings).FlowDirection = FlowDirection.TopDown;
             Panel.Controls.Add(caption);
             Panel.Controls.Add(strip);
-            strip.SizeChanged += (s, e) => Fit();
             Fit();
         }
 
@@ -211,7 +212,18 @@ namespace C1.Win.C1Ribbon
 
         void Fit()
         {
-            Panel.Width = Math.Max(strip.PreferredSize.Width, TextRenderer.MeasureText(caption.Text, caption.Font).Width + 8) + 4;
+            int width = 0, column = 0, height = 0;
+            foreach (ToolStripItem v in strip.Items)
+            {
+                if (!v.Available) continue;
+                Size size = v.GetPreferredSize(Size.Empty) + v.Margin.Size;
+                if (height > 0 && height + size.Height > strip.Height) { width += column; column = height = 0; }
+                height += size.Height;
+                column = Math.Max(column, size.Width);
+            }
+            strip.Width = width + column + 2;
+            Panel.Width = Math.Max(strip.Width, TextRenderer.MeasureText(caption.Text, caption.Font).Width + 8) + 4;
+            strip.PerformLayout();
         }
 
         internal override void Changed()

@@ -38,6 +38,10 @@ namespace C1.Win.C1Ribbon
         internal ToolStripItem CreateView(bool inMenu)
         {
             ToolStripItem v = NewView(inMenu);
+            // Mono's ToolStripControlHost finalizer disposes its control on the finalizer thread,
+            // which re-lays out a torn-down menu at exit and kills the process: hosts are disposed
+            // with their strip instead.
+            if (v is ToolStripControlHost) GC.SuppressFinalize(v);
             Views.Add(v);
             Apply(v);
             return v;
@@ -59,9 +63,10 @@ namespace C1.Win.C1Ribbon
             v.Available = Visible;
             if (Font != null) v.Font = Font;
             bool large = LargeImage != null && !(v.Owner is ToolStripDropDown) && !(v is ToolStripMenuItem) && v.Owner?.Parent is RibbonGroupPanel;
-            v.Image = large ? LargeImage : (SmallImage ?? LargeImage);
             v.ImageScaling = large ? ToolStripItemImageScaling.None : ToolStripItemImageScaling.SizeToFit;
             v.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+            v.Image = null; // (re)setting the image makes the item measure itself again
+            v.Image = large ? LargeImage : (SmallImage ?? LargeImage);
         }
 
         internal virtual void Changed()
@@ -337,9 +342,19 @@ namespace C1.Win.C1Ribbon
     public class RibbonControlHost : RibbonItem
     {
         readonly Control control;
-        public RibbonControlHost(Control control) { this.control = control; }
+        public RibbonControlHost(Control control)
+        {
+            this.control = control;
+            control.Click += (s, e) => ViewClicked();
+        }
         internal override ToolStripItem NewView(bool inMenu) { return new ToolStripControlHost(control) { AutoSize = false, Size = control.Size }; }
-        internal override void Apply(ToolStripItem v) { v.Name = Name; v.Enabled = Enabled; v.Available = Visible; }
+        internal override void Apply(ToolStripItem v)
+        {
+            v.Name = Name;
+            v.Enabled = Enabled;
+            v.Available = Visible;
+            if (Font != null) v.Font = Font;
+        }
     }
 
     /// <summary>A text box; Text follows what the user types, TextChanged is raised on every change.</summary>
@@ -405,7 +420,16 @@ namespace C1.Win.C1Ribbon
         internal override ToolStripControlHost NewBox()
         {
             ToolStripComboBox c = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDown };
-            c.DropDown += (s, e) => OnDropDown(EventArgs.Empty);
+            bool reopening = false;
+            c.DropDown += (s, e) =>
+            {
+                if (reopening) return;
+                bool empty = c.Items.Count == 0;
+                OnDropDown(EventArgs.Empty);
+                // Mono does not open a list that was empty when clicked: open it once filled
+                if (empty && c.Items.Count > 0 && c.ComboBox.IsHandleCreated)
+                    c.ComboBox.BeginInvoke((Action)(() => { reopening = true; c.DroppedDown = true; reopening = false; }));
+            };
             return c;
         }
 

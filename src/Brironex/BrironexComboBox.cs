@@ -1,0 +1,102 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using C1.Win.C1List;
+using GeneralClass;
+
+namespace BrironexControls
+{
+    /// <summary>
+    /// The program's list combo. A derived combo fills dtList in SetDropDown(Prefix, RecordCount)
+    /// (from the database) and binds it with DisplayMem / ValueMem; BeforeDropDown is raised before
+    /// the list opens, ValueChange when the user chooses an entry.
+    /// </summary>
+    public class BrironexComboBox : C1Combo
+    {
+        public delegate void MyEventHandlerBeforeDropDown(object sender, CancelEventArgs e);
+        public delegate void MyEventHandlerOnValueChange(object sender, EventArgs e);
+
+        /// <summary>Raised before the list opens; Cancel keeps it closed.</summary>
+        public event MyEventHandlerBeforeDropDown BeforeDropDown;
+        /// <summary>Raised when the user chooses an entry of the list.</summary>
+        public event MyEventHandlerOnValueChange ValueChange;
+
+        private object prefixText = DBNull.Value;
+
+        /// <summary>The rows listed, as the last SetDropDown fetched them.</summary>
+        public DataTable dtList { get; set; }
+        /// <summary>Column of dtList shown as the text.</summary>
+        public string DisplayMem { get; set; }
+        /// <summary>Column of dtList giving SelectedValue.</summary>
+        public string ValueMem { get; set; }
+        /// <summary>Column that identifies a row of dtList.</summary>
+        public string UniqueColumn { get; set; }
+        /// <summary>Whether typing a name the list does not hold may make a new entry.</summary>
+        public bool IsNewRequired { get; set; }
+
+        public BrironexComboBox() { }
+
+        /// <summary>Places the combo.</summary>
+        public void SetProperties(int x, int y, int height, int width, string name, int tabIndex, bool tabStop)
+        {
+            Location = new Point(x, y);
+            Size = new Size(width, height);
+            Name = name;
+            TabIndex = tabIndex;
+            TabStop = tabStop;
+        }
+
+        /// <summary>Fills the list for the current prefix (all rows when there is none).</summary>
+        public virtual void SetDropDown()
+        {
+            SetDropDown(prefixText == null || prefixText is DBNull ? null : BrironexConvert.ToString(prefixText), 0);
+        }
+
+        /// <summary>
+        /// Fills the list with the rows whose display text starts with Prefix (RecordCount 0: all of
+        /// them). A derived combo fetches dtList; here dtList is bound as it is.
+        /// </summary>
+        public virtual void SetDropDown(string Prefix, int RecordCount)
+        {
+            if (dtList == null) return;
+            base.DataSource = dtList;
+            base.DisplayMember = DisplayMem;
+            base.ValueMember = ValueMem;
+        }
+
+        /// <summary>
+        /// Sets the prefix the next SetDropDown() lists by (DBNull: none); with SetText the combo
+        /// shows it as its text.
+        /// </summary>
+        public void SetPrefixText(object Prefix, bool SetText)
+        {
+            prefixText = Prefix;
+            if (SetText) Text = BrironexConvert.ToString(Prefix);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            CancelEventArgs args = new CancelEventArgs();
+            if (BeforeDropDown != null) BeforeDropDown(this, args);
+            if (args.Cancel)
+            {
+                DroppedDown = false;
+                return;
+            }
+            base.OnDropDown(e);
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            // The text follows the chosen entry before the handlers read Text and SelectedValue.
+            if (SelectedIndex >= 0 && SelectedIndex < Items.Count)
+            {
+                string text = GetItemText(Items[SelectedIndex]);
+                if (Text != text) Text = text;
+            }
+            base.OnSelectionChangeCommitted(e);
+            if (ValueChange != null) ValueChange(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using C1.Win.C1TrueDBGrid;
+
+namespace BrironexControls
+{
+    /// <summary>
+    /// The program's grid: placed by its constructor, with a context menu (CTMSGrid, whose "Delete"
+    /// item the form handles), Enter moving cell by cell when asked, and its own events for column
+    /// edits and new rows.
+    /// </summary>
+    public class BrironexTrueDbGridNew : C1TrueDBGrid
+    {
+        public enum EnterKeyEnum { None, CellNavigate }
+
+        public delegate void MyEventHandlerOnAfterColUpdate(ColEventArgs e);
+        public delegate void MyEventHandlerOnBeforeColEdit(object sender, BeforeColEditEventArgs e);
+        public delegate void MyEventHandlerOnAddNew(object sender, EventArgs e);
+
+        /// <summary>Raised after the user changed a cell's value.</summary>
+        public event MyEventHandlerOnAfterColUpdate AfterColumnUpdate;
+        /// <summary>Raised before a cell goes into editing; Cancel keeps it from editing.</summary>
+        public event MyEventHandlerOnBeforeColEdit BeforeColumnEdit;
+        /// <summary>Raised when the user starts a new row, once that row is in the table (at Row).</summary>
+        public event MyEventHandlerOnAddNew OnAddNewRow;
+
+        private readonly ContextMenuStrip ctmsGrid = new ContextMenuStrip();
+
+        /// <summary>What Enter does: the grid's own move, or the next cell (the next row's first after the last).</summary>
+        public EnterKeyEnum EnterKeyAction { get; set; }
+        /// <summary>Whether the user's column layout is to be kept.</summary>
+        public bool IsSaveLayout { get; set; }
+        /// <summary>The grid's context menu.</summary>
+        public ContextMenuStrip CTMSGrid { get { return ctmsGrid; } }
+
+        public BrironexTrueDbGridNew()
+        {
+            ToolStripMenuItem delete = new ToolStripMenuItem("Delete");
+            delete.Name = "mnuItemDelete";
+            ctmsGrid.Items.Add(delete);
+            ctmsGrid.Opening += (s, e) => delete.Enabled = AllowDelete;
+            ContextMenuStrip = ctmsGrid;
+            AfterColUpdate += (s, e) => { if (AfterColumnUpdate != null) AfterColumnUpdate(e); };
+            BeforeColEdit += (s, e) => { if (BeforeColumnEdit != null) BeforeColumnEdit(this, e); };
+        }
+
+        public BrironexTrueDbGridNew(int x, int y, int width, int height, string name, string text, int tabIndex, bool tabStop) : this()
+        {
+            Location = new Point(x, y);
+            Size = new Size(width, height);
+            Name = name;
+            Text = text;
+            TabIndex = tabIndex;
+            TabStop = tabStop;
+        }
+
+        /// <summary>Makes the drop-down the list of a column's values.</summary>
+        public void SetDropDown(BrironexDropDown dropDown, string columnName)
+        {
+            Columns[columnName].DropDown = dropDown;
+        }
+
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            base.OnUserAddedRow(e);
+            if (addingRow) return;
+            // The record the grid has just made is put into its table and the current cell onto
+            // it; then the handlers can fill the row at Row.
+            DataRowView record = NewRecord(e.Row.Index) ?? NewRecord(e.Row.Index - 1);
+            if (record == null) return;
+            addingRow = true;
+            try
+            {
+                int col = Math.Max(0, CurrentCellAddress.X);
+                record.EndEdit();
+                for (int i = 0; i < Rows.Count; i++)
+                {
+                    DataRowView shown = Rows[i].DataBoundItem as DataRowView;
+                    if (shown != null && shown.Row == record.Row)
+                    {
+                        if (CurrentCellAddress.Y != i) CurrentCell = Rows[i].Cells[col];
+                        if (OnAddNewRow != null) OnAddNewRow(this, EventArgs.Empty);
+                        break;
+                    }
+                }
+            }
+            finally { addingRow = false; }
+        }
+
+        private bool addingRow;
+
+        private DataRowView NewRecord(int row)
+        {
+            DataRowView record = row >= 0 && row < Rows.Count ? Rows[row].DataBoundItem as DataRowView : null;
+            return record != null && record.IsNew ? record : null;
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && EnterKeyAction == EnterKeyEnum.CellNavigate && CurrentCell != null) return NextCell();
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Enter && EnterKeyAction == EnterKeyEnum.CellNavigate && CurrentCell != null) return NextCell();
+            return base.ProcessDataGridViewKey(e);
+        }
+
+        // Moves to the next visible column, or to the first one of the next row.
+        private bool NextCell()
+        {
+            if (IsCurrentCellInEditMode) EndEdit();
+            if (CurrentCell == null) return true;
+            DataGridViewColumnCollection columns = ((DataGridView)this).Columns;
+            int row = CurrentCell.RowIndex, col = NextVisible(columns, CurrentCell.ColumnIndex + 1);
+            if (col < 0)
+            {
+                col = NextVisible(columns, 0);
+                row++;
+            }
+            if (col >= 0 && row < Rows.Count) CurrentCell = Rows[row].Cells[col];
+            return true;
+        }
+
+        private static int NextVisible(DataGridViewColumnCollection columns, int from)
+        {
+            for (int i = from; i < columns.Count; i++)
+                if (columns[i].Visible) return i;
+            return -1;
+        }
+    }
+
+    /// <summary>The program's drop-down list for a grid column; FillOnKeyPress moves to the first entry starting with the key typed.</summary>
+    public class BrironexDropDown : C1TrueDBDropdown
+    {
+        public bool FillOnKeyPress { get; set; }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!FillOnKeyPress || char.IsControl(e.KeyChar) || ColumnCount == 0) return;
+            DataGridViewColumn shown = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (shown == null) return;
+            foreach (DataGridViewRow row in Rows)
+            {
+                string text = Convert.ToString(row.Cells[shown.Index].Value);
+                if (text.StartsWith(e.KeyChar.ToString(), StringComparison.CurrentCultureIgnoreCase))
+                {
+                    CurrentCell = row.Cells[shown.Index];
+                    e.Handled = true;
+                    return;
+                }
+            }
+        }
+    }
+}
