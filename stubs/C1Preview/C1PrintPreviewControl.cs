@@ -42,9 +42,11 @@ namespace C1.Win.C1Preview
     }
 
     /// <summary>The pane showing the rendered pages.</summary>
-    public class C1PreviewPane : ScrollableControl
+    public class C1PreviewPane : ScrollableControl, System.ComponentModel.ISupportInitialize
     {
         const int Gap = 10;
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly List<Image> pages = new List<Image>();
         readonly List<Size> sizes = new List<Size>(); // page sizes in 1/100 inch
         object document;
@@ -483,8 +485,10 @@ namespace C1.Win.C1Preview
     }
 
     /// <summary>Toolbar, page thumbnails / outline on the left, the pages, a search panel on the right, a status bar.</summary>
-    public class C1PrintPreviewControl : Panel
+    public class C1PrintPreviewControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly ToolStrip toolStrip = new ToolStrip();
         readonly StatusStrip statusStrip = new StatusStrip();
         readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
