@@ -24,6 +24,7 @@ namespace ReportDesigner
             {
                 report = new C1Report();
                 fileName = filename;
+                reports = null;
                 // GetReportInfo lists the names of the layouts stored in the file; any exception
                 // while reading is swallowed here, so a file that cannot be read ends up in the
                 // same "no report in file" warning below.

@@ -661,6 +661,7 @@ namespace ReportDesigner
         }
         private void cboReportfields_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cboReportfields.SelectedItem == null) return;
             string str = cboReportfields.SelectedItem.ToString();
             // Section names are checked before field names, and the first match wins. If nothing
             // matches, the report name is tried last.

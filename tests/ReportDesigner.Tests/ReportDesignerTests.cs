@@ -1,12 +1,46 @@
+using System;
+using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using C1.C1Report;
+using C1.Win.C1Ribbon;
 using Xunit;
 
 namespace ReportDesigner.Tests
 {
     public class ReportDesignerTests
     {
+        static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rd-layouts-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        /// <summary>Starts the Report Designer as the program does (a fresh start has no unsaved changes).</summary>
+        static frmReportDesigner Start()
+        {
+            frmReportDesigner.saveUpdate = false;
+            var form = new frmReportDesigner();
+            form.Show();
+            return form;
+        }
+
+        static void Click(frmReportDesigner form, string item) { Ui.Click(Ui.Get<object>(form, item)); }
+
+        static string[] Names(frmReportDesigner form)
+        {
+            return Ui.Get<ListBox>(form, "lstReports").Items.Cast<ReportHolder>().Select(h => h.Report.ReportName).ToArray();
+        }
+
+        static string Path2(string name) { return Path.Combine(Dir, name + ".xml"); }
+
+        /// <summary>Two new layouts saved through Save As to path.</summary>
+        static frmReportDesigner SaveTwoLayouts(string path)
+        {
+            var form = Start();
+            Click(form, "CommandLinkNewReport");
+            Click(form, "CommandLinkNewReport");
+            Click(form, "rbnbtnSaveas");
+            return form;
+        }
+
         [Fact]
         public void NewReportAddsALayoutWithItsSections()
         {
@@ -22,6 +56,185 @@ namespace ReportDesigner.Tests
                 Assert.True(report.Sections[SectionTypeEnum.PageFooter].Visible);
                 Assert.Equal(new[] { "titleLbl", "ftrLeft", "ftrRight" }, report.Fields.Cast<Field>().Select(f => f.Name).OrderBy(n => n == "titleLbl" ? 0 : 1).ToArray());
             });
+        }
+
+        [Fact]
+        public void OpenListsTheLayoutsOfASavedFileAndAddsItToRecentFiles()
+        {
+            string path = Path2("open");
+            Ui.Run(() =>
+            {
+                SaveTwoLayouts(path).Dispose();
+                var form = Start();
+                Click(form, "rbnbtnOpen");
+                Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
+                var list = Ui.Get<ListBox>(form, "lstReports");
+                Assert.Equal(0, list.SelectedIndex);
+                list.SelectedIndex = 1;
+                Assert.Equal("New Report 1", Ui.Get<C1.Win.C1ReportDesigner.C1ReportDesigner>(form, "ReportDesigner").Report.ReportName);
+                Assert.Equal("Report Designer -" + path, form.Text);
+                Assert.Equal(path, frmReportDesigner.recentFiles[0]);
+                var menu = Ui.Get<RibbonApplicationMenu>(form, "rbnApmnu");
+                Assert.Contains(menu.RightPaneItems, i => (i.Tag as string) == path);
+            }, Ui.File(path), Ui.File(path));
+        }
+
+        [Fact]
+        public void SaveAsWritesAFileThatLoadsWithTheLayoutsAndFieldsAndSaveRewritesIt()
+        {
+            string path = Path2("save");
+            Ui.Run(() =>
+            {
+                var form = SaveTwoLayouts(path);
+                var report = new C1Report();
+                Assert.Equal(new[] { "New Report", "New Report 1" }, report.GetReportInfo(path));
+                report.Load(path, "New Report 1");
+                Assert.Equal("\"Page \" & [Page] & \" of \" & [Pages]", report.Fields["ftrRight"].Text);
+                Assert.True(report.Fields["ftrRight"].Calculated);
+
+                Click(form, "CommandLinkMoveReportDown");
+                Click(form, "rbnbtnSave");
+                Assert.Equal(new[] { "New Report 1", "New Report" }, new C1Report().GetReportInfo(path));
+                Assert.Equal("Report Designer -" + path, form.Text);
+            }, Ui.File(path));
+        }
+
+        [Fact]
+        public void ExportCopiesTheDefinitionToTheChosenFile()
+        {
+            string path = Path2("export");
+            Ui.Run(() =>
+            {
+                var form = Start();
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnExport");
+                var report = new C1Report();
+                report.Load(path, "New Report");
+                Assert.Equal("New Report", report.Fields["titleLbl"].Text);
+            }, Ui.File(path));
+        }
+
+        [Fact]
+        public void ReportListCopyPasteCutAndDelete()
+        {
+            Ui.Run(() =>
+            {
+                var form = Start();
+                var list = Ui.Get<ListBox>(form, "lstReports");
+                Click(form, "CommandLinkNewReport");
+                Click(form, "CommandLinkCopyReport");
+                Click(form, "CommandLinkPasteReport");
+                Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
+                Assert.NotSame(((ReportHolder)list.Items[0]).Report, ((ReportHolder)list.Items[1]).Report);
+                Assert.Equal(3, ((ReportHolder)list.Items[1]).Report.Fields.Count);
+
+                list.SelectedIndex = 0;
+                Click(form, "CommandLinkCutReport");
+                Assert.Equal(new[] { "New Report 1" }, Names(form));
+                Click(form, "CommandLinkPasteReport");
+                Assert.Equal(new[] { "New Report 1", "New Report" }, Names(form));
+
+                list.SelectedIndex = 1;
+                Click(form, "CommandLinkDeleteReport");
+                Assert.Equal(new[] { "New Report 1" }, Names(form));
+                Assert.Contains(Ui.Messages, m => m.Contains("delete the 'New Report' report"));
+            }, Ui.Button("Yes"));
+        }
+
+        [Fact]
+        public void ReportListMovesLayoutsUpAndDown()
+        {
+            Ui.Run(() =>
+            {
+                var form = Start();
+                var list = Ui.Get<ListBox>(form, "lstReports");
+                for (int i = 0; i < 3; i++) Click(form, "CommandLinkNewReport");
+                Click(form, "CommandLinkMoveReportDown");
+                Assert.Equal(new[] { "New Report 1", "New Report", "New Report 2" }, Names(form));
+                Assert.Equal(1, list.SelectedIndex);
+                Click(form, "CommandLinkMoveReportDown");
+                Assert.Equal(new[] { "New Report 1", "New Report 2", "New Report" }, Names(form));
+                Assert.False(Ui.Get<C1.Win.C1Command.C1Command>(form, "cMoveReportDown").Enabled);
+                Click(form, "CommandLinkMoveReportUp");
+                Assert.Equal(new[] { "New Report 1", "New Report", "New Report 2" }, Names(form));
+                Assert.Equal(1, list.SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void LayoutNamesAreKeptUniqueIgnoringCase()
+        {
+            Ui.Run(() =>
+            {
+                var form = Start();
+                var list = Ui.Get<ListBox>(form, "lstReports");
+                Click(form, "CommandLinkNewReport");
+                Click(form, "CommandLinkNewReport");
+                Click(form, "CommandLinkCopyReport");
+                Click(form, "CommandLinkPasteReport");
+                Assert.Equal(new[] { "New Report", "New Report 1", "New Report 2" }, Names(form));
+
+                var second = ((ReportHolder)list.Items[1]).Report;
+                second.ReportName = "NEW REPORT";
+                Assert.True((bool)Ui.Call(form, "EnsureUniqueName", second));
+                Assert.Equal("NEW REPORT 1", second.ReportName);
+                Assert.False((bool)Ui.Call(form, "EnsureUniqueName", second));
+                second.ReportName = "";
+                Ui.Call(form, "EnsureUniqueName", second);
+                Assert.Equal("Report 1", second.ReportName);
+            });
+        }
+
+        [Fact]
+        public void RecentFilesKeepTheNewestFirstBoundedAndSaved()
+        {
+            var files = Enumerable.Range(0, 12).Select(i => Path2("recent" + i)).ToArray();
+            Ui.Run(() =>
+            {
+                var form = SaveTwoLayouts(files[0]);
+                foreach (var f in files.Skip(1)) File.Copy(files[0], f);
+                foreach (var f in files) Ui.Call(form, "AddRecentFile", f);
+                int max = Ui.Get<int>(form, "MaxRecentFilesCount");
+                Assert.Equal(Enumerable.Reverse(files).Take(max), frmReportDesigner.recentFiles.Cast<string>().Take(max));
+                Assert.DoesNotContain(files[0], frmReportDesigner.recentFiles.Cast<string>());
+                Assert.DoesNotContain(files[1], frmReportDesigner.recentFiles.Cast<string>());
+                Assert.Equal(frmReportDesigner.recentFiles, AppSettings.LoadList("recentfiles"));
+
+                Ui.Call(form, "AddRecentFile", files[5]);
+                Assert.Equal(files[5], frmReportDesigner.recentFiles[0]);
+                Assert.Single(frmReportDesigner.recentFiles.Cast<string>(), f => f == files[5]);
+
+                var menu = Ui.Get<RibbonApplicationMenu>(form, "rbnApmnu");
+                var item = menu.RightPaneItems.First(i => (i.Tag as string) == files[7]);
+                Ui.Click(item);
+                Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
+                Assert.Equal("Report Designer -" + files[7], form.Text);
+
+                foreach (var f in files) Ui.Call(form, "DeleteRecentFile", f);
+                Assert.DoesNotContain(AppSettings.LoadList("recentfiles").Cast<string>(), f => files.Contains(f));
+                Assert.DoesNotContain(menu.RightPaneItems, i => files.Contains(i.Tag as string));
+            }, Ui.File(files[0]));
+        }
+
+        [Fact]
+        public void OpeningAFileWithNoReportWarns()
+        {
+            string empty = Path2("empty"), text = Path.Combine(Dir, "notes.xml"), good = Path2("good");
+            File.WriteAllText(empty, "<Reports/>");
+            File.WriteAllText(text, "not a report definition");
+            Ui.Run(() =>
+            {
+                SaveTwoLayouts(good).Dispose();
+                var form = Start();
+                Click(form, "rbnbtnOpen");
+                Click(form, "rbnbtnOpen");
+                Assert.Empty(Names(form));
+                Click(form, "rbnbtnOpen");
+                Click(form, "rbnbtnOpen");
+                Assert.Empty(Names(form));
+                Assert.Equal(2, Ui.Messages.Count(m => m.Contains("no report in file")));
+                Assert.DoesNotContain(text, frmReportDesigner.recentFiles.Cast<string>());
+            }, Ui.File(good), Ui.File(good), Ui.File(empty), Ui.Button("OK"), Ui.File(good), Ui.File(text), Ui.Button("OK"));
         }
     }
 }

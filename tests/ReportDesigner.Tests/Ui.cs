@@ -101,7 +101,7 @@ namespace ReportDesigner.Tests
                 var box = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
                 if (box == null) return false;
                 box.Text = path;
-                return Button(form.Text == "Open" ? "Open" : "Save")(form);
+                return Button("Open")(form) || Button("Save")(form);
             };
         }
 
