@@ -55,7 +55,6 @@ namespace ReportDesigner
             }
             cboGroupBy.Items.Clear();
             cboGroupBy.Items.AddRange(report.DataSource.GetDBFieldList(true));
-            if (lstGroups.Items.Count > 0) lstGroups.SelectedIndex = 0;
             UpdateButtons();
             return ShowDialog();
         }
@@ -169,7 +168,9 @@ namespace ReportDesigner
             GroupItem item = new GroupItem();
             item.GroupBy = cboGroupBy.Text.Trim();
             item.Sort = (SortEnum)cboSort.SelectedItem;
-            lstGroups.SelectedIndex = lstGroups.Items.Add(item);
+            lstGroups.Items.Add(item);
+            // Nothing stays selected, so what is typed next is a new group, not an edit of this one.
+            lstGroups.ClearSelected();
         }
 
         private void btnRemove_Click(object sender, EventArgs e)

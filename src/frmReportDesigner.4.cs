@@ -880,6 +880,7 @@ namespace ReportDesigner
                     {
                         // The subreport is loaded by name from fileName before it is attached to
                         // the field.
+                        report = new C1Report();
                         report.Load(fileName, btnName);
                         field.Calculated = false;
                         field.Subreport = report;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -29,10 +28,10 @@ namespace ReportDesigner.Tests
             return Ui.Get<ListBox>(form, "lstReports").Items.Cast<ReportHolder>().Select(h => h.Report.ReportName).ToArray();
         }
 
-        static string Path2(string name) { return Path.Combine(Dir, name + ".xml"); }
+        static string FileIn(string name) { return Path.Combine(Dir, name + ".xml"); }
 
-        /// <summary>Two new layouts saved through Save As to path.</summary>
-        static frmReportDesigner SaveTwoLayouts(string path)
+        /// <summary>Two new layouts saved through Save As (its dialog answered by the test).</summary>
+        static frmReportDesigner SaveTwoLayouts()
         {
             var form = Start();
             Click(form, "CommandLinkNewReport");
@@ -61,10 +60,10 @@ namespace ReportDesigner.Tests
         [Fact]
         public void OpenListsTheLayoutsOfASavedFileAndAddsItToRecentFiles()
         {
-            string path = Path2("open");
+            string path = FileIn("open");
             Ui.Run(() =>
             {
-                SaveTwoLayouts(path).Dispose();
+                SaveTwoLayouts().Dispose();
                 var form = Start();
                 Click(form, "rbnbtnOpen");
                 Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
@@ -82,10 +81,10 @@ namespace ReportDesigner.Tests
         [Fact]
         public void SaveAsWritesAFileThatLoadsWithTheLayoutsAndFieldsAndSaveRewritesIt()
         {
-            string path = Path2("save");
+            string path = FileIn("save");
             Ui.Run(() =>
             {
-                var form = SaveTwoLayouts(path);
+                var form = SaveTwoLayouts();
                 var report = new C1Report();
                 Assert.Equal(new[] { "New Report", "New Report 1" }, report.GetReportInfo(path));
                 report.Load(path, "New Report 1");
@@ -102,7 +101,7 @@ namespace ReportDesigner.Tests
         [Fact]
         public void ExportCopiesTheDefinitionToTheChosenFile()
         {
-            string path = Path2("export");
+            string path = FileIn("export");
             Ui.Run(() =>
             {
                 var form = Start();
@@ -188,10 +187,10 @@ namespace ReportDesigner.Tests
         [Fact]
         public void RecentFilesKeepTheNewestFirstBoundedAndSaved()
         {
-            var files = Enumerable.Range(0, 12).Select(i => Path2("recent" + i)).ToArray();
+            var files = Enumerable.Range(0, 12).Select(i => FileIn("recent" + i)).ToArray();
             Ui.Run(() =>
             {
-                var form = SaveTwoLayouts(files[0]);
+                var form = SaveTwoLayouts();
                 foreach (var f in files.Skip(1)) File.Copy(files[0], f);
                 foreach (var f in files) Ui.Call(form, "AddRecentFile", f);
                 int max = Ui.Get<int>(form, "MaxRecentFilesCount");
@@ -219,12 +218,12 @@ namespace ReportDesigner.Tests
         [Fact]
         public void OpeningAFileWithNoReportWarns()
         {
-            string empty = Path2("empty"), text = Path.Combine(Dir, "notes.xml"), good = Path2("good");
+            string empty = FileIn("empty"), text = Path.Combine(Dir, "notes.xml"), good = FileIn("good");
             File.WriteAllText(empty, "<Reports/>");
             File.WriteAllText(text, "not a report definition");
             Ui.Run(() =>
             {
-                SaveTwoLayouts(good).Dispose();
+                SaveTwoLayouts().Dispose();
                 var form = Start();
                 Click(form, "rbnbtnOpen");
                 Click(form, "rbnbtnOpen");
