@@ -357,7 +357,7 @@ namespace ReportDesigner
         private void rbncpText_SelectedColorChanged(object sender, EventArgs e)
         {
             // Both branches apply the colour the same way. Only a change made by the user, when
-            // selectFlag is not 1, sets saveUpdate.
+            // selectFlag is not 1, saves an undo state and sets saveUpdate.
             if (selectFlag == 1)
             {
                 // Color.Empty is what the selection refresh writes for mixed colours, so it is
@@ -365,7 +365,6 @@ namespace ReportDesigner
                 if (rbncpText.Color != Color.Empty)
                 {
                     Field[] coll = ReportDesigner.SelectedFields;
-                    this.ReportDesigner.UndoStack.SaveState();
                     foreach (Field fld in coll)
                         fld.ForeColor = rbncpText.Color;
                 }
@@ -397,7 +396,6 @@ namespace ReportDesigner
                 {
                     if (rbncpFill.Color != Color.Empty)
                     {
-                        ReportDesigner.UndoStack.SaveState();
                         foreach (Field fld in flds)
                             fld.BackColor = rbncpFill.Color;
                     }
@@ -453,7 +451,6 @@ namespace ReportDesigner
                     {
                         if (ff.Name == font)
                         {
-                            ReportDesigner.UndoStack.SaveState();
                             foreach (Field fld in flds)
                                 fld.Font.Name = font;
                             ReportDesigner.Refresh();
@@ -687,7 +684,7 @@ namespace ReportDesigner
             }
             if (ReportDesigner.Report.ReportName == str)
             {
-                propertyGrid.SelectedObject = ReportDesigner.Report;
+                propertyGrid.SelectedObject = ReportProperties.Create(ReportDesigner.Report);
                 ReportDesigner.SelectedSection = null;
                 ReportDesigner.SelectedFields = null;
                 propertyGrid.Focus();

@@ -257,10 +257,11 @@ namespace C1.Win.C1ReportDesigner
             foreach (Field f in list) total += size(f);
             Field last = list[list.Count - 1];
             double equal = (pos(last) + size(last) - pos(list[0]) - total) / (list.Count - 1);
-            double next = pos(list[0]) + size(list[0]);
+            double next = pos(list[0]) + size(list[0]), end = next;   // end: where the previous field ended before the step
             for (int i = 1; i < list.Count; i++)
             {
-                double gap = step == 0 ? equal : Math.Max(0, pos(list[i]) - (pos(list[i - 1]) + size(list[i - 1])) + step);
+                double gap = step == 0 ? equal : Math.Max(0, pos(list[i]) - end + step);
+                end = pos(list[i]) + size(list[i]);
                 double p = next + gap;
                 next = p + size(list[i]);
                 set(list[i], p);
