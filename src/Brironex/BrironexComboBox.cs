@@ -35,8 +35,6 @@ namespace BrironexControls
         /// <summary>Whether typing a name the list does not hold may make a new entry.</summary>
         public bool IsNewRequired { get; set; }
 
-        public BrironexComboBox() { }
-
         /// <summary>Places the combo.</summary>
         public void SetProperties(int x, int y, int height, int width, string name, int tabIndex, bool tabStop)
         {

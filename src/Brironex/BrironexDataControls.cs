@@ -5,8 +5,6 @@ namespace BrironexDataControls
     /// <summary>The program's data table.</summary>
     public class BrironexDataTable : DataTable
     {
-        public BrironexDataTable() { }
-        public BrironexDataTable(string tableName) : base(tableName) { }
     }
 
     /// <summary>The program's data set.</summary>

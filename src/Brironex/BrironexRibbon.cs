@@ -10,8 +10,6 @@ namespace BrironexControls
     /// <summary>A ribbon button made with its name, text, shortcut (e.g. "Alt+N", which the form handles) and tool tip.</summary>
     public class BrironexRibbonButton : RibbonButton
     {
-        public BrironexRibbonButton() { }
-
         public BrironexRibbonButton(string name, string text, string shortcut, string toolTip) : base(text)
         {
             Name = name;
@@ -37,8 +35,6 @@ namespace BrironexControls
 
     public class BrironexStatusBar : C1StatusBar
     {
-        public BrironexStatusBar() { }
-
         public BrironexStatusBar(IContainer container)
         {
             if (container != null) container.Add(this);

@@ -7,8 +7,6 @@ namespace BrironexControls
     /// <summary>The program's text box, placed by its constructor.</summary>
     public class BrironexTextBox : TextBox
     {
-        public BrironexTextBox() { }
-
         public BrironexTextBox(int x, int y, int width, int height, string name, int tabIndex, bool tabStop)
         {
             Location = new Point(x, y);
@@ -22,8 +20,6 @@ namespace BrironexControls
     /// <summary>The program's button, placed by its constructor and kept in the form's components.</summary>
     public class BrironexButton : Button
     {
-        public BrironexButton() { }
-
         public BrironexButton(IContainer container, int x, int y, int width, int height, int tabIndex, bool tabStop, string text, string name)
         {
             if (container != null) container.Add(this);

@@ -13,7 +13,7 @@ namespace C1.Win.C1Command
 {
     [Flags]
     public enum ButtonLookFlags { Default = 0, Text = 1, Image = 2 }
-    public enum VisualStyle { Custom, System, Office2010Blue, Windows7 }
+    public enum VisualStyle { Custom, Office2010Blue, Windows7 }
     public enum ButtonLayoutEnum { Horizontal, Vertical }
     public enum TabSizeModeEnum { Normal, Fit }
     public enum TabStyleEnum { Default, Office2010 }

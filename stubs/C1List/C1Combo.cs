@@ -32,7 +32,6 @@ namespace C1.Win.C1List
     {
         internal readonly List<C1DisplayColumn> List = new List<C1DisplayColumn>();
         public int Count { get { return List.Count; } }
-        public C1DisplayColumn this[int index] { get { return List[index]; } }
         public C1DisplayColumn this[string name]
         {
             get
@@ -49,8 +48,6 @@ namespace C1.Win.C1List
     {
         readonly C1Combo combo;
         internal C1DataColumnCollection(C1Combo combo) { this.combo = combo; }
-        public int Count { get { return combo.Split0.DisplayColumns.Count; } }
-        public C1DataColumn this[int index] { get { return combo.Split0.DisplayColumns[index].DataColumn; } }
         public C1DataColumn this[string name] { get { return combo.Split0.DisplayColumns[name].DataColumn; } }
     }
 
@@ -64,7 +61,6 @@ namespace C1.Win.C1List
     {
         readonly Split split;
         internal SplitCollection(Split split) { this.split = split; }
-        public int Count { get { return 1; } }
         public Split this[int index] { get { if (index != 0) throw new ArgumentOutOfRangeException("index"); return split; } }
     }
 
@@ -139,7 +135,7 @@ namespace C1.Win.C1List
         /// <summary>The shown text; setting it chooses the row with that text, if any.</summary>
         public new string SelectedItem { get { return Text; } set { Text = value ?? ""; } }
 
-        /// <summary>ValueMember of the chosen row, or null; setting it chooses the row with that value.</summary>
+        /// <summary>ValueMember of the chosen row, or null.</summary>
         public new object SelectedValue
         {
             get
@@ -147,15 +143,6 @@ namespace C1.Win.C1List
                 var r = ChosenRow();
                 if (r == null) return null;
                 return string.IsNullOrEmpty(ValueMember) ? r : r[ValueMember];
-            }
-            set
-            {
-                for (int i = 0; i < Items.Count; i++)
-                {
-                    var r = Items[i] as DataRowView;
-                    if (r != null && !string.IsNullOrEmpty(ValueMember) && Equals(Convert.ToString(r[ValueMember]), Convert.ToString(value))) { SelectedIndex = i; return; }
-                }
-                Text = "";
             }
         }
 

@@ -15,7 +15,7 @@ namespace C1.Win.C1Preview
 {
     [Flags] public enum C1PreviewActionFlags { None = 0, All = -1 }
     [Flags] public enum HistorySavedActionsEnum { None = 0, CurrentPage = 1, ViewMode = 2, Cols = 4, All = 7 }
-    public enum PageLayoutEnum { Custom, SinglePage }
+    public enum PageLayoutEnum { Custom }
     public enum ZoomModeEnum { Custom, ActualSize, FitPage, FitWidth }
     public enum MouseModeEnum { HandTool, SelectTextTool }
 

@@ -114,19 +114,6 @@ namespace C1.C1Report
             ReportXml.Write(this, writer, savePictures, saveConnection);
         }
 
-        /// <summary>Writes a definition file holding this report alone.</summary>
-        public void Save(string fileName)
-        {
-            XmlWriterSettings st = new XmlWriterSettings { Indent = true };
-            using (XmlWriter w = XmlWriter.Create(fileName, st))
-            {
-                w.WriteStartDocument();
-                w.WriteStartElement("Reports");
-                Save(w);
-                w.WriteEndElement();
-            }
-        }
-
         /// <summary>This report's definition as a Report element; setting it replaces the report
         /// (an empty string gives an empty report).</summary>
         [Browsable(false)]

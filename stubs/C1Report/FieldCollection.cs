@@ -28,7 +28,6 @@ namespace C1.C1Report
         }
 
         public int Count { get { return Items.Count; } }
-        public Field this[int index] { get { return Items[index]; } }
         public Field this[string name]
         {
             get
@@ -54,35 +53,5 @@ namespace C1.C1Report
             return Add(name, text, bounds.X, bounds.Y, bounds.Width, bounds.Height);
         }
 
-        public void Remove(Field field)
-        {
-            if (field != null && field.owner != null) field.owner.Fields.Detach(field);
-        }
-
-        public void RemoveAt(int index) { Remove(Items[index]); }
-
-        public int IndexOf(Field field) { return Items.IndexOf(field); }
-
-        public bool Contains(Field field) { return Items.Contains(field); }
-
-        public void Clear()
-        {
-            foreach (Field f in new List<Field>(Items)) Remove(f);
-        }
-
-        internal void Detach(Field f) { list.Remove(f); f.owner = null; }
-
-        internal void Attach(Field f) { Attach(f, list.Count); }
-
-        internal void Attach(Field f, int index)
-        {
-            if (f.owner != null) f.owner.Fields.Detach(f);
-            f.owner = section;
-            list.Insert(Math.Max(0, Math.Min(index, list.Count)), f);
-        }
-
-        /// <summary>Moves a field to the top (drawn last) or bottom of its section's z-order.</summary>
-        internal static void BringToFront(Field f) { Section s = f.owner; if (s != null) s.Fields.Attach(f); }
-        internal static void SendToBack(Field f) { Section s = f.owner; if (s != null) s.Fields.Attach(f, 0); }
     }
 }

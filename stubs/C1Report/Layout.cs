@@ -158,15 +158,6 @@ namespace C1.C1Report
 
         public int Count { get { return list.Count; } }
         public Group this[int index] { get { return list[index]; } }
-        public Group this[string name]
-        {
-            get
-            {
-                foreach (Group g in list)
-                    if (string.Equals(g.Name, name, StringComparison.OrdinalIgnoreCase)) return g;
-                return null;
-            }
-        }
         public IEnumerator GetEnumerator() { return new List<Group>(list).GetEnumerator(); }
 
         /// <summary>Adds a group with its header and footer sections (invisible until shown).</summary>
@@ -189,12 +180,6 @@ namespace C1.C1Report
             report.Sections.RemoveAt(report.Sections.IndexOf(g.SectionFooter));
             report.Sections.RemoveAt(report.Sections.IndexOf(g.SectionHeader));
         }
-
-        public void Remove(Group g) { int i = list.IndexOf(g); if (i >= 0) RemoveAt(i); }
-
-        public void Clear() { while (list.Count > 0) RemoveAt(list.Count - 1); }
-
-        public int IndexOf(Group g) { return list.IndexOf(g); }
 
         /// <summary>Forgets the groups without touching the sections (used when reloading).</summary>
         internal void Reset() { list.Clear(); }

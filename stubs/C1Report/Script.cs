@@ -159,30 +159,26 @@ namespace C1.C1Report
             return null;
         }
 
-        static readonly string[] BlockOpen = { "if", "for", "while", "do", "select", "sub", "function", "with" };
-
         internal static Exception Statement(string text)
         {
             if (string.IsNullOrEmpty(text) || text.Trim().Length == 0) return null;
             // logical lines: newline ends a statement unless the line ends with " _"; ':' separates
             string joined = text.Replace("\r", "");
             Stack<string> blocks = new Stack<string>();
-            int pos = 0;
             foreach (string raw in SplitLines(joined))
             {
                 Exception e;
                 List<Token> t = Tokens(raw, out e);
-                if (e != null) return Offset(e, raw, pos);
+                if (e != null) return Offset(e, raw);
                 e = Line(t, 0, t.Count, blocks, raw.Length);
-                if (e != null) return Offset(e, raw, pos);
-                pos += raw.Length + 1;
+                if (e != null) return Offset(e, raw);
             }
             if (blocks.Count > 0)
                 return new Exception(string.Format("Syntax error: '{0}' is not closed.", blocks.Peek()));
             return null;
         }
 
-        static Exception Offset(Exception e, string line, int pos)
+        static Exception Offset(Exception e, string line)
         {
             return new Exception(e.Message + " (in: " + line.Trim() + ")");
         }

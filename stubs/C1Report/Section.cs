@@ -54,15 +54,6 @@ namespace C1.C1Report
         public int Count { get { return list.Count; } }
         public Section this[int index] { get { return list[index]; } }
         public Section this[SectionTypeEnum type] { get { return list[(int)type]; } }
-        public Section this[string name]
-        {
-            get
-            {
-                foreach (Section s in list)
-                    if (string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase)) return s;
-                return null;
-            }
-        }
 
         public IEnumerator GetEnumerator() { return new List<Section>(list).GetEnumerator(); }
 

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1Ribbon
 {
-    public enum ColoredButton { Default, Blue, Green, Red, Orange, Purple }
+    public enum ColoredButton { Default, Blue, Green }
 
     public class C1RibbonForm : Form
     {
