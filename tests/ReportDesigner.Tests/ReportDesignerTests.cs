@@ -58,6 +58,35 @@ namespace ReportDesigner.Tests
         }
 
         [Fact]
+        public void FormatFromTheDatabaseOpensFromTheOpenFileMenuAndIsSavedBack()
+        {
+            string path = FileIn("stored"), alias = "T" + Guid.NewGuid().ToString("N").Substring(0, 8), name = "Stored " + alias;
+            string[] keys = { "Format", "FormatName", "UserID", "TranName", "Alias", "IsDefault" };
+            Func<string> stored = () => SystemClass.GlobalConnection.GetDataTable("uspGetFormatByTranName",
+                new[] { "TranAlias", "FormatName" }, new object[] { alias, name }).Rows[0]["Format"].ToString();
+            Ui.Run(() =>
+            {
+                SaveTwoLayouts().Dispose();
+                SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", keys, new object[] { File.ReadAllText(path), "Test formats", 1, name, alias, false });
+                var form = Start();
+                // File, then Open File, then the format's group: each opens as the mouse reaches it
+                Ui.Get<ToolStripDropDownMenu>(Ui.Get<RibbonApplicationMenu>(form, "rbnApmnu"), "Menu").Show(form, 0, 0);
+                var open = Ui.Get<RibbonSplitButton>(form, "splitbtnOpen");
+                var split = (RibbonSplitButton)open.Items.Single(i => i.Name == alias);
+                Assert.Equal("Test formats", split.Text);
+                foreach (var menu in new[] { open, split })
+                    Ui.Get<System.Collections.IEnumerable>(menu, "Views").Cast<ToolStripDropDownItem>().First().ShowDropDown();
+                Ui.Click(split.Items.Single(i => i.Text == name));
+                Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
+                Click(form, "CommandLinkDeleteReport");
+                Click(form, "rbnbtnSave");
+                var saved = new System.Xml.XmlDocument();
+                saved.LoadXml(stored());
+                Assert.Equal(new[] { "New Report 1" }, new C1Report().GetReportInfo(saved));
+            }, Ui.File(path), Ui.Button("Yes"));
+        }
+
+        [Fact]
         public void OpenListsTheLayoutsOfASavedFileAndAddsItToRecentFiles()
         {
             string path = FileIn("open");
