@@ -119,6 +119,11 @@ namespace ReportDesigner.Tests
                 Assert.Equal(new[] { "New Report", "New Report 1" }, Ui.Get<ListBox>(form, "lstReports").Items.Cast<object>().Select(o => o.ToString()));
                 Click(form, "CommandLinkSubreportLink");
                 Assert.Equal("\"[CustomerID] = '\" & [ID] & \"'\"", field.Text);
+                bool shown = d.ShowSubreportContent;
+                Click(form, "CommandLinkShowSubreport");
+                Assert.NotEqual(shown, d.ShowSubreportContent);
+                Click(form, "CommandLinkEditSubreport");  // opens the subreport's layout
+                Assert.Equal("New Report", d.Report.ReportName);
             }, Ui.Form<frmLinkSubreport>(f =>
             {
                 Ui.Get<ComboBox>(f, "cboMain").Text = "ID";

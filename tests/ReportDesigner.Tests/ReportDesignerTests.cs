@@ -87,6 +87,58 @@ namespace ReportDesigner.Tests
         }
 
         [Fact]
+        public void CloseImportAndExitAskBeforeDroppingUnsavedChanges()
+        {
+            string path = FileIn("import");
+            Ui.Run(() =>
+            {
+                SaveTwoLayouts().Dispose();
+                var form = Start();
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnClose");  // Cancel keeps the layout
+                Assert.Single(Names(form));
+                Click(form, "rbnbtnClose");  // No drops it
+                Assert.Empty(Names(form));
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnImport");  // No, then the file
+                Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
+                Assert.True(frmReportDesigner.saveUpdate);  // an import is unsaved
+                Click(form, "rbnbtnExit");  // Cancel keeps the window open
+                Assert.True(form.Visible);
+                form.Close();  // No closes it
+                Assert.False(form.Visible);
+            }, Ui.File(path), Ui.Button("Cancel"), Ui.Button("No"), Ui.Button("No"), Ui.File(path), Ui.Button("Cancel"), Ui.Button("No"));
+        }
+
+        [Fact]
+        public void BackgroundPictureIsSetOnTheLayout()
+        {
+            string picture = Path.Combine(Dir, "back.png");
+            using (var bitmap = new System.Drawing.Bitmap(40, 30)) bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            Ui.Run(() =>
+            {
+                var form = Start();
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnBackPicture");
+                var layout = Ui.Get<C1.Win.C1ReportDesigner.C1ReportDesigner>(form, "ReportDesigner").Report.Layout;
+                Assert.Equal(new System.Drawing.Size(40, 30), ((System.Drawing.Image)layout.Picture).Size);
+            }, Ui.File(picture));
+        }
+
+        [Fact]
+        public void ShortcutKeysReachTheLayoutListOutsideTheDesignSurface()
+        {
+            Ui.Run(() =>
+            {
+                var form = Start();
+                Ui.Get<ListBox>(form, "lstReports").Focus();
+                foreach (var keys in new[] { Keys.Control | Keys.Shift | Keys.N, Keys.Control | Keys.C, Keys.Control | Keys.V, Keys.Control | Keys.X })
+                    Ui.Call(form, "OnKeyDown", new KeyEventArgs(keys));
+                Assert.Equal(new[] { "New Report 1" }, Names(form));  // new, copy, paste the copy, cut the selected first
+            });
+        }
+
+        [Fact]
         public void OpenListsTheLayoutsOfASavedFileAndAddsItToRecentFiles()
         {
             string path = FileIn("open");
