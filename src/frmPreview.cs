@@ -477,6 +477,7 @@ namespace ReportDesigner
             catch { }
             if (names == null || names.Length == 0)
             {
+                DeleteRecentFile(this.fileName);
                 this.Warning(string.Format("File '{0}' cannot be opened and has been removed from the recent file list.", this.fileName));
                 return false;
             }

@@ -45,6 +45,7 @@ namespace C1.C1Preview
         /// setup dialog on the Document), the Layout takes the change first.</summary>
         internal void SyncPageSettings()
         {
+            VirtualPrinter.Use(PrinterSettings);
             if (written != null && Snapshot(DefaultPageSettings) != written) report.Layout.UpdateFromPrintDoc();
             Layout l = report.Layout;
             DocumentName = report.ReportName ?? "";

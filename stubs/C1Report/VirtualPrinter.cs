@@ -2,7 +2,8 @@
 // refuses page settings and previews (InvalidPrinterException) when no CUPS printer is installed,
 // even for values set in code. With no printer, the report's Document is pointed at a virtual
 // printer registered in mono's printer table, so its page settings and preview rendering work;
-// it prints nowhere. Does nothing on .NET or when a real printer exists.
+// it prints nowhere. Does nothing on .NET or when a real printer exists. Mono empties its table
+// whenever the installed printers are listed (a PrintDialog does), so it is put back when missing.
 using System;
 using System.Collections;
 using System.Collections.Specialized;
@@ -15,6 +16,8 @@ namespace C1.C1Preview
     {
         internal const string Name = "Report Preview (no printer)";
         static bool tried, ready;
+        static Hashtable table;
+        static object entry;
 
         /// <summary>Points settings at the virtual printer when they name no valid printer.</summary>
         internal static void Use(PrinterSettings settings)
@@ -31,7 +34,7 @@ namespace C1.C1Preview
 
         static bool Register()
         {
-            if (tried) return ready;
+            if (tried) { if (ready && !table.ContainsKey(Name)) table[Name] = entry; return ready; }
             tried = true;
             const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             Assembly sd = typeof(PrinterSettings).Assembly;
@@ -40,7 +43,7 @@ namespace C1.C1Preview
             if (unix == null || printer == null) return false;
             new PrinterSettings();   // runs the printing services' static set-up
             FieldInfo cups = unix.GetField("cups_installed", any);
-            Hashtable table = unix.GetField("installed_printers", any).GetValue(null) as Hashtable;
+            table = unix.GetField("installed_printers", any).GetValue(null) as Hashtable;
             if (table == null || cups == null || !(bool)cups.GetValue(null)) return false;
             if (table.Count == 0) unix.GetMethod("LoadPrinters", any).Invoke(null, null);
 
@@ -61,7 +64,7 @@ namespace C1.C1Preview
             object p = printer.GetConstructor(any, null, new[] { typeof(string), typeof(string), typeof(string), typeof(string) }, null)
                 .Invoke(new object[] { "", "", "Ready", "" });
             printer.GetField("Settings", any).SetValue(p, caps);
-            table[Name] = p;
+            table[Name] = entry = p;
             ready = true;
             return true;
         }

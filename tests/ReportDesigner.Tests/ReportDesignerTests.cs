@@ -271,6 +271,7 @@ namespace ReportDesigner.Tests
             var files = Enumerable.Range(0, 12).Select(i => FileIn("recent" + i)).ToArray();
             Ui.Run(() =>
             {
+                AppSettings.SaveList("recentfiles", new System.Collections.ArrayList());  // as a first start has it
                 var form = SaveTwoLayouts();
                 foreach (var f in files.Skip(1)) File.Copy(files[0], f);
                 foreach (var f in files) Ui.Call(form, "AddRecentFile", f);

@@ -69,6 +69,10 @@ namespace ReportDesigner.Tests
             {
                 if (!form.Modal || !form.Visible || form.Tag as string == "answered") continue;
                 form.Tag = "answered";
+                // a dialog shown again (the program reuses its file dialogs) is answered again
+                EventHandler hidden = null;
+                hidden = (s, e) => { if (!form.Visible) { form.Tag = null; form.VisibleChanged -= hidden; } };
+                form.VisibleChanged += hidden;
                 string text = MessageText(form);
                 if (text != null) Messages.Add(text);
                 if (answers.Count > 0 && answers.Dequeue()(form)) continue;
