@@ -444,10 +444,10 @@ namespace ReportDesigner
                 // is loaded into them.
                 DoNew();
                 openfile(file);
-                // The form hides instead of closing, and closeflag 1 keeps a later close of this
-                // window from exiting the application.
+                // The form ends its dialog through DialogResult (so the designer is enabled again),
+                // and closeflag 1 keeps this close from exiting the application.
                 closeflag = 1;
-                this.Hide();
+                this.DialogResult = DialogResult.Cancel;
             }
             else
             {
@@ -676,7 +676,7 @@ namespace ReportDesigner
             {
                 DoNew();
                 closeflag = 1;
-                this.Hide();
+                this.DialogResult = DialogResult.Cancel;
             }
             else
             {
@@ -695,7 +695,7 @@ namespace ReportDesigner
                 // untouched.
                 if (openfile.ShowDialog() != DialogResult.OK)
                     return;
-                // This runs the New path, which clears the current definition and hides the form,
+                // This runs the New path, which clears the current definition and ends the dialog,
                 // before the chosen file is loaded.
                 rbnbtnNew_Click(sender, e);
                 this.openfile(openfile.FileName);
@@ -704,7 +704,7 @@ namespace ReportDesigner
             }
             else
                 return;
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void rbnbtnSave_Click(object sender, EventArgs e)
@@ -1306,7 +1306,7 @@ namespace ReportDesigner
                 rbntbtnpotrait.Pressed = true;
                 rbntbtnlandscape.Pressed = false;
             }
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void rbntbtnSinglepage_Click(object sender, EventArgs e)
@@ -1485,7 +1485,7 @@ namespace ReportDesigner
 
         private void frmPreview_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // closeflag is 0 until a path in this form hides it for the designer (new, open,
+            // closeflag is 0 until a path in this form ends it for the designer (new, open,
             // recent file, close preview). Closing the window before that ends the whole
             // application. Nothing shown here sets closeflag back to 0.
             if (closeflag == 0) Application.Exit();

@@ -523,8 +523,8 @@ namespace ReportDesigner
 								else
 								{ FieldWrapper.fieldText = rchtxt.Text; }
 						}
-						// Hide keeps the form alive instead of disposing it.
-						this.Hide();
+						// Ending the dialog through DialogResult hides the form and enables its owner again.
+						this.DialogResult = DialogResult.Cancel;
 				}
 
 				private void btnCancel_Click(object sender, EventArgs e)

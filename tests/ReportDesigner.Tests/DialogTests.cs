@@ -149,6 +149,7 @@ namespace ReportDesigner.Tests
                 detail.ForcePageBreak = ForcePageBreakEnum.After;   // a page a row
                 detail.Fields.Add("fldName", "Name", 0, 0, 2000, 300).Calculated = true;
                 Click(form, "rbnbtnPreview");
+                Assert.True(form.Enabled);          // Close Print Preview gives the designer back
             }, Ui.Form<frmPreview>(p =>
             {
                 var pane = Ui.Get<C1.Win.C1Preview.C1PrintPreviewControl>(p, "previewPane").PreviewPane;
@@ -190,6 +191,7 @@ namespace ReportDesigner.Tests
                 var form = NewLayout();
                 var d = D(form);
                 Click(form, "rbnbtnCalculated");
+                Assert.True(form.Enabled);          // OK gives the designer back for the click
                 var detail = d.Report.Sections[SectionTypeEnum.Detail];
                 ClickIn(d, detail);
                 var field = detail.Fields.Cast<Field>().Single();

@@ -159,7 +159,7 @@ namespace ReportDesigner.Tests
                    Assert.True(p.Visible);
                    Assert.Equal("Changed", Ui.Get<ListBox>(p, "lstReports").Items[0].ToString());
                    Ui.Click(item);
-                   Assert.False(p.Visible);
+                   Assert.Equal(DialogResult.Cancel, p.DialogResult);
                }), Ui.Button("Cancel"), Ui.Button("No"),
                InPreview(p => Click(p, "rbnbtnNew")));
             Assert.Equal(3, Ui.Messages.Count(m => m.Contains("save the changes")));
@@ -252,17 +252,18 @@ namespace ReportDesigner.Tests
                 Ui.Click(Ui.Get<object>(form, "CommandLinkNewReport"));
                 body(form);
                 if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+                Assert.True(form.Enabled);          // each way out of the preview gives the designer back
             }, dialogs);
         }
 
         /// <summary>Answers the preview window: runs body in it once it shows, then closes it
-        /// ("Close Preview") unless body hid it.</summary>
+        /// ("Close Preview") unless body ended it.</summary>
         static Func<Form, bool> InPreview(Action<frmPreview> body)
         {
             return Ui.Form<frmPreview>(p => p.BeginInvoke((Action)(() =>
             {
                 try { body(p); } catch (Exception ex) { error = error ?? ex; }
-                try { if (p.Visible) Click(p, "rbnbtnClosepreview"); }
+                try { if (p.Visible && p.DialogResult == DialogResult.None) Click(p, "rbnbtnClosepreview"); }
                 catch (Exception ex) { error = error ?? ex; p.Hide(); }
             })));
         }
