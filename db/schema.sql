@@ -1,5 +1,5 @@
 -- Database of the Report Designer (MariaDB 10.11): the formats it stores and the procedures it calls
--- through SystemClass.GlobalConnection. Load with: mysql -uroot < db/schema.sql
+-- through SystemClass.GlobalConnection. Loaded by `bash db/start` (which also starts the server).
 -- Column names are qualified with a table alias inside the procedures, because a procedure
 -- parameter of the same name would otherwise be read in their place.
 

@@ -104,30 +104,14 @@ namespace ReportDesigner
         /// </summary>
         private void btnBuild_Click(object sender, EventArgs e)
         {
-            if (cboMain.Text.Trim() == "" || cboSub.Text.Trim() == "")
-            {
-                MessageBox.Show(this, "Choose a field of the main report and one of the subreport.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             txtFilter.Text = "\"[" + cboSub.Text.Trim() + "] = '\" & [" + cboMain.Text.Trim() + "] & \"'\"";
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string filter = txtFilter.Text.Trim();
-            if (filter != "")
-            {
-                Exception ex = designer.Report.ParseExpression(filter);
-                if (ex != null)
-                {
-                    MessageBox.Show(this, "The filter expression is not valid:\r\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtFilter.Focus();
-                    return;
-                }
-            }
             designer.UndoStack.SaveState();
             // An empty filter unlinks the subreport.
-            field.Text = filter;
+            field.Text = txtFilter.Text.Trim();
             this.DialogResult = DialogResult.OK;
         }
     }

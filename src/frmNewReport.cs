@@ -77,12 +77,6 @@ namespace ReportDesigner
         private void btnOK_Click(object sender, EventArgs e)
         {
             string name = txtName.Text.Trim();
-            if (name == "")
-            {
-                MessageBox.Show(this, "Enter a name for the new format.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtName.Focus();
-                return;
-            }
             if (Exists(name))
             {
                 MessageBox.Show(this, string.Format("A format named '{0}' already exists.", name), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);

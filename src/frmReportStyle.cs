@@ -47,7 +47,6 @@ namespace ReportDesigner
         public C1ReportDesigner Designer;
 
         private ListBox lstStyles;
-        private Label lblSample;
         private Button btnOK, btnCancel;
 
         public frmReportStyle(Form owner)
@@ -62,7 +61,6 @@ namespace ReportDesigner
         {
             Label lblStyles = new Label();
             this.lstStyles = new ListBox();
-            this.lblSample = new Label();
             this.btnOK = new Button();
             this.btnCancel = new Button();
             this.SuspendLayout();
@@ -70,26 +68,19 @@ namespace ReportDesigner
             lblStyles.Location = new Point(12, 9);
             lblStyles.Text = "Styles:";
             this.lstStyles.Location = new Point(12, 27);
-            this.lstStyles.Size = new Size(150, 134);
-            this.lstStyles.SelectedIndexChanged += new EventHandler(this.lstStyles_SelectedIndexChanged);
-            this.lstStyles.DoubleClick += new EventHandler(this.btnOK_Click);
-            this.lblSample.BorderStyle = BorderStyle.FixedSingle;
-            this.lblSample.Location = new Point(175, 27);
-            this.lblSample.Size = new Size(200, 134);
-            this.lblSample.Text = "AaBbYyZz 123";
-            this.lblSample.TextAlign = ContentAlignment.MiddleCenter;
-            this.btnOK.Location = new Point(219, 175);
+            this.lstStyles.Size = new Size(238, 134);
+            this.btnOK.Location = new Point(94, 175);
             this.btnOK.Size = new Size(75, 23);
             this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(300, 175);
+            this.btnCancel.Location = new Point(175, 175);
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.Text = "Cancel";
-            this.Controls.AddRange(new Control[] { lblStyles, this.lstStyles, this.lblSample, this.btnOK, this.btnCancel });
+            this.Controls.AddRange(new Control[] { lblStyles, this.lstStyles, this.btnOK, this.btnCancel });
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(387, 210);
+            this.ClientSize = new Size(262, 210);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -98,16 +89,6 @@ namespace ReportDesigner
             this.Text = "Styles";
             this.ResumeLayout(false);
             this.PerformLayout();
-        }
-
-        private void lstStyles_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            ReportStyle style = lstStyles.SelectedItem as ReportStyle;
-            if (style == null) return;
-            FontStyle fs = (style.Bold ? FontStyle.Bold : FontStyle.Regular) | (style.Italic ? FontStyle.Italic : FontStyle.Regular);
-            lblSample.Font = new Font(style.FontName, 12, fs);
-            lblSample.ForeColor = style.ForeColor;
-            lblSample.BackColor = style.BackColor == Color.Transparent ? Color.White : style.BackColor;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

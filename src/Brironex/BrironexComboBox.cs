@@ -17,7 +17,7 @@ namespace BrironexControls
         public delegate void MyEventHandlerBeforeDropDown(object sender, CancelEventArgs e);
         public delegate void MyEventHandlerOnValueChange(object sender, EventArgs e);
 
-        /// <summary>Raised before the list opens; Cancel keeps it closed.</summary>
+        /// <summary>Raised before the list opens.</summary>
         public event MyEventHandlerBeforeDropDown BeforeDropDown;
         /// <summary>Raised when the user chooses an entry of the list.</summary>
         public event MyEventHandlerOnValueChange ValueChange;
@@ -53,15 +53,9 @@ namespace BrironexControls
 
         /// <summary>
         /// Fills the list with the rows whose display text starts with Prefix (RecordCount 0: all of
-        /// them). A derived combo fetches dtList; here dtList is bound as it is.
+        /// them): a derived combo fetches dtList and binds it.
         /// </summary>
-        public virtual void SetDropDown(string Prefix, int RecordCount)
-        {
-            if (dtList == null) return;
-            base.DataSource = dtList;
-            base.DisplayMember = DisplayMem;
-            base.ValueMember = ValueMem;
-        }
+        public virtual void SetDropDown(string Prefix, int RecordCount) { }
 
         /// <summary>
         /// Sets the prefix the next SetDropDown() lists by (DBNull: none); with SetText the combo
@@ -75,13 +69,7 @@ namespace BrironexControls
 
         protected override void OnDropDown(EventArgs e)
         {
-            CancelEventArgs args = new CancelEventArgs();
-            if (BeforeDropDown != null) BeforeDropDown(this, args);
-            if (args.Cancel)
-            {
-                DroppedDown = false;
-                return;
-            }
+            if (BeforeDropDown != null) BeforeDropDown(this, new CancelEventArgs());
             base.OnDropDown(e);
         }
 

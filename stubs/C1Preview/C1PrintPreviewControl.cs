@@ -13,10 +13,10 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1Preview
 {
-    [Flags] public enum C1PreviewActionFlags { None = 0, All = -1 }
+    [Flags] public enum C1PreviewActionFlags { None = 0 }
     [Flags] public enum HistorySavedActionsEnum { None = 0, CurrentPage = 1, ViewMode = 2, Cols = 4, All = 7 }
     public enum PageLayoutEnum { Custom }
-    public enum ZoomModeEnum { Custom, ActualSize, FitPage, FitWidth }
+    public enum ZoomModeEnum { Custom, FitPage }
     public enum MouseModeEnum { HandTool, SelectTextTool }
 
     public class HistoryOptions
@@ -196,18 +196,6 @@ namespace C1.Win.C1Preview
         }
 
         // ---- rendering ----
-        static T Safe<T>(Func<T> get, PageSettings ps, string field, T def)
-        {
-            try { return get(); }
-            catch (InvalidPrinterException)
-            {
-                // Without an installed printer the settings still hold what was set on them.
-                var f = typeof(PageSettings).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance);
-                object v = f == null ? null : f.GetValue(ps);
-                return v is T ? (T)v : def;
-            }
-        }
-
         static void Call(PrintDocument d, string method, EventArgs e)
         {
             typeof(PrintDocument).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { e });
@@ -232,10 +220,9 @@ namespace C1.Win.C1Preview
                         var q = new QueryPageSettingsEventArgs(ps);
                         Call(d, "OnQueryPageSettings", q);
                         ps = q.PageSettings;
-                        var paper = Safe(() => ps.PaperSize, ps, "paperSize", null) ?? new PaperSize("Letter", 850, 1100);
-                        bool land = Safe(() => ps.Landscape, ps, "landscape", false);
-                        var m = Safe(() => ps.Margins, ps, "margins", null) ?? new Margins(100, 100, 100, 100);
-                        int w = land ? paper.Height : paper.Width, h = land ? paper.Width : paper.Height;
+                        var paper = ps.PaperSize;
+                        var m = ps.Margins;
+                        int w = ps.Landscape ? paper.Height : paper.Width, h = ps.Landscape ? paper.Width : paper.Height;
                         var bmp = new Bitmap(Math.Max(1, w), Math.Max(1, h), PixelFormat.Format24bppRgb);
                         bmp.SetResolution(100, 100);
                         PrintPageEventArgs e;
@@ -277,8 +264,7 @@ namespace C1.Win.C1Preview
             var p = sizes[Math.Min(startPage, sizes.Count - 1)];
             float fw = (c.Width - 2 * Gap - SystemInformation.VerticalScrollBarWidth) / (float)(p.Width * dpi);
             float fh = (c.Height - 2 * Gap) / (float)(p.Height * dpi);
-            float f = zoomMode == ZoomModeEnum.FitWidth ? fw : zoomMode == ZoomModeEnum.ActualSize ? 1f : Math.Min(fw, fh);
-            return Math.Max(0.05f, f);
+            return Math.Max(0.05f, Math.Min(fw, fh));
         }
 
         void SetZoom(float z)
@@ -484,17 +470,14 @@ namespace C1.Win.C1Preview
         internal PreviewToolBars() { File = new FileToolBar(); Navigation = new NavigationToolBar(); Page = new PageToolBar(); Text = new TextToolBar(); Zoom = new ZoomToolBar(); }
     }
 
-    /// <summary>Toolbar, page thumbnails / outline on the left, the pages, a search panel on the right, a status bar.</summary>
+    /// <summary>Page thumbnails / outline on the left, the pages, a search panel on the right; the
+    /// program hides the tool bar and the status bar, which are not shown here.</summary>
     public class C1PrintPreviewControl : Panel, System.ComponentModel.ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
-        readonly ToolStrip toolStrip = new ToolStrip();
-        readonly StatusStrip statusStrip = new StatusStrip();
-        readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
         readonly TabControl navigation = new TabControl { Dock = DockStyle.Left, Width = 185 };
         readonly Splitter splitter = new Splitter { Dock = DockStyle.Left };
-        C1PreviewActionFlags actions = C1PreviewActionFlags.All;
 
         public C1PrintPreviewControl()
         {
@@ -503,45 +486,15 @@ namespace C1.Win.C1Preview
             PreviewOutlineView = new TreeView { Dock = DockStyle.Fill };
             PreviewTextSearchPanel = new Panel { Dock = DockStyle.Right, Width = 200, Visible = false };
             ToolBars = new PreviewToolBars();
-            var t = ToolBars;
-            toolStrip.Items.AddRange(new ToolStripItem[] { t.File.Open, t.File.Save, t.File.Print, t.File.PageSetup, t.File.Reflow,
-                t.Navigation.GoFirst, t.Navigation.GoPrev, t.Navigation.LblPage, t.Navigation.PageNo, t.Navigation.LblOfPages, t.Navigation.GoNext, t.Navigation.GoLast,
-                t.Navigation.HistoryPrev, t.Navigation.HistoryNext, t.Page.Single, t.Page.Continuous, t.Page.Facing, t.Page.FacingContinuous,
-                t.Zoom.ZoomOut, t.Zoom.ZoomFactor, t.Zoom.DropZoomFactor, t.Zoom.ZoomIn, t.Zoom.ZoomTool, t.Text.Hand, t.Text.SelectText, t.Text.Find });
-            t.File.Print.Click += (s, e) => { var d = PreviewPane.PrintDoc; if (d != null) d.Print(); };
-            t.File.PageSetup.Click += (s, e) => PreviewPane.PageSetup();
-            t.Navigation.GoFirst.Click += (s, e) => PreviewPane.StartPageIdx = 0;
-            t.Navigation.GoPrev.Click += (s, e) => PreviewPane.DoGoPreviousPage();
-            t.Navigation.GoNext.Click += (s, e) => PreviewPane.DoGoNextPage();
-            t.Navigation.GoLast.Click += (s, e) => PreviewPane.StartPageIdx = PreviewPane.Pages.Count - 1;
-            t.Navigation.HistoryPrev.ButtonClick += (s, e) => PreviewPane.DoGoHistoryBack();
-            t.Navigation.HistoryNext.ButtonClick += (s, e) => PreviewPane.DoGoHistoryForward();
-            t.Page.Single.Click += (s, e) => PreviewPane.Continuous = false;
-            t.Page.Continuous.Click += (s, e) => PreviewPane.Continuous = true;
-            t.Zoom.ZoomIn.Click += (s, e) => PreviewPane.ZoomFactor *= 1.25f;
-            t.Zoom.ZoomOut.Click += (s, e) => PreviewPane.ZoomFactor /= 1.25f;
-            t.Text.Find.Click += (s, e) => PreviewTextSearchPanel.Visible = true;
-
             var thumbs = new TabPage("Pages"); thumbs.Controls.Add(PreviewThumbnailView);
             var outline = new TabPage("Outline"); outline.Controls.Add(PreviewOutlineView);
             navigation.TabPages.Add(thumbs); navigation.TabPages.Add(outline);
-            statusStrip.Items.Add(status);
             Controls.Add(PreviewPane);
             Controls.Add(PreviewTextSearchPanel);
             Controls.Add(splitter);
             Controls.Add(navigation);
-            Controls.Add(toolStrip);
-            Controls.Add(statusStrip);
-            PreviewPane.PagesChanged += (s, e) => { PreviewThumbnailView.Fill(); UpdateStatus(); };
-            PreviewPane.StartPageChanged += (s, e) => { PreviewThumbnailView.Sync(); UpdateStatus(); };
-        }
-
-        void UpdateStatus()
-        {
-            int n = PreviewPane.Pages.Count;
-            status.Text = n == 0 ? "No pages" : "Page " + (PreviewPane.StartPageIdx + 1) + " of " + n;
-            ToolBars.Navigation.PageNo.Text = (PreviewPane.StartPageIdx + 1).ToString();
-            ToolBars.Navigation.LblOfPages.Text = "of " + n;
+            PreviewPane.PagesChanged += (s, e) => PreviewThumbnailView.Fill();
+            PreviewPane.StartPageChanged += (s, e) => PreviewThumbnailView.Sync();
         }
 
         public C1PreviewPane PreviewPane { get; private set; }
@@ -549,7 +502,7 @@ namespace C1.Win.C1Preview
         public TreeView PreviewOutlineView { get; private set; }
         public Panel PreviewTextSearchPanel { get; private set; }
         public PreviewToolBars ToolBars { get; private set; }
-        public C1PreviewActionFlags AvailablePreviewActions { get { return actions; } set { actions = value; toolStrip.Visible = value != C1PreviewActionFlags.None; } }
-        public bool StatusBarVisible { get { return statusStrip.Visible; } set { statusStrip.Visible = value; } }
+        public C1PreviewActionFlags AvailablePreviewActions { get; set; }
+        public bool StatusBarVisible { get; set; }
     }
 }

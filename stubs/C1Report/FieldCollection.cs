@@ -27,17 +27,6 @@ namespace C1.C1Report
             }
         }
 
-        public int Count { get { return Items.Count; } }
-        public Field this[string name]
-        {
-            get
-            {
-                foreach (Field f in Items)
-                    if (string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase)) return f;
-                return null;
-            }
-        }
-
         public IEnumerator GetEnumerator() { return new List<Field>(Items).GetEnumerator(); }
 
         public Field Add(string name, string text, double left, double top, double width, double height)

@@ -144,7 +144,6 @@ namespace C1.C1Report
         public string Name { get; set; }
         public string GroupBy { get; set; }
         public SortEnum Sort { get; set; }
-        public bool KeepTogether { get; set; }
         public Section SectionHeader { get; private set; }
         public Section SectionFooter { get; private set; }
         public override string ToString() { return Name; }

@@ -79,7 +79,6 @@ namespace C1.C1Report
                     Elem(w, "Name", g.Name);
                     Elem(w, "GroupBy", g.GroupBy);
                     Elem(w, "Sort", g.Sort.ToString());
-                    Elem(w, "KeepTogether", Bool(g.KeepTogether));
                     w.WriteEndElement();
                 }
                 w.WriteEndElement();
@@ -251,9 +250,8 @@ namespace C1.C1Report
             }
             foreach (XmlElement ge in re.SelectNodes("Groups/Group"))
             {
-                Group g = r.Groups.Add(Child(ge, "Name"), Child(ge, "GroupBy"),
+                r.Groups.Add(Child(ge, "Name"), Child(ge, "GroupBy"),
                     (SortEnum)Value(Child(ge, "Sort") ?? "NoSort", typeof(SortEnum)));
-                g.KeepTogether = (bool)Value(Child(ge, "KeepTogether") ?? "0", typeof(bool));
             }
 
             foreach (XmlElement fe in FieldElements(re, reports))

@@ -32,7 +32,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         internal ShapeCollection(ShapeContainer owner) { this.owner = owner; }
         public void AddRange(Shape[] shapes) { foreach (var s in shapes) Add(s); }
         protected override void InsertItem(int index, Shape item) { base.InsertItem(index, item); item.Owner = owner; owner.Invalidate(); }
-        protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); owner.Invalidate(); }
     }
 
     /// <summary>The surface the shapes are drawn on.</summary>

@@ -120,7 +120,7 @@ namespace ReportDesigner.Tests
                 var form = Open();
                 Choose(form, name);
                 var designer = Ui.Get<Designer>(form, "ReportDesigner");
-                designer.SelectedFields = new[] { designer.Report.Fields["fldMRP"] };
+                designer.SelectedFields = new[] { Ui.Field(designer.Report, "fldMRP") };
                 Ui.Click(Ui.Get<object>(form, "rbnbtnDel"));
                 Ui.Click(Ui.Get<object>(form, "rbtnSave"));
                 form.Dispose();

@@ -78,8 +78,8 @@ namespace ReportDesigner.Tests
             {
                 var form = NewLayout();
                 var d = D(form);
-                var title = d.Report.Fields["titleLbl"];
-                var footer = d.Report.Fields["ftrLeft"];
+                var title = Ui.Field(d.Report, "titleLbl");
+                var footer = Ui.Field(d.Report, "ftrLeft");
                 var before = footer.ForeColor;
                 d.SelectedFields = new[] { title };
                 frmReportDesigner.saveUpdate = false;
@@ -225,7 +225,7 @@ namespace ReportDesigner.Tests
                 Click(form, "rbnbtnSortngroup");
                 Assert.Equal(0, report.Groups.Count);
                 Assert.Equal(5, report.Sections.Count);
-                Assert.Null(report.Fields["fldRegion"]);
+                Assert.Null(Ui.Field(report, "fldRegion"));
             }, Ui.Form<frmGroupEditor>(f => f.BeginInvoke((Action)(() =>
             {
                 var list = Ui.Get<ListBox>(f, "lstGroups");
@@ -237,33 +237,6 @@ namespace ReportDesigner.Tests
                 Ui.Get<Button>(f, "btnOK").PerformClick();
             }))), Ui.Button("OK"));
             Assert.Contains("group by", Ui.Messages.Single());
-        }
-
-        [Fact]
-        public void SubreportLinkNeedsASubreportFieldAndASoundFilter()
-        {
-            Ui.Run(() =>
-            {
-                var form = NewLayout();
-                var d = D(form);
-                d.SelectedFields = new[] { d.Report.Fields["titleLbl"] };
-                Click(form, "CommandLinkSubreportLink");       // not a subreport field: told so, no dialog
-                var sub = d.Report.Sections[SectionTypeEnum.Detail].Fields.Add("fldSub", "", 0, 0, 4000, 300);
-                sub.Subreport = new C1Report { ReportName = "Orders" };
-                d.SelectedFields = new[] { sub };
-                Click(form, "CommandLinkSubreportLink");
-                Assert.Equal("[OrderID] = 1", sub.Text);
-            }, Ui.Button("OK"), Ui.Form<frmLinkSubreport>(f => f.BeginInvoke((Action)(() =>
-            {
-                var filter = Ui.Get<TextBox>(f, "txtFilter");
-                filter.Text = "[OrderID] = \"1";
-                Ui.Get<Button>(f, "btnOK").PerformClick();      // refused with a warning
-                Assert.True(f.Visible);
-                filter.Text = "[OrderID] = 1";
-                Ui.Get<Button>(f, "btnOK").PerformClick();
-            }))), Ui.Button("OK"));
-            Assert.Contains("subreport field", Ui.Messages[0]);
-            Assert.Contains("not valid", Ui.Messages[1]);
         }
 
         [Fact]

@@ -84,7 +84,7 @@ public class FieldTests
         Ui.Click(menu.Items[0]);
         Drag(d, S.Detail, 120, 2, 60, 10);
         var sub = d.SelectedFields.Single().Subreport;
-        Assert.Equal(new object[] { "New Report 1", 3 }, new object[] { sub.ReportName, sub.Fields.Count });
+        Assert.Equal(new object[] { "New Report 1", 3 }, new object[] { sub.ReportName, sub.Fields.Cast<Field>().Count() });
         Assert.IsType<SubreportField>(Shown(form));
     }, Ui.Form<frmVbScriptEditor>(f =>
     {
@@ -360,7 +360,7 @@ public class FieldTests
     static void Type(W form, string box, string text) => View(R<object>(form, box)).Text = text;  // typing into a ribbon box
     static PropertyGrid Grid(W form) => R<PropertyGrid>(form, "propertyGrid");
     static object Shown(W form) => Grid(form).SelectedObjects.Single();
-    static Field F(Designer d, string name) => d.Report.Fields[name];
+    static Field F(Designer d, string name) => Ui.Field(d.Report, name);
     static string[] Names(Designer d, S type) => d.Report.Sections[type].Fields.Cast<Field>().Select(f => f.Name).ToArray();
 
     static void Open(RibbonMenu menu)

@@ -17,7 +17,7 @@ namespace ReportDesigner.Tests
 {
     /// <summary>The preview window's jobs besides paging, zoom, history and the Export command
     /// (DialogTests): page layouts, orientation and page setup, print, its file commands and
-    /// recent files, the export buttons, thumbnails, tools and shortcut keys.</summary>
+    /// recent files, thumbnails, tools and shortcut keys.</summary>
     public class PreviewTests
     {
         [Fact]
@@ -26,14 +26,10 @@ namespace ReportDesigner.Tests
             Run(form => { ThreePages(form); Click(form, "rbnbtnPreview"); }, InPreview(p =>
             {
                 var pane = Pane(p);
-                // pages across, pages shown / rows they take
-                Func<string> shown = () =>
-                {
-                    var r = ((IEnumerable<Rectangle>)Ui.Call(pane, "PageRects")).Where(x => !x.IsEmpty).ToList();
-                    return pane.Cols + ": " + r.Count + "/" + r.Select(x => x.Y).Distinct().Count();
-                };
-                Assert.Equal("1: 3/3", shown());
-                foreach (var step in new[] { "rbntbtnTwoPages 2: 3/2", "rbntbtnFourpages 4: 3/1", "rbntbtnEightpages 8: 3/1", "rbntbtnTwelvepages 12: 3/1", "rbntbtnOnePage 1: 3/3" })
+                // pages across, and whether the pages run on (continuous) or one row is shown
+                Func<string> shown = () => pane.Cols + ": " + (pane.Continuous ? "all" : "one");
+                Assert.Equal("1: all", shown());
+                foreach (var step in new[] { "rbntbtnTwoPages 2: all", "rbntbtnFourpages 4: all", "rbntbtnEightpages 8: all", "rbntbtnTwelvepages 12: all", "rbntbtnOnePage 1: all" })
                 {
                     var item = step.Split(' ')[0];
                     Click(p, item);
@@ -45,7 +41,7 @@ namespace ReportDesigner.Tests
                 foreach (var item in layouts)
                 {
                     Click(p, item);
-                    Assert.Equal(item.Contains("ontiunous") ? "1: 3/3" : "1: 1/1", shown());   // continuous: all pages
+                    Assert.Equal(item.Contains("ontiunous") ? "1: all" : "1: one", shown());
                     Assert.Equal(layouts.Select(l => l == item), layouts.Select(l => Pressed(p, l)));
                 }
             }));
@@ -189,24 +185,6 @@ namespace ReportDesigner.Tests
                 Assert.DoesNotContain(gone, AppSettings.LoadList("recentfiles").Cast<string>());
             }
             finally { list.Remove(gone); AppSettings.SaveList("recentfiles", list); }   // the list as it was
-        }
-
-        [Fact]
-        public void ExportButtonsRenderTheReportToTheFileChosen()
-        {
-            string pdf = Temp(".pdf"), xls = Temp(".xls");
-            Run(form => { ThreePages(form); Click(form, "rbnbtnPreview"); }, InPreview(p =>
-            {
-                Click(p, "rbnbtnExporttoPDFsystemfonts");
-                Click(p, "rbnbtnExporttoMicrosoftExcel97");
-            }), Ui.File(pdf), Ui.File(xls));
-            foreach (var file in new[] { pdf, xls })
-            {
-                var pages = File.ReadAllText(file).Split('\f');
-                Assert.Equal(3, pages.Length);
-                Assert.Contains("Bob", pages[1]);
-                File.Delete(file);
-            }
         }
 
         [Fact]

@@ -169,8 +169,8 @@ namespace ReportDesigner.Tests
                 var report = new C1Report();
                 Assert.Equal(new[] { "New Report", "New Report 1" }, report.GetReportInfo(path));
                 report.Load(path, "New Report 1");
-                Assert.Equal("\"Page \" & [Page] & \" of \" & [Pages]", report.Fields["ftrRight"].Text);
-                Assert.True(report.Fields["ftrRight"].Calculated);
+                Assert.Equal("\"Page \" & [Page] & \" of \" & [Pages]", Ui.Field(report, "ftrRight").Text);
+                Assert.True(Ui.Field(report, "ftrRight").Calculated);
 
                 Click(form, "CommandLinkMoveReportDown");
                 Click(form, "rbnbtnSave");
@@ -190,7 +190,7 @@ namespace ReportDesigner.Tests
                 Click(form, "rbnbtnExport");
                 var report = new C1Report();
                 report.Load(path, "New Report");
-                Assert.Equal("New Report", report.Fields["titleLbl"].Text);
+                Assert.Equal("New Report", Ui.Field(report, "titleLbl").Text);
             }, Ui.File(path));
         }
 
@@ -206,7 +206,7 @@ namespace ReportDesigner.Tests
                 Click(form, "CommandLinkPasteReport");
                 Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
                 Assert.NotSame(((ReportHolder)list.Items[0]).Report, ((ReportHolder)list.Items[1]).Report);
-                Assert.Equal(3, ((ReportHolder)list.Items[1]).Report.Fields.Count);
+                Assert.Equal(3, ((ReportHolder)list.Items[1]).Report.Fields.Cast<Field>().Count());
 
                 list.SelectedIndex = 0;
                 Click(form, "CommandLinkCutReport");
@@ -269,7 +269,8 @@ namespace ReportDesigner.Tests
         public void RecentFilesKeepTheNewestFirstBoundedAndSaved()
         {
             var files = Enumerable.Range(0, 12).Select(i => FileIn("recent" + i)).ToArray();
-            Ui.Run(() =>
+            var before = AppSettings.LoadList("recentfiles");   // the user's list, put back at the end
+            try { Ui.Run(() =>
             {
                 AppSettings.SaveList("recentfiles", new System.Collections.ArrayList());  // as a first start has it
                 var form = SaveTwoLayouts();
@@ -294,7 +295,8 @@ namespace ReportDesigner.Tests
                 foreach (var f in files) Ui.Call(form, "DeleteRecentFile", f);
                 Assert.DoesNotContain(AppSettings.LoadList("recentfiles").Cast<string>(), f => files.Contains(f));
                 Assert.DoesNotContain(menu.RightPaneItems, i => files.Contains(i.Tag as string));
-            }, Ui.File(files[0]));
+            }, Ui.File(files[0])); }
+            finally { AppSettings.SaveList("recentfiles", before); }
         }
 
         [Fact]

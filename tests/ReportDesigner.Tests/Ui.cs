@@ -158,6 +158,12 @@ namespace ReportDesigner.Tests
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
         }
 
+        /// <summary>The report's field of that name, null when it has none.</summary>
+        public static C1.C1Report.Field Field(C1.C1Report.C1Report report, string name)
+        {
+            return report.Fields.Cast<C1.C1Report.Field>().FirstOrDefault(f => f.Name == name);
+        }
+
         /// <summary>Calls a method of the program's own, private ones included.</summary>
         public static object Call(object owner, string name, params object[] args)
         {
