@@ -397,17 +397,15 @@ public class FieldTests
         return d.Report.Sections[S.Detail].Fields.Cast<Field>().Skip(before).ToArray();
     }
 
-    // ticks names in the data field list (tick columns of its first row) and clicks OK
+    // clicks tick boxes in the data field list (tick columns of its first row) and clicks OK
     static Func<Form, bool> Ticks(params int[] cols) => Ui.Form<frmDataFields>(f =>
     {
         var g = Ui.Get<DataGridView>(f, "dgDataFields");
         foreach (int c in cols)
         {
-            g.CurrentCell = g.Rows[0].Cells[c];
-            g.BeginEdit(true);
-            ((IDataGridViewEditingCell)g.CurrentCell).EditingCellFormattedValue = true;
-            g.NotifyCurrentCellDirty(true);
-            g.EndEdit();
+            var r = g.GetCellDisplayRectangle(c, 0, false);
+            foreach (var m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Ui.Call(g, m, new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
         }
         Ui.Get<Button>(f, "btnOK").PerformClick();
     });
