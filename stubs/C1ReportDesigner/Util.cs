@@ -123,7 +123,13 @@ namespace C1.Win.C1ReportDesigner.Util
             to.Push(_d.Report.ReportDefinition);
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(from.Pop());
-            _d.Reload(doc, null);
+            // the selected fields that are still there after the step stay selected
+            HashSet<string> names = new HashSet<string>();
+            foreach (Field f in _d.SelectedFields) names.Add(f.Name);
+            List<XmlElement> keep = new List<XmlElement>();
+            foreach (XmlNode n in ReportModel.FieldsElement(doc).ChildNodes)
+                if (n is XmlElement && names.Contains(ReportModel.NameOf((XmlElement)n))) keep.Add((XmlElement)n);
+            _d.Reload(doc, keep);
         }
 
         internal void Clear() { _undo.Clear(); _redo.Clear(); }
@@ -155,7 +161,7 @@ namespace C1.Win.C1ReportDesigner.Util
         }
 
         // A field and its element are matched by name, and among fields of one name by their order.
-        static string NameOf(XmlElement el) { XmlElement n = Child(el, "Name"); return n == null ? "" : n.InnerText; }
+        internal static string NameOf(XmlElement el) { XmlElement n = Child(el, "Name"); return n == null ? "" : n.InnerText; }
 
         internal static XmlElement ElementOf(C1Report r, XmlElement fields, Field f)
         {

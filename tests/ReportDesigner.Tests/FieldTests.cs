@@ -221,9 +221,14 @@ public class FieldTests
     public void RibbonAndContextMenuCutCopyPasteDeleteUndoAndRedoFields() => Ui.Run(() =>
     {
         var form = New(out var d);
-        Click(form, "rbnbtnRectangle");
-        Drag(d, S.Detail, 10, 2);
+        foreach (int x in new[] { 10, 40 })
+        {
+            Click(form, "rbnbtnRectangle");
+            Drag(d, S.Detail, x, 2);
+        }
         ClickOn(d, F(d, "titleLbl"));  // refreshes the ribbon from the title: no undo step
+        Click(form, "rbnbtnUndo");
+        Assert.True(On(form, "rbnbtnUndo"));  // the title stays selected
         Click(form, "rbnbtnUndo");
         Assert.Empty(Names(d, S.Detail));
         ClickOn(d, F(d, "titleLbl"));
