@@ -186,12 +186,33 @@ namespace C1.Win.C1Command
         public void EndInit() { }
     }
 
-    /// <summary>The panel docking tabs sit in.</summary>
+    /// <summary>The panel docking tabs sit in. Docked, it keeps its place at its parent's edge (a
+    /// new location is ignored); its tabs fill its height, and it is as wide as the tab it shows,
+    /// nothing when it shows none (with GrowAndShrink).</summary>
     public class C1CommandDock : Panel, ISupportInitialize
     {
+        public C1CommandDock() { AutoSize = true; }
         public int Id { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Dock == DockStyle.None || specified != BoundsSpecified.Location) base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int w = AutoSizeMode == AutoSizeMode.GrowAndShrink ? 0 : Width;
+            foreach (Control c in Controls) if (c.Visible) w = Math.Max(w, c.Right);
+            return new Size(w, Height);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            foreach (Control c in Controls) c.Height = ClientSize.Height;
+        }
     }
 
     /// <summary>Tab pages (a TabControl).</summary>
@@ -216,12 +237,15 @@ namespace C1.Win.C1Command
         public void EndInit() { }
     }
 
-    /// <summary>A tab page with an optional caption bar (its CaptionText, else its Text) at the top.</summary>
+    /// <summary>A tab page with an optional caption bar (its CaptionText, else its Text) at the top;
+    /// Show() makes it the selected page of its tabs.</summary>
     public class C1DockingTabPage : TabPage
     {
         string captionText;
         bool captionVisible;
         const int CaptionHeight = 20;
+
+        public new void Show() { if (Parent is TabControl) ((TabControl)Parent).SelectedTab = this; }
 
         public string CaptionText { get { return captionText; } set { captionText = value; Invalidate(); } }
         public bool CaptionVisible
