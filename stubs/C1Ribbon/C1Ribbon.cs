@@ -161,9 +161,17 @@ namespace C1.Win.C1Ribbon
         {
             Page.Controls.Add(Flow);
             Groups = new RibbonGroupCollection(this);
+            // a group on several tabs goes along with the tab shown
+            Page.VisibleChanged += (s, e) => { if (Page.Visible) for (int i = 0; i < Groups.Count; i++) Show(Groups[i], i); };
         }
 
         public RibbonGroupCollection Groups { get; }
+
+        internal void Show(RibbonGroup group, int index)
+        {
+            Flow.Controls.Add(group.Panel);
+            Flow.Controls.SetChildIndex(group.Panel, index);
+        }
 
         internal override void Changed()
         {
@@ -181,8 +189,7 @@ namespace C1.Win.C1Ribbon
         protected override void InsertItem(int index, RibbonGroup item)
         {
             base.InsertItem(index, item);
-            tab.Flow.Controls.Add(item.Panel);
-            tab.Flow.Controls.SetChildIndex(item.Panel, index);
+            tab.Show(item, index);
         }
         protected override void RemoveItem(int index) { tab.Flow.Controls.Remove(this[index].Panel); base.RemoveItem(index); }
         protected override void ClearItems() { foreach (RibbonGroup g in this) tab.Flow.Controls.Remove(g.Panel); base.ClearItems(); }

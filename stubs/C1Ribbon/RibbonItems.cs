@@ -117,6 +117,7 @@ namespace C1.Win.C1Ribbon
 
         protected override void InsertItem(int index, RibbonItem item)
         {
+            if (Contains(item)) return;  // an item added again is shown once
             base.InsertItem(index, item);
             if (owner != null) item.Parent = owner;
             views.Insert(index, Show(index, item));
@@ -327,7 +328,7 @@ namespace C1.Win.C1Ribbon
     {
         readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false, AutoSize = true, Dock = DockStyle.None, RenderMode = ToolStripRenderMode.System, Padding = Padding.Empty };
 
-        public RibbonToolBar() { Items = new RibbonItemCollection(this, () => strip.Items, false); }
+        public RibbonToolBar() { Items = new RibbonItemCollection(this, () => strip.Items, false) { ItemsChanged = Changed }; }
         public RibbonItemCollection Items { get; }
 
         internal override ToolStripItem NewView(bool inMenu) { return new ToolStripControlHost(strip) { AutoSize = true, Margin = new Padding(1) }; }
