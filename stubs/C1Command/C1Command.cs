@@ -112,9 +112,6 @@ namespace C1.Win.C1Command
         public void AddRange(C1CommandLink[] links) { foreach (C1CommandLink l in links) Add(l); }
 
         protected override void InsertItem(int index, C1CommandLink item) { base.InsertItem(index, item); item.Owner = this; Show(); }
-        protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); Show(); }
-        protected override void ClearItems() { foreach (C1CommandLink l in this) l.Owner = null; base.ClearItems(); Show(); }
-        protected override void SetItem(int index, C1CommandLink item) { RemoveItem(index); InsertItem(index, item); }
 
         internal void Show()
         {
@@ -166,7 +163,6 @@ namespace C1.Win.C1Command
         readonly C1CommandHolder holder;
         internal C1Commands(C1CommandHolder holder) { this.holder = holder; }
         protected override void InsertItem(int index, C1Command item) { base.InsertItem(index, item); item.Holder = holder; }
-        protected override void RemoveItem(int index) { this[index].Holder = null; base.RemoveItem(index); }
     }
 
     /// <summary>Holds the form's commands and raises CommandClick when one of their links is clicked.</summary>

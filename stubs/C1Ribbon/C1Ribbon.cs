@@ -146,9 +146,6 @@ namespace C1.Win.C1Ribbon
         readonly C1Ribbon ribbon;
         internal RibbonTabCollection(C1Ribbon ribbon) { this.ribbon = ribbon; }
         protected override void InsertItem(int index, RibbonTab item) { base.InsertItem(index, item); item.Ribbon = ribbon; ribbon.SyncTabs(); }
-        protected override void RemoveItem(int index) { this[index].Ribbon = null; base.RemoveItem(index); ribbon.SyncTabs(); }
-        protected override void ClearItems() { foreach (RibbonTab t in this) t.Ribbon = null; base.ClearItems(); ribbon.SyncTabs(); }
-        protected override void SetItem(int index, RibbonTab item) { RemoveItem(index); InsertItem(index, item); }
     }
 
     public class RibbonTab : RibbonItem
@@ -191,9 +188,6 @@ namespace C1.Win.C1Ribbon
             base.InsertItem(index, item);
             tab.Show(item, index);
         }
-        protected override void RemoveItem(int index) { tab.Flow.Controls.Remove(this[index].Panel); base.RemoveItem(index); }
-        protected override void ClearItems() { foreach (RibbonGroup g in this) tab.Flow.Controls.Remove(g.Panel); base.ClearItems(); }
-        protected override void SetItem(int index, RibbonGroup item) { RemoveItem(index); InsertItem(index, item); }
     }
 
     internal class RibbonGroupPanel : Panel { }

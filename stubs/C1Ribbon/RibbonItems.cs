@@ -162,12 +162,6 @@ namespace C1.Win.C1Ribbon
             ItemsChanged?.Invoke();
         }
 
-        protected override void SetItem(int index, RibbonItem item)
-        {
-            RemoveItem(index);
-            InsertItem(index, item);
-        }
-
         /// <summary>Shows every item again in the (new) target.</summary>
         internal void Rebuild()
         {
