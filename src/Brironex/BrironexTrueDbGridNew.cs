@@ -64,23 +64,25 @@ namespace BrironexControls
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            base.OnUserAddedRow(e);
+            // mono raises this as soon as the cursor enters the new-row line, and again from inside
+            // the base call, which would add a second record and move the cursor to the first column.
             if (addingRow) return;
-            // The record the grid has just made is put into its table and the current cell onto
-            // it; then the handlers can fill the row at Row.
-            DataRowView record = NewRecord(e.Row.Index) ?? NewRecord(e.Row.Index - 1);
-            if (record == null) return;
+            int col = Math.Max(0, CurrentCellAddress.X);
             addingRow = true;
             try
             {
-                int col = Math.Max(0, CurrentCellAddress.X);
+                base.OnUserAddedRow(e);
+                // The record the grid has just made is put into its table and the current cell onto
+                // it; then the handlers can fill the row at Row.
+                DataRowView record = NewRecord(e.Row.Index) ?? NewRecord(e.Row.Index - 1);
+                if (record == null) return;
                 record.EndEdit();
                 for (int i = 0; i < Rows.Count; i++)
                 {
                     DataRowView shown = Rows[i].DataBoundItem as DataRowView;
                     if (shown != null && shown.Row == record.Row)
                     {
-                        if (CurrentCellAddress.Y != i) CurrentCell = Rows[i].Cells[col];
+                        if (CurrentCellAddress != new Point(col, i)) CurrentCell = Rows[i].Cells[col];
                         if (OnAddNewRow != null) OnAddNewRow(this, EventArgs.Empty);
                         break;
                     }

@@ -230,13 +230,15 @@ namespace ReportDesigner.Tests
                 Type(grid, 0, "Sufix", "/-");
                 grid.CurrentCell = grid.Rows[1].Cells["Prefix"];
                 Menu(grid, "Delete");
-                Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-" }, Rows(grid));
+                Type(grid, 1, "Prefix", "Qty"); // the new-row line
+                Type(grid, 1, "Variables", "Rate");
+                Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-", "Field1|Qty|Rate|" }, Rows(grid));
                 Leave(form, "rtxtWidth", "3\"");
                 Ui.Click(Ui.Get<object>(form, "rbtnSave"));
                 Assert.Contains("DOS Format Saved", Ui.Messages);
                 form.Dispose();
                 grid = Reopened(name);
-                Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-" }, Rows(grid));
+                Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-", "Field1|Qty|Rate|" }, Rows(grid));
                 Assert.Equal("4320", Box(grid.FindForm(), "rtxtWidth").Text);
             }, Named(name), Ui.Button("Yes"), Ui.Button("OK"));
         }
