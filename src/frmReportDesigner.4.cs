@@ -483,7 +483,7 @@ namespace ReportDesigner
                         DoDeleteFields();
                         e.Handled = true;
                     }
-                    else if (cDeleteReport.Enabled && ReportDesigner.SelectedFields == null)
+                    else if (cDeleteReport.Enabled && ReportDesigner.SelectedFields.Length == 0)
                     {
                         // This cast assumes the report list's selected item is a ReportHolder.
                         DeleteReport(((ReportHolder)lstReports.SelectedItem).Report, false);

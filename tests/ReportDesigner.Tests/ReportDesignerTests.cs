@@ -132,10 +132,11 @@ namespace ReportDesigner.Tests
             {
                 var form = Start();
                 Ui.Get<ListBox>(form, "lstReports").Focus();
-                foreach (var keys in new[] { Keys.Control | Keys.Shift | Keys.N, Keys.Control | Keys.C, Keys.Control | Keys.V, Keys.Control | Keys.X })
+                foreach (var keys in new[] { Keys.Control | Keys.Shift | Keys.N, Keys.Control | Keys.C, Keys.Control | Keys.V, Keys.Control | Keys.X, Keys.Delete })
                     Ui.Call(form, "OnKeyDown", new KeyEventArgs(keys));
-                Assert.Equal(new[] { "New Report 1" }, Names(form));  // new, copy, paste the copy, cut the selected first
-            });
+                Assert.Empty(Names(form));  // new, copy, paste the copy, cut the selected first, delete the copy
+                Assert.Contains(Ui.Messages, m => m.Contains("delete the 'New Report 1' report"));
+            }, Ui.Button("Yes"));
         }
 
         [Fact]
