@@ -200,7 +200,12 @@ namespace ReportDesigner
                     item.Group.Sort = item.Sort;
                 }
                 else
-                    report.Groups.Add(item.GroupBy, item.GroupBy, item.Sort);
+                {
+                    // A new group's header and footer show on the surface, as high as the page's.
+                    Group group = report.Groups.Add(item.GroupBy, item.GroupBy, item.Sort);
+                    group.SectionHeader.Visible = group.SectionFooter.Visible = true;
+                    group.SectionHeader.Height = group.SectionFooter.Height = 400;
+                }
             }
             this.DialogResult = DialogResult.OK;
         }

@@ -31,7 +31,8 @@ namespace ReportDesigner.Tests
                     foreach (var section in new[] { g.SectionHeader, g.SectionFooter })
                     {
                         Assert.Contains(section, report.Sections.Cast<Section>());
-                        Assert.Contains(section.Name, fields);   // offered in the field list, to be chosen and shown
+                        Assert.Contains(section.Name, fields);   // offered in the field list
+                        Assert.True(section.Visible && section.Height > 0);
                     }
                 Assert.True(frmReportDesigner.saveUpdate);
             }, Ui.Form<frmGroupEditor>(f =>
