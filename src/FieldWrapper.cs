@@ -346,7 +346,7 @@ namespace ReportDesigner
 
 		
 		[
-		Category("Subreport"),
+		Category("Subreports"),
 		DefaultValue((string)null),
         TypeConverter(typeof(subreportconverter)),
 		Description("Gets or sets the subreport to render into the field."),
@@ -358,7 +358,7 @@ namespace ReportDesigner
 			set { feld.Subreport = value; }
 		}
         [
-        Category("Subreport"),
+        Category("Subreports"),
         DefaultValue(null),
         Description("Gets or sets a filter expression used to link fields in the main and subreports.")
         ]

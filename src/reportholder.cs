@@ -210,7 +210,7 @@ namespace ReportDesigner
         }
 
         private Layout layout;
-        [Category("Layout")]
+        [Category("Page Setup")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         public Layout Layout
         {

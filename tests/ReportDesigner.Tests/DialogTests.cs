@@ -117,6 +117,7 @@ namespace ReportDesigner.Tests
                 var field = d.SelectedFields.Single();
                 Assert.Contains(field, main.Sections[SectionTypeEnum.Detail].Fields.Cast<Field>());
                 Assert.Equal("New Report", field.Subreport.ReportName);
+                Assert.Same(field.Subreport, FieldTests.Row(form, "Subreport").Value);
                 Assert.Equal(new[] { "New Report", "New Report 1" }, Ui.Get<ListBox>(form, "lstReports").Items.Cast<object>().Select(o => o.ToString()));
                 Click(form, "CommandLinkSubreportLink");
                 Assert.Equal("\"[CustomerID] = '\" & [ID] & \"'\"", field.Text);

@@ -160,6 +160,8 @@ public class FieldTests
         Edit(form, "ReportName", "new report 1");  // the other layout's name
         Assert.Equal(new[] { "new report 1 1", "New Report 1" }, R<ListBox>(form, "lstReports").Items.Cast<object>().Select(o => o.ToString()));
         Assert.Equal("new report 1 1", d.Report.ReportName);
+        Edit(form, "MarginLeft", "2\"");  // in the Layout row
+        Assert.Equal(2880, d.Report.Layout.MarginLeft);
     });
 
     // ---- arranging fields ----
@@ -428,15 +430,18 @@ public class FieldTests
         return Ui.Button("OK")(f);
     };
 
-    // changes a value in the property grid as its editor does
-    static void Edit(W form, string property, string text)
+    // the row of a property in the property grid, found through the grid's items
+    internal static GridItem Row(W form, string property)
     {
         GridItem root = Grid(form).SelectedGridItem;
         while (root.Parent != null) root = root.Parent;
         Func<GridItem, IEnumerable<GridItem>> all = null;
         all = g => new[] { g }.Concat(g.GridItems.Cast<GridItem>().SelectMany(k => all(k)));
-        Assert.True((bool)Ui.Call(all(root).First(g => g.PropertyDescriptor?.Name == property), "SetValue", text, null));
+        return all(root).First(g => g.PropertyDescriptor?.Name == property);
     }
+
+    // changes a value in the property grid as its editor does
+    static void Edit(W form, string property, string text) => Assert.True((bool)Ui.Call(Row(form, property), "SetValue", text, null));
 
     // the body of a section on the design surface, in client pixels
     static Rectangle Body(Designer d, S type)
