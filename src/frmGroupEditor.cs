@@ -159,12 +159,6 @@ namespace ReportDesigner
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (cboGroupBy.Text.Trim() == "")
-            {
-                MessageBox.Show(this, "Choose or type the field or expression to group by.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                cboGroupBy.Focus();
-                return;
-            }
             GroupItem item = new GroupItem();
             item.GroupBy = cboGroupBy.Text.Trim();
             item.Sort = (SortEnum)cboSort.SelectedItem;

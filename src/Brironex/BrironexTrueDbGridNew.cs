@@ -21,7 +21,7 @@ namespace BrironexControls
 
         /// <summary>Raised after the user changed a cell's value.</summary>
         public event MyEventHandlerOnAfterColUpdate AfterColumnUpdate;
-        /// <summary>Raised before a cell goes into editing; Cancel keeps it from editing.</summary>
+        /// <summary>Raised before a cell goes into editing.</summary>
         public event MyEventHandlerOnBeforeColEdit BeforeColumnEdit;
         /// <summary>Raised when the user starts a new row, once that row is in the table (at Row).</summary>
         public event MyEventHandlerOnAddNew OnAddNewRow;
@@ -135,27 +135,9 @@ namespace BrironexControls
         }
     }
 
-    /// <summary>The program's drop-down list for a grid column; FillOnKeyPress moves to the first entry starting with the key typed.</summary>
+    /// <summary>The program's drop-down list for a grid column.</summary>
     public class BrironexDropDown : C1TrueDBDropdown
     {
         public bool FillOnKeyPress { get; set; }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            base.OnKeyPress(e);
-            if (!FillOnKeyPress || char.IsControl(e.KeyChar) || ColumnCount == 0) return;
-            DataGridViewColumn shown = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            if (shown == null) return;
-            foreach (DataGridViewRow row in Rows)
-            {
-                string text = Convert.ToString(row.Cells[shown.Index].Value);
-                if (text.StartsWith(e.KeyChar.ToString(), StringComparison.CurrentCultureIgnoreCase))
-                {
-                    CurrentCell = row.Cells[shown.Index];
-                    e.Handled = true;
-                    return;
-                }
-            }
-        }
     }
 }

@@ -216,7 +216,7 @@ namespace ReportDesigner.Tests
         // ---- the rules and error paths the dialogs rest on ----
 
         [Fact]
-        public void GroupEditorRefusesAnEmptyGroupAndRemovesOneWithItsSections()
+        public void GroupEditorRemovesAGroupWithItsSections()
         {
             Ui.Run(() =>
             {
@@ -231,14 +231,12 @@ namespace ReportDesigner.Tests
             }, Ui.Form<frmGroupEditor>(f => f.BeginInvoke((Action)(() =>
             {
                 var list = Ui.Get<ListBox>(f, "lstGroups");
-                Ui.Get<Button>(f, "btnAdd").PerformClick();     // nothing to group by: refused with a warning
                 Assert.Single(list.Items);
                 Assert.StartsWith("Region", list.Items[0].ToString());
                 list.SelectedIndex = 0;
                 Ui.Get<Button>(f, "btnRemove").PerformClick();
                 Ui.Get<Button>(f, "btnOK").PerformClick();
-            }))), Ui.Button("OK"));
-            Assert.Contains("group by", Ui.Messages.Single());
+            }))));
         }
 
         [Fact]
