@@ -96,10 +96,11 @@ namespace C1.Win.C1ReportDesigner.Util
         }
     }
 
-    /// <summary>Snapshots of the report definition for undo and redo.</summary>
+    /// <summary>Snapshots of the report definition, with the names of the fields then selected, for
+    /// undo and redo.</summary>
     public class UndoStack
     {
-        readonly Stack<string> _undo = new Stack<string>(), _redo = new Stack<string>();
+        readonly Stack<KeyValuePair<string, HashSet<string>>> _undo = new Stack<KeyValuePair<string, HashSet<string>>>(), _redo = new Stack<KeyValuePair<string, HashSet<string>>>();
         readonly C1ReportDesigner _d;
         internal UndoStack(C1ReportDesigner d) { _d = d; }
 
@@ -110,26 +111,39 @@ namespace C1.Win.C1ReportDesigner.Util
         public void SaveState()
         {
             if (_d.Report == null) return;
-            _undo.Push(_d.Report.ReportDefinition);
+            _undo.Push(Now());
             _redo.Clear();
+        }
+
+        KeyValuePair<string, HashSet<string>> Now()
+        {
+            HashSet<string> names = new HashSet<string>();
+            foreach (Field f in _d.SelectedFields) names.Add(f.Name);
+            return new KeyValuePair<string, HashSet<string>>(_d.Report.ReportDefinition, names);
         }
 
         public void Undo() { Step(_undo, _redo); }
         public void Redo() { Step(_redo, _undo); }
 
-        void Step(Stack<string> from, Stack<string> to)
+        void Step(Stack<KeyValuePair<string, HashSet<string>>> from, Stack<KeyValuePair<string, HashSet<string>>> to)
         {
             if (_d.Report == null || from.Count == 0) return;
-            to.Push(_d.Report.ReportDefinition);
+            KeyValuePair<string, HashSet<string>> now = Now(), state = from.Pop();
+            to.Push(now);
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(from.Pop());
-            // the selected fields that are still there after the step stay selected
-            HashSet<string> names = new HashSet<string>();
-            foreach (Field f in _d.SelectedFields) names.Add(f.Name);
-            List<XmlElement> keep = new List<XmlElement>();
+            doc.LoadXml(state.Key);
+            // the fields selected when the state was saved are selected again; where none of them
+            // is there, the selected fields still there stay selected
+            List<XmlElement> keep = Named(doc, state.Value);
+            _d.Reload(doc, keep.Count > 0 ? keep : Named(doc, now.Value));
+        }
+
+        static List<XmlElement> Named(XmlDocument doc, HashSet<string> names)
+        {
+            List<XmlElement> found = new List<XmlElement>();
             foreach (XmlNode n in ReportModel.FieldsElement(doc).ChildNodes)
-                if (n is XmlElement && names.Contains(ReportModel.NameOf((XmlElement)n))) keep.Add((XmlElement)n);
-            _d.Reload(doc, keep);
+                if (n is XmlElement && names.Contains(ReportModel.NameOf((XmlElement)n))) found.Add((XmlElement)n);
+            return found;
         }
 
         internal void Clear() { _undo.Clear(); _redo.Clear(); }

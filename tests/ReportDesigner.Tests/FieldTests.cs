@@ -228,9 +228,8 @@ public class FieldTests
             Click(form, "rbnbtnRectangle");
             Drag(d, S.Detail, x, 2);
         }
-        ClickOn(d, F(d, "titleLbl"));  // refreshes the ribbon from the title: no undo step
         Click(form, "rbnbtnUndo");
-        Assert.True(On(form, "rbnbtnUndo"));  // the title stays selected
+        Assert.True(On(form, "rbnbtnUndo"));  // the rectangle placed before is selected again
         Click(form, "rbnbtnUndo");
         Assert.Empty(Names(d, S.Detail));
         ClickOn(d, F(d, "titleLbl"));
