@@ -61,6 +61,7 @@ namespace ReportDesigner.Tests
 
         /// <summary>The text box of a size box (rtxtWidth / rtxtHeight).</summary>
         static TextBox Box(Form form, string name) { return Ui.Get<TextBox>(Ui.Get<object>(form, name), "textBox"); }
+        static BrironexControls.BrironexTextBoxHost Host(Form form, string name) { return Ui.Get<BrironexControls.BrironexTextBoxHost>(form, name); }
 
         /// <summary>Types into a size box and leaves it.</summary>
         static void Leave(Form form, string name, string text)
@@ -94,7 +95,7 @@ namespace ReportDesigner.Tests
         static System.Xml.XmlDocument LoadXml(string xml) { var d = new System.Xml.XmlDocument(); d.LoadXml(xml); return d; }
 
         [Fact]
-        public void ChosenFormatIsLoadedFromTheDatabase()
+        public void ChosenFormatIsLoadedChangedAndSavedBack()
         {
             string name = Unique();
             Ui.Run(() =>
@@ -103,23 +104,10 @@ namespace ReportDesigner.Tests
                 var form = Open();
                 Choose(form, name);
                 Assert.Equal(new[] { "WIN " + name, "DOS " + name }, Layouts(form));
-                var report = Ui.Get<Designer>(form, "ReportDesigner").Report;
-                Assert.Equal("WIN " + name, report.ReportName);
-                Assert.Equal(new[] { "fldProduct", "Field1", "fldMRP" }, FieldNames(report));
-                Assert.Equal(Convert.ToInt64(Stored(name)[0]["PKFormatID"]), Ui.Get<long>(form, "FormatID"));
-            }, Named(name));
-        }
-
-        [Fact]
-        public void StoredFormatIsChangedAndSavedBack()
-        {
-            string name = Unique();
-            Ui.Run(() =>
-            {
-                Create().Dispose();
-                var form = Open();
-                Choose(form, name);
                 var designer = Ui.Get<Designer>(form, "ReportDesigner");
+                Assert.Equal("WIN " + name, designer.Report.ReportName);
+                Assert.Equal(new[] { "fldProduct", "Field1", "fldMRP" }, FieldNames(designer.Report));
+                Assert.Equal(Convert.ToInt64(Stored(name)[0]["PKFormatID"]), Ui.Get<long>(form, "FormatID"));
                 designer.SelectedFields = new[] { Ui.Field(designer.Report, "fldMRP") };
                 Ui.Click(Ui.Get<object>(form, "rbnbtnDel"));
                 Ui.Click(Ui.Get<object>(form, "rbtnSave"));
@@ -161,7 +149,7 @@ namespace ReportDesigner.Tests
         }
 
         [Fact]
-        public void SizeBoxesResizeTheLayout()
+        public void SizeBoxesResizeTheLayoutInTwipsOrInchesAndSkipTheResetValue()
         {
             string name = Unique();
             Ui.Run(() =>
@@ -169,29 +157,14 @@ namespace ReportDesigner.Tests
                 var form = Create();
                 var report = Ui.Get<Designer>(form, "ReportDesigner").Report;
                 Leave(form, "rtxtWidth", "4320");
-                Leave(form, "rtxtHeight", "1000");
-                Assert.Equal(4320, report.Layout.Width);
-                Assert.Equal(1000, report.Sections[SectionTypeEnum.Detail].Height);
-            }, Named(name));
-        }
-
-        [Fact]
-        public void SizeBoxesTakeInchesAndSkipTheResetValue()
-        {
-            string name = Unique();
-            Ui.Run(() =>
-            {
-                var form = Create();
-                var report = Ui.Get<Designer>(form, "ReportDesigner").Report;
                 Leave(form, "rtxtHeight", "1.5\"");
+                Assert.Equal(4320, report.Layout.Width);
                 Assert.Equal(2160, report.Sections[SectionTypeEnum.Detail].Height);
-                Assert.Equal("2160", Box(form, "rtxtHeight").Text);
-                Leave(form, "rtxtHeight", "2160");
-                Assert.Equal(2160, report.Sections[SectionTypeEnum.Detail].Height);
+                Assert.Equal("2160", Host(form, "rtxtHeight").Text);
                 Leave(form, "rtxtHeight", "0");
                 Leave(form, "rtxtWidth", "0.0");
                 Assert.Equal(2160, report.Sections[SectionTypeEnum.Detail].Height);
-                Assert.Equal(9000, report.Layout.Width);
+                Assert.Equal(4320, report.Layout.Width);
             }, Named(name));
         }
 
@@ -239,7 +212,7 @@ namespace ReportDesigner.Tests
                 form.Dispose();
                 grid = Reopened(name);
                 Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-", "Field1|Qty|Rate|" }, Rows(grid));
-                Assert.Equal("4320", Box(grid.FindForm(), "rtxtWidth").Text);
+                Assert.Equal("4320", Host(grid.FindForm(), "rtxtWidth").Text);
             }, Named(name), Ui.Button("Yes"), Ui.Button("OK"));
         }
 

@@ -260,7 +260,7 @@ namespace ReportDesigner.Tests
         }
 
         static IEnumerable<RibbonListItem> Recent(frmPreview p) { return Ui.Get<RibbonApplicationMenu>(p, "rbnApmnu").RightPaneItems.OfType<RibbonListItem>().Where(i => i.Tag != null); }
-        static string Temp(string ext = ".xml") { return Path.Combine(Path.GetTempPath(), "preview-" + Guid.NewGuid().ToString("N") + ext); }
+        static string Temp() { return Path.Combine(Path.GetTempPath(), "preview-" + Guid.NewGuid().ToString("N") + ".xml"); }
         static C1PreviewPane Pane(frmPreview p) { return Ui.Get<C1PrintPreviewControl>(p, "previewPane").PreviewPane; }
         static Designer D(frmReportDesigner form) { return Ui.Get<Designer>(form, "ReportDesigner"); }
         static bool Pressed(object owner, string item) { return Ui.Get<RibbonToggleButton>(owner, item).Pressed; }

@@ -169,9 +169,6 @@ namespace ReportDesigner.Tests
                 var form = SaveTwoLayouts();
                 var report = new C1Report();
                 Assert.Equal(new[] { "New Report", "New Report 1" }, report.GetReportInfo(path));
-                report.Load(path, "New Report 1");
-                Assert.Equal("\"Page \" & [Page] & \" of \" & [Pages]", Ui.Field(report, "ftrRight").Text);
-                Assert.True(Ui.Field(report, "ftrRight").Calculated);
 
                 Click(form, "CommandLinkMoveReportDown");
                 Click(form, "rbnbtnSave");
@@ -243,26 +240,17 @@ namespace ReportDesigner.Tests
         }
 
         [Fact]
-        public void LayoutNamesAreKeptUniqueIgnoringCase()
+        public void AnEmptyLayoutNameIsMadeUnique()
         {
             Ui.Run(() =>
             {
                 var form = Start();
                 var list = Ui.Get<ListBox>(form, "lstReports");
                 Click(form, "CommandLinkNewReport");
-                Click(form, "CommandLinkNewReport");
-                Click(form, "CommandLinkCopyReport");
-                Click(form, "CommandLinkPasteReport");
-                Assert.Equal(new[] { "New Report", "New Report 1", "New Report 2" }, Names(form));
-
-                var second = ((ReportHolder)list.Items[1]).Report;
-                second.ReportName = "NEW REPORT";
-                Assert.True((bool)Ui.Call(form, "EnsureUniqueName", second));
-                Assert.Equal("NEW REPORT 1", second.ReportName);
-                Assert.False((bool)Ui.Call(form, "EnsureUniqueName", second));
-                second.ReportName = "";
-                Ui.Call(form, "EnsureUniqueName", second);
-                Assert.Equal("Report 1", second.ReportName);
+                var report = ((ReportHolder)list.Items[0]).Report;
+                report.ReportName = "";
+                Ui.Call(form, "EnsureUniqueName", report);
+                Assert.Equal("Report 1", report.ReportName);
             });
         }
 

@@ -153,11 +153,6 @@ namespace ReportDesigner.Tests
             throw new MissingMemberException(owner.GetType().Name, name);
         }
 
-        public static void Set(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
-        }
-
         /// <summary>The report's field of that name, null when it has none.</summary>
         public static C1.C1Report.Field Field(C1.C1Report.C1Report report, string name)
         {
