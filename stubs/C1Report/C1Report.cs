@@ -108,15 +108,13 @@ namespace C1.C1Report
         }
 
         /// <summary>Writes this report as one Report element; pictures (base64 PNG) only with
-        /// savePictures, the data source's connection string only with saveConnection.</summary>
+        /// savePictures; the data source is no part of the definition, so saveConnection changes nothing.</summary>
         public void Save(XmlWriter writer, bool savePictures, bool saveConnection)
         {
-            ReportXml.Write(this, writer, savePictures, saveConnection);
+            ReportXml.Write(this, writer, savePictures);
         }
 
-        /// <summary>This report's definition as a Report element; setting it replaces the report
-        /// (an empty string gives an empty report).</summary>
-        [Browsable(false)]
+        /// <summary>This report's definition as a Report element; setting it replaces the report.</summary>
         public string ReportDefinition
         {
             get
@@ -128,11 +126,6 @@ namespace C1.C1Report
             }
             set
             {
-                if (string.IsNullOrEmpty(value) || value.Trim().Length == 0)
-                {
-                    Clear();
-                    return;
-                }
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(value);
                 ReportXml.Load(this, doc, null, null);
@@ -156,7 +149,6 @@ namespace C1.C1Report
         // ---- rendering ----
 
         /// <summary>A PrintDocument that renders the report (page settings taken from Layout).</summary>
-        [Browsable(false)]
         public PrintDocument Document
         {
             get
@@ -179,12 +171,9 @@ namespace C1.C1Report
         }
 
         /// <summary>The page being rendered; after rendering, the number of pages.</summary>
-        [Browsable(false)]
         public int Page { get; internal set; }
-        [Browsable(false)]
         public bool IsBusy { get; internal set; }
         /// <summary>Set while rendering to stop after the current page.</summary>
-        [Browsable(false)]
         public bool Cancel { get; set; }
 
         public void BeginInit() { }

@@ -5,9 +5,7 @@ namespace C1.C1Report
     /// <summary>Section kinds; the value is the section's index in Sections (Detail is 0).</summary>
     public enum SectionTypeEnum
     {
-        Detail = 0, Header = 1, Footer = 2, PageHeader = 3, PageFooter = 4,
-        GroupHeader1 = 5, GroupFooter1 = 6, GroupHeader2 = 7, GroupFooter2 = 8,
-        GroupHeader3 = 9, GroupFooter3 = 10, GroupHeader4 = 11, GroupFooter4 = 12
+        Detail = 0, Header = 1, Footer = 2, PageHeader = 3, PageFooter = 4
     }
     public enum ForcePageBreakEnum { None, Before, After, BeforeAndAfter }
     public enum AnchorEnum { None, Top, Bottom, TopAndBottom }

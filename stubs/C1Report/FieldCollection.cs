@@ -31,7 +31,7 @@ namespace C1.C1Report
 
         public Field Add(string name, string text, double left, double top, double width, double height)
         {
-            Section target = section ?? report.Sections[SectionTypeEnum.Detail];
+            Section target = section;
             Field f = new Field(target, name, text) { Left = left, Top = top, Width = width, Height = height };
             target.Fields.list.Add(f);
             return f;

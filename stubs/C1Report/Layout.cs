@@ -63,22 +63,11 @@ namespace C1.C1Report
         {
             get
             {
-                SizeF inch;   // portrait, inches
-                switch (PaperSize)
-                {
-                    case PaperKind.A3: inch = new SizeF(11.69f, 16.54f); break;
-                    case PaperKind.A4: inch = new SizeF(8.27f, 11.69f); break;
-                    case PaperKind.A5: inch = new SizeF(5.83f, 8.27f); break;
-                    case PaperKind.B5: inch = new SizeF(7.17f, 10.12f); break;
-                    case PaperKind.Legal: inch = new SizeF(8.5f, 14f); break;
-                    case PaperKind.Executive: inch = new SizeF(7.25f, 10.5f); break;
-                    case PaperKind.Custom:
-                        if (CustomWidth > 0 && CustomHeight > 0)
-                            return Orient(new SizeF((float)CustomWidth, (float)CustomHeight));
-                        inch = new SizeF(8.5f, 11f); break;
-                    default: inch = new SizeF(8.5f, 11f); break;
-                }
-                return Orient(new SizeF(inch.Width * 1440, inch.Height * 1440));
+                if (PaperSize == PaperKind.Custom && CustomWidth > 0 && CustomHeight > 0)
+                    return Orient(new SizeF((float)CustomWidth, (float)CustomHeight));
+                // portrait, 1/100 inch; a size not in the table is Letter
+                PaperSize p = Array.Find(C1.C1Preview.VirtualPrinter.Papers, x => x.RawKind == (int)PaperSize) ?? C1.C1Preview.VirtualPrinter.Papers[0];
+                return Orient(new SizeF(p.Width * 14.4f, p.Height * 14.4f));
             }
         }
 
@@ -102,35 +91,24 @@ namespace C1.C1Report
 
     public class DataSource
     {
-        /// <summary>A DataTable (or DataView / DataSet) whose rows the report renders.</summary>
+        /// <summary>A DataTable whose rows the report renders.</summary>
         public object Recordset { get; set; }
         public string RecordSource { get; set; }
         public string ConnectionString { get; set; }
 
-        /// <summary>The names of the Recordset's columns (empty without a Recordset).</summary>
+        /// <summary>The names of the Recordset's columns, sorted (empty without a Recordset).</summary>
         public string[] GetDBFieldList(bool sorted)
         {
             DataTable t = Table;
             List<string> names = new List<string>();
             if (t != null)
                 foreach (DataColumn c in t.Columns) names.Add(c.ColumnName);
-            if (sorted) names.Sort(StringComparer.OrdinalIgnoreCase);
+            names.Sort(StringComparer.OrdinalIgnoreCase);
             return names.ToArray();
         }
 
         /// <summary>The recordset as a table, or null.</summary>
-        internal DataTable Table
-        {
-            get
-            {
-                if (Recordset is DataTable) return (DataTable)Recordset;
-                if (Recordset is DataView) return ((DataView)Recordset).ToTable();
-                DataSet ds = Recordset as DataSet;
-                if (ds != null && ds.Tables.Count > 0)
-                    return !string.IsNullOrEmpty(RecordSource) && ds.Tables.Contains(RecordSource) ? ds.Tables[RecordSource] : ds.Tables[0];
-                return null;
-            }
-        }
+        internal DataTable Table { get { return Recordset as DataTable; } }
     }
 
     /// <summary>A sorting/grouping level: rows are ordered by GroupBy and a header/footer section

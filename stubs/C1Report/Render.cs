@@ -79,7 +79,6 @@ namespace C1.C1Preview
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
-            if (pages == null) pages = Paginate(report);
             if (next >= pages.Count) { e.HasMorePages = false; return; }
             report.Page = next + 1;
             // drawn on a 150 dpi bitmap in twips, then placed on the page: scaled text goes

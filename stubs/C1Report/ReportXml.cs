@@ -42,7 +42,7 @@ namespace C1.C1Report
         static C1Report defaults;
         static C1Report Defaults { get { return defaults ?? (defaults = new C1Report()); } }
 
-        internal static void Write(C1Report r, XmlWriter w, bool savePictures, bool saveConnection)
+        internal static void Write(C1Report r, XmlWriter w, bool savePictures)
         {
             w.WriteStartElement("Report");
             Elem(w, "Name", r.ReportName);
@@ -54,14 +54,6 @@ namespace C1.C1Report
             {
                 w.WriteStartElement("ReportInfo");
                 WriteProps(w, r.ReportInfo, InfoProps, null, false);
-                w.WriteEndElement();
-            }
-            string conn = saveConnection ? r.DataSource.ConnectionString : null;
-            if (!string.IsNullOrEmpty(r.DataSource.RecordSource) || !string.IsNullOrEmpty(conn))
-            {
-                w.WriteStartElement("DataSource");
-                Elem(w, "RecordSource", r.DataSource.RecordSource);
-                Elem(w, "ConnectionString", conn);
                 w.WriteEndElement();
             }
 
@@ -224,11 +216,6 @@ namespace C1.C1Report
             if (Child(re, "Tag") != null) r.Tag = Child(re, "Tag");
             XmlElement e2;
             if ((e2 = re["ReportInfo"]) != null) ReadProps(e2, r.ReportInfo, InfoProps);
-            if ((e2 = re["DataSource"]) != null)
-            {
-                r.DataSource.RecordSource = Child(e2, "RecordSource");
-                r.DataSource.ConnectionString = Child(e2, "ConnectionString");
-            }
             if ((e2 = re["Layout"]) != null)
             {
                 ReadProps(e2, r.Layout, LayoutProps);
@@ -364,13 +351,7 @@ namespace C1.C1Report
 
         static Image Picture(string base64)
         {
-            if (string.IsNullOrEmpty(base64)) return null;
-            try
-            {
-                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64)))
-                    return new Bitmap(Image.FromStream(ms));
-            }
-            catch (Exception) { return null; }
+            return string.IsNullOrEmpty(base64) ? null : Field.ImageOf(Convert.FromBase64String(base64));
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the ComponentOne report engine (C1.C1Report), which can't be had: a syntax check
 // for VBScript-style report expressions and statements (ParseExpression / ParseStatement), and
 // the plain evaluation the stand-in renderer uses for calculated fields (literals, concatenation,
-// data columns, Page, Pages, Now, Date, Time, Report.ReportName, Format).
+// data columns, Page, Pages, Now, Report.ReportName, Format).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -159,166 +159,21 @@ namespace C1.C1Report
             return null;
         }
 
+        /// <summary>Checks script statements as a whole: literals and brackets closed, '(' balanced,
+        /// no operator at the end.</summary>
         internal static Exception Statement(string text)
         {
-            if (string.IsNullOrEmpty(text) || text.Trim().Length == 0) return null;
-            // logical lines: newline ends a statement unless the line ends with " _"; ':' separates
-            string joined = text.Replace("\r", "");
-            Stack<string> blocks = new Stack<string>();
-            foreach (string raw in SplitLines(joined))
-            {
-                Exception e;
-                List<Token> t = Tokens(raw, out e);
-                if (e != null) return Offset(e, raw);
-                e = Line(t, 0, t.Count, blocks, raw.Length);
-                if (e != null) return Offset(e, raw);
-            }
-            if (blocks.Count > 0)
-                return new Exception(string.Format("Syntax error: '{0}' is not closed.", blocks.Peek()));
-            return null;
-        }
-
-        static Exception Offset(Exception e, string line)
-        {
-            return new Exception(e.Message + " (in: " + line.Trim() + ")");
-        }
-
-        static IEnumerable<string> SplitLines(string s)
-        {
-            StringBuilder cur = new StringBuilder();
-            bool inStr = false;
-            for (int i = 0; i < s.Length; i++)
-            {
-                char c = s[i];
-                if (c == '"') inStr = !inStr;
-                if (!inStr && c == '\'') { while (i < s.Length && s[i] != '\n') i++; i--; continue; }
-                if (c == '\n' || !inStr && c == ':')
-                {
-                    string line = cur.ToString();
-                    if (c == '\n' && line.TrimEnd().EndsWith(" _")) { cur.Length = line.TrimEnd().Length - 1; cur.Append(' '); continue; }
-                    inStr = false;
-                    yield return line;
-                    cur.Length = 0;
-                    continue;
-                }
-                cur.Append(c);
-            }
-            yield return cur.ToString();
-        }
-
-        static bool Is(Token k, string word)
-        {
-            return k.Kind != Tok.Str && k.Kind != Tok.Field && string.Equals(k.Text, word, StringComparison.OrdinalIgnoreCase);
-        }
-
-        static int Find(List<Token> t, int from, int to, string word)
-        {
-            for (int i = from; i < to; i++) if (Is(t[i], word)) return i;
-            return -1;
-        }
-
-        /// <summary>Checks one statement (tokens [from, to)) and keeps the open blocks.</summary>
-        static Exception Line(List<Token> t, int from, int to, Stack<string> blocks, int endPos)
-        {
-            if (from >= to) return null;
-            Token k = t[from];
-            string w = k.Kind == Tok.Name || k.Kind == Tok.Op ? k.Text.ToLowerInvariant() : "";
-            switch (w)
-            {
-                case "if":
-                case "elseif":
-                    int th = Find(t, from + 1, to, "then");
-                    if (th < 0) return Fail(endPos, "'Then' expected");
-                    if (th == from + 1) return Fail(t[th].Pos, "condition expected");
-                    Exception e = Check(t, from + 1, th, false, t[th].Pos);
-                    if (e != null) return e;
-                    if (th + 1 < to)   // one-line If: If c Then s [Else s]
-                    {
-                        int el = Find(t, th + 1, to, "else");
-                        return Line(t, th + 1, el < 0 ? to : el, blocks, endPos) ?? (el < 0 ? null : Line(t, el + 1, to, blocks, endPos));
-                    }
-                    if (w == "if") blocks.Push("If");
-                    else if (blocks.Count == 0 || blocks.Peek() != "If") return Fail(k.Pos, "'ElseIf' without 'If'");
-                    return null;
-                case "else":
-                    if (blocks.Count == 0 || blocks.Peek() != "If") return Fail(k.Pos, "'Else' without 'If'");
-                    return Line(t, from + 1, to, blocks, endPos);
-                case "end":
-                    if (from + 1 >= to) return Fail(endPos, "'End' needs 'If', 'Select', 'Sub', 'Function' or 'With'");
-                    return Close(blocks, t[from + 1].Text, k.Pos);
-                case "next": return Close(blocks, "For", k.Pos);
-                case "wend": return Close(blocks, "While", k.Pos);
-                case "loop":
-                    Exception le = Close(blocks, "Do", k.Pos);
-                    return le ?? Cond(t, from + 1, to, endPos);
-                case "for":
-                    blocks.Push("For");
-                    int eq = from + 1 < to && Is(t[from + 1], "each") ? Find(t, from, to, "in") : Find(t, from, to, "=");
-                    if (eq < 0) return Fail(endPos, "'=' expected in For");
-                    int toK = Find(t, eq, to, "to");
-                    int step = Find(t, eq, to, "step");
-                    return Check(t, eq + 1, toK > 0 ? toK : to, false, endPos)
-                        ?? (toK > 0 ? Check(t, toK + 1, step > 0 ? step : to, false, endPos) : null)
-                        ?? (step > 0 ? Check(t, step + 1, to, false, endPos) : null);
-                case "while":
-                    blocks.Push("While");
-                    return Check(t, from + 1, to, false, endPos) ?? (from + 1 == to ? Fail(endPos, "condition expected") : null);
-                case "do":
-                    blocks.Push("Do");
-                    return Cond(t, from + 1, to, endPos);
-                case "select":
-                    blocks.Push("Select");
-                    return Check(t, from + 2, to, false, endPos);
-                case "case":
-                    if (blocks.Count == 0 || blocks.Peek() != "Select") return Fail(k.Pos, "'Case' without 'Select'");
-                    return from + 1 < to && Is(t[from + 1], "else") ? null : Check(t, from + 1, to, true, endPos);
-                case "sub": case "function":
-                    blocks.Push(w == "sub" ? "Sub" : "Function");
-                    return null;
-                case "with":
-                    blocks.Push("With");
-                    return Check(t, from + 1, to, false, endPos);
-                case "dim": case "redim": case "const": case "exit": case "option": case "on": case "rem":
-                    return null;
-                case "call":
-                    return Check(t, from + 1, to, false, endPos);
-                case "set":
-                    return Line(t, from + 1, to, blocks, endPos);
-            }
-            if (k.Kind != Tok.Name && k.Kind != Tok.Field) return Fail(k.Pos, "statement expected at '" + k.Text + "'");
-            // assignment (target = expression) or a call (name args / name(args))
-            int a = from + 1;
-            if (a < to && t[a].Kind == Tok.Open)
-            {
-                int depth = 0;
-                for (; a < to; a++)
-                {
-                    if (t[a].Kind == Tok.Open) depth++;
-                    else if (t[a].Kind == Tok.Close && --depth == 0) { a++; break; }
-                }
-            }
-            if (a < to && t[a].Kind == Tok.Op && t[a].Text == "=")
-            {
-                if (a + 1 == to) return Fail(t[a].Pos, "expression expected after '='");
-                return Check(t, from, a, false, endPos) ?? Check(t, a + 1, to, false, endPos);
-            }
-            return a == from + 1 ? Check(t, from + 1, to, true, endPos) : Check(t, from, to, true, endPos);
-        }
-
-        static Exception Cond(List<Token> t, int from, int to, int endPos)
-        {
-            if (from >= to) return null;
-            if (!Is(t[from], "while") && !Is(t[from], "until")) return Fail(t[from].Pos, "'While' or 'Until' expected");
-            if (from + 1 == to) return Fail(endPos, "condition expected");
-            return Check(t, from + 1, to, false, endPos);
-        }
-
-        static Exception Close(Stack<string> blocks, string what, int pos)
-        {
-            if (blocks.Count == 0 || !string.Equals(blocks.Peek(), what, StringComparison.OrdinalIgnoreCase))
-                return Fail(pos, string.Format("'{0}' closes no open block", what));
-            blocks.Pop();
-            return null;
+            if (string.IsNullOrEmpty(text)) return null;
+            Exception e;
+            List<Token> t = Tokens(text, out e);
+            if (e != null) return e;
+            int depth = 0;
+            foreach (Token k in t)
+                if (k.Kind == Tok.Open) depth++;
+                else if (k.Kind == Tok.Close && --depth < 0) return Fail(k.Pos, "')' without '('");
+            if (depth > 0) return Fail(text.Length, "missing ')'");
+            Token last = t.Count > 0 ? t[t.Count - 1] : new Token();
+            return last.Kind == Tok.Op ? Fail(last.Pos, "expression expected after '" + last.Text + "'") : null;
         }
 
         // ---------------- plain evaluation for the renderer ----------------
@@ -407,13 +262,7 @@ namespace C1.C1Report
             switch (name.ToLowerInvariant())
             {
                 case "now": return DateTime.Now;
-                case "date": return DateTime.Today;
-                case "time": return DateTime.Now.ToString("T");
                 case "format": if (args.Count > 0) return FormatValue(args[0], args.Count > 1 ? Str(args[1]) : null); break;
-                case "ucase": if (args.Count == 1) return Str(args[0]).ToUpper(); break;
-                case "lcase": if (args.Count == 1) return Str(args[0]).ToLower(); break;
-                case "trim": if (args.Count == 1) return Str(args[0]).Trim(); break;
-                case "cstr": if (args.Count == 1) return Str(args[0]); break;
             }
             if (args.Count == 0) return Name(name, cx);
             throw new FormatException();
@@ -464,8 +313,7 @@ namespace C1.C1Report
                 {
                     case "short date": case "date": return d.ToString("d");
                     case "medium date": return d.ToString("dd-MMM-yy");
-                    case "long date": case "general date": return d.ToString("D");
-                    case "short time": return d.ToString("HH:mm");
+                    case "long date": return d.ToString("D");
                     case "medium time": return d.ToString("hh:mm tt");
                     case "long time": case "time": return d.ToString("T");
                 }

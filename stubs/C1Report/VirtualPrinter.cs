@@ -19,6 +19,14 @@ namespace C1.C1Preview
         static Hashtable table;
         static object entry;
 
+        /// <summary>The paper sizes the virtual printer offers (1/100 inch), also the sizes of the
+        /// report's Layout.PaperSize; Letter first.</summary>
+        internal static readonly PaperSize[] Papers = {
+            Paper("Letter", PaperKind.Letter, 850, 1100), Paper("Legal", PaperKind.Legal, 850, 1400),
+            Paper("A4", PaperKind.A4, 827, 1169), Paper("A3", PaperKind.A3, 1169, 1654),
+            Paper("A5", PaperKind.A5, 583, 827), Paper("B5", PaperKind.B5, 717, 1012),
+            Paper("Executive", PaperKind.Executive, 725, 1050) };
+
         /// <summary>Points settings at the virtual printer when they name no valid printer.</summary>
         internal static void Use(PrinterSettings settings)
         {
@@ -49,12 +57,7 @@ namespace C1.C1Preview
 
             // the printer's capabilities, copied into every PrinterSettings that selects it
             PrinterSettings caps = new PrinterSettings();
-            PaperSize[] papers = {
-                Paper("Letter", PaperKind.Letter, 850, 1100), Paper("Legal", PaperKind.Legal, 850, 1400),
-                Paper("A4", PaperKind.A4, 827, 1169), Paper("A3", PaperKind.A3, 1169, 1654),
-                Paper("A5", PaperKind.A5, 583, 827), Paper("B5", PaperKind.B5, 717, 1012),
-                Paper("Executive", PaperKind.Executive, 725, 1050) };
-            Set(caps, "paper_sizes", new PrinterSettings.PaperSizeCollection(papers));
+            Set(caps, "paper_sizes", new PrinterSettings.PaperSizeCollection(Papers));
             Set(caps, "paper_sources", new PrinterSettings.PaperSourceCollection(new PaperSource[0]));
             Set(caps, "printer_resolutions", new PrinterSettings.PrinterResolutionCollection(new PrinterResolution[0]));
             Set(caps, "printer_capabilities", new NameValueCollection());
