@@ -96,7 +96,7 @@ namespace C1.Win.C1ReportDesigner
         public float ZoomFactor
         {
             get { return _zoom; }
-            set { _zoom = Math.Max(0.05f, value); Invalidate(); }
+            set { _zoom = value; Invalidate(); }
         }
 
         public Field[] SelectedFields
@@ -104,11 +104,8 @@ namespace C1.Win.C1ReportDesigner
             get { return _fields.ToArray(); }
             set
             {
-                List<Field> list = new List<Field>();
-                if (value != null)
-                    foreach (Field f in value)
-                        if (f != null && !list.Contains(f)) list.Add(f);
-                SetSelection(list, list.Count > 0 ? SectionOf(list[0]) ?? _section : _section);
+                List<Field> list = new List<Field>(value ?? new Field[0]);   // null: none
+                SetSelection(list, list.Count > 0 ? list[0].owner : _section);
             }
         }
 
@@ -273,7 +270,7 @@ namespace C1.Win.C1ReportDesigner
         // sets the report's definition after a clipboard, order or undo step, then selects the given fields
         internal void Reload(System.Xml.XmlDocument doc, List<System.Xml.XmlElement> select)
         {
-            int sec = ReportModel.IndexOf(_report, _section);
+            int sec = _report.Sections.IndexOf(_section);
             _report.ReportDefinition = doc.OuterXml;
             _fields.Clear();
             if (select != null)
@@ -282,7 +279,7 @@ namespace C1.Win.C1ReportDesigner
                     Field f = ReportModel.FieldOf(_report, el);
                     if (f != null) _fields.Add(f);
                 }
-            _section = _fields.Count > 0 ? SectionOf(_fields[0]) : ReportModel.At(_report, sec);
+            _section = _fields.Count > 0 ? _fields[0].owner : sec >= 0 && sec < _report.Sections.Count ? _report.Sections[sec] : null;
             Invalidate();
             OnSelectionChanged();
             OnValuesChanged();
@@ -328,15 +325,6 @@ namespace C1.Win.C1ReportDesigner
             List<Field> list = new List<Field>();
             foreach (Field f in s.Fields) list.Add(f);
             return list;
-        }
-
-        internal Section SectionOf(Field f)
-        {
-            if (_report == null) return null;
-            foreach (Section s in _report.Sections)
-                foreach (Field x in s.Fields)
-                    if (x == f) return s;
-            return null;
         }
 
         Band BandOf(Section s)

@@ -1,6 +1,5 @@
 // Stand-in for the ComponentOne report designer control, which can't be had: its clipboard and
 // undo helpers, both working on the report's definition XML (ReportDefinition).
-using System;
 using System.Collections.Generic;
 using System.Xml;
 using C1.C1Report;
@@ -54,21 +53,21 @@ namespace C1.Win.C1ReportDesigner.Util
             XmlElement fields = ReportModel.FieldsElement(doc);
             XmlDocument clip = new XmlDocument();
             clip.LoadXml(_clip);
-            int section = ReportModel.IndexOf(_d.Report, _d.SelectedSection);
+            int section = _d.Report.Sections.IndexOf(_d.SelectedSection);
             HashSet<string> names = new HashSet<string>();
             foreach (Field f in _d.Report.Fields) names.Add(f.Name);
             List<XmlElement> added = new List<XmlElement>();
             foreach (XmlNode n in clip.DocumentElement.ChildNodes)
             {
                 XmlElement el = (XmlElement)doc.ImportNode(n, true);
-                XmlElement name = ReportModel.Child(el, "Name");
+                XmlElement name = el["Name"];
                 string stem = name.InnerText.TrimEnd("0123456789".ToCharArray());
                 if (stem.Length == 0) stem = "Field";
                 string unique = name.InnerText;
                 for (int i = 1; names.Contains(unique) || unique.Length == 0; i++) unique = stem + i;
                 names.Add(unique);
                 name.InnerText = unique;
-                if (section >= 0) ReportModel.Child(el, "Section").InnerText = section.ToString();
+                if (section >= 0) el["Section"].InnerText = section.ToString();
                 fields.AppendChild(el);
                 added.Add(el);
             }
@@ -159,23 +158,11 @@ namespace C1.Win.C1ReportDesigner.Util
             return doc;
         }
 
-        internal static XmlElement FieldsElement(XmlDocument doc)
-        {
-            XmlElement report = doc.DocumentElement.Name == "Report" ? doc.DocumentElement : Child(doc.DocumentElement, "Report");
-            XmlElement fields = Child(report, "Fields");
-            if (fields == null) fields = (XmlElement)report.AppendChild(doc.CreateElement("Fields"));
-            return fields;
-        }
-
-        internal static XmlElement Child(XmlElement el, string name)
-        {
-            foreach (XmlNode n in el.ChildNodes)
-                if (n is XmlElement && n.Name == name) return (XmlElement)n;
-            return null;
-        }
+        // every definition here is a ReportDefinition: a Report element, which always has Fields
+        internal static XmlElement FieldsElement(XmlDocument doc) { return doc.DocumentElement["Fields"]; }
 
         // A field and its element are matched by name, and among fields of one name by their order.
-        internal static string NameOf(XmlElement el) { XmlElement n = Child(el, "Name"); return n == null ? "" : n.InnerText; }
+        internal static string NameOf(XmlElement el) { XmlElement n = el["Name"]; return n == null ? "" : n.InnerText; }
 
         internal static XmlElement ElementOf(C1Report r, XmlElement fields, Field f)
         {
@@ -201,21 +188,6 @@ namespace C1.Win.C1ReportDesigner.Util
             }
             foreach (Field f in r.Fields)
                 if (f.Name == name && ordinal-- == 0) return f;
-            return null;
-        }
-
-        internal static int IndexOf(C1Report r, Section s)
-        {
-            int i = 0;
-            if (s != null)
-                foreach (Section x in r.Sections) { if (x == s) return i; i++; }
-            return -1;
-        }
-
-        internal static Section At(C1Report r, int index)
-        {
-            int i = 0;
-            foreach (Section x in r.Sections) if (i++ == index) return x;
             return null;
         }
 
@@ -254,9 +226,6 @@ namespace C1.Win.C1ReportDesigner.Util
             if (s != null && !order.Contains(s)) order.Add(s);
         }
 
-        static Section Find(C1Report r, SectionTypeEnum t)
-        {
-            try { return r.Sections[t]; } catch (Exception) { return null; }
-        }
+        static Section Find(C1Report r, SectionTypeEnum t) { return r.Sections[t]; }
     }
 }
