@@ -81,31 +81,23 @@ BEGIN
     ORDER BY f.FormatName;
 END //
 
--- Value, display and filter column of a table's rows. FilterExp is "Column='value'" (or only the
--- value); the value is compared with FilterColName as a parameter. No filter when it is empty.
+-- Value, display and filter column of a table's rows. FilterExp is "Column='value'"; the value is
+-- compared with FilterColName as a parameter.
 CREATE OR REPLACE PROCEDURE uspGetFilterListAll(IN TableName VARCHAR(64), IN ValueMemberName VARCHAR(64),
     IN DisplayMemberName VARCHAR(64), IN FilterColName VARCHAR(64), IN FilterExp VARCHAR(4000))
 BEGIN
-    DECLARE v VARCHAR(4000) DEFAULT TRIM(IFNULL(FilterExp, ''));
+    DECLARE v VARCHAR(4000) DEFAULT TRIM(FilterExp);
     SET @sqlFilterList = CONCAT('SELECT `', REPLACE(ValueMemberName, '`', '``'), '`, `',
         REPLACE(DisplayMemberName, '`', '``'), '`, `', REPLACE(FilterColName, '`', '``'), '` FROM `',
         REPLACE(TableName, '`', '``'), '`');
-    IF v = '' THEN
-        PREPARE stmt FROM @sqlFilterList;
-        EXECUTE stmt;
-    ELSE
-        IF LEFT(v, CHAR_LENGTH(FilterColName)) = FilterColName AND
-           LEFT(TRIM(SUBSTRING(v, CHAR_LENGTH(FilterColName) + 1)), 1) = '=' THEN
-            SET v = TRIM(SUBSTRING(TRIM(SUBSTRING(v, CHAR_LENGTH(FilterColName) + 1)), 2));
-        END IF;
-        IF CHAR_LENGTH(v) >= 2 AND LEFT(v, 1) = '''' AND RIGHT(v, 1) = '''' THEN
-            SET v = REPLACE(SUBSTRING(v, 2, CHAR_LENGTH(v) - 2), '''''', '''');
-        END IF;
-        SET @sqlFilterList = CONCAT(@sqlFilterList, ' WHERE `', REPLACE(FilterColName, '`', '``'), '` = ?');
-        SET @sqlFilterValue = v;
-        PREPARE stmt FROM @sqlFilterList;
-        EXECUTE stmt USING @sqlFilterValue;
+    SET v = TRIM(SUBSTRING(TRIM(SUBSTRING(v, CHAR_LENGTH(FilterColName) + 1)), 2));
+    IF CHAR_LENGTH(v) >= 2 AND LEFT(v, 1) = '''' AND RIGHT(v, 1) = '''' THEN
+        SET v = REPLACE(SUBSTRING(v, 2, CHAR_LENGTH(v) - 2), '''''', '''');
     END IF;
+    SET @sqlFilterList = CONCAT(@sqlFilterList, ' WHERE `', REPLACE(FilterColName, '`', '``'), '` = ?');
+    SET @sqlFilterValue = v;
+    PREPARE stmt FROM @sqlFilterList;
+    EXECUTE stmt USING @sqlFilterValue;
     DEALLOCATE PREPARE stmt;
 END //
 
@@ -126,13 +118,11 @@ CREATE OR REPLACE PROCEDURE uspFormatUpdate(IN TranName VARCHAR(200), IN Format 
 BEGIN
     UPDATE tblFormat_Mas f SET f.Format = Format, f.IsDefault = IFNULL(IsDefault, 0)
     WHERE f.PKFormatID = FormatID;
-    SELECT ROW_COUNT() AS RowsUpdated;
 END //
 
 CREATE OR REPLACE PROCEDURE uspFormatDelete(IN PKFormatID BIGINT)
 BEGIN
     DELETE FROM tblFormat_Mas WHERE tblFormat_Mas.PKFormatID = PKFormatID;
-    SELECT ROW_COUNT() AS RowsDeleted;
 END //
 
 CREATE OR REPLACE PROCEDURE uspRptParameterGet(IN RptName VARCHAR(200), IN UserID VARCHAR(50))
@@ -142,8 +132,8 @@ BEGIN
     ORDER BY p.PKRptParameterID;
 END //
 
--- The products whose PKProdID is one of the <PKID> values of the MainIDs XML; with LocationIds
--- (a comma-separated list), only those having a lot at one of those locations.
+-- The products whose PKProdID is one of the <PKID> values of the MainIDs XML (LocationIds is not
+-- read: the caller passes NULL).
 CREATE OR REPLACE PROCEDURE uspPrintBarcodeProductGet(IN MainIDs LONGTEXT, IN LocationIds VARCHAR(4000))
 BEGIN
     DECLARE ids LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(MainIDs, ''), '//PKID')), ' ', ',');
@@ -151,19 +141,16 @@ BEGIN
         p.GroupName, p.ShelfID, p.SellLoose, p.IsBarCodeApplied, p.IsUniqueIDApplied
     FROM tblProd_Mas p
     WHERE FIND_IN_SET(p.PKProdID, ids) > 0
-      AND (IFNULL(LocationIds, '') = '' OR EXISTS (SELECT 1 FROM tblProdLot_Dtl l
-           WHERE l.FKProdID = p.PKProdID AND FIND_IN_SET(l.FKLocationID, REPLACE(LocationIds, ' ', '')) > 0))
     ORDER BY p.PKProdID;
 END //
 
--- The lots of those products (at the given locations, when LocationIds is not empty).
+-- The lots of those products.
 CREATE OR REPLACE PROCEDURE uspPrintBarcodeProductLotGet(IN MainIDs LONGTEXT, IN LocationIds VARCHAR(4000))
 BEGIN
     DECLARE ids LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(MainIDs, ''), '//PKID')), ' ', ',');
     SELECT l.PKLotID, l.FKProdID, l.FKLocationID, l.LotCurQty
     FROM tblProdLot_Dtl l
     WHERE FIND_IN_SET(l.FKProdID, ids) > 0
-      AND (IFNULL(LocationIds, '') = '' OR FIND_IN_SET(l.FKLocationID, REPLACE(LocationIds, ' ', '')) > 0)
     ORDER BY l.PKLotID;
 END //
 

@@ -169,11 +169,7 @@ namespace ReportDesigner
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            int index = lstGroups.SelectedIndex;
-            if (index < 0) return;
-            lstGroups.Items.RemoveAt(index);
-            if (lstGroups.Items.Count > 0)
-                lstGroups.SelectedIndex = Math.Min(index, lstGroups.Items.Count - 1);
+            lstGroups.Items.RemoveAt(lstGroups.SelectedIndex);
             UpdateButtons();
         }
 

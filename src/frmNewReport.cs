@@ -16,7 +16,7 @@ namespace ReportDesigner
         private Button btnOK;
         private Button btnCancel;
 
-        /// <param name="dtFormats">The formats already there (column FormatName); may be null.</param>
+        /// <param name="dtFormats">The formats already there (column FormatName).</param>
         public frmNewReport(DataTable dtFormats)
         {
             this.dtFormats = dtFormats;
@@ -35,7 +35,6 @@ namespace ReportDesigner
             this.lblName.Text = "Format name:";
             this.txtName.Location = new System.Drawing.Point(100, 12);
             this.txtName.Size = new System.Drawing.Size(200, 20);
-            this.txtName.MaxLength = 100;
             this.btnOK.Location = new System.Drawing.Point(144, 45);
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.Text = "OK";
@@ -62,22 +61,10 @@ namespace ReportDesigner
             this.PerformLayout();
         }
 
-        /// <summary>
-        /// True when a format of that name (case ignored, as DataTable.Select compares) is in the list.
-        /// </summary>
-        private bool Exists(string name)
-        {
-            if (dtFormats == null || !dtFormats.Columns.Contains("FormatName")) return false;
-            foreach (DataRow row in dtFormats.Rows)
-                if (row.RowState != DataRowState.Deleted && string.Compare(Convert.ToString(row["FormatName"]).Trim(), name, true) == 0)
-                    return true;
-            return false;
-        }
-
         private void btnOK_Click(object sender, EventArgs e)
         {
             string name = txtName.Text.Trim();
-            if (Exists(name))
+            if (dtFormats.Select("FormatName='" + name.Replace("'", "''") + "'").Length > 0)
             {
                 MessageBox.Show(this, string.Format("A format named '{0}' already exists.", name), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtName.SelectAll();

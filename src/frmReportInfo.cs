@@ -83,7 +83,7 @@ namespace ReportDesigner
             designer.Report.ReportInfo.Keywords = txtKeywords.Text;
             designer.Report.ReportInfo.Creator = txtCreator.Text;
             // The grid shows the same values under ReportInfo when the report is selected.
-            if (grid != null) grid.Refresh();
+            grid.Refresh();
             this.DialogResult = DialogResult.OK;
         }
     }

@@ -93,11 +93,10 @@ namespace ReportDesigner
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            ReportStyle style = lstStyles.SelectedItem as ReportStyle;
-            if (style == null) return;
+            ReportStyle style = (ReportStyle)lstStyles.SelectedItem;
             Designer.UndoStack.SaveState();
             Field[] selected = Designer.SelectedFields;
-            if (selected != null && selected.Length > 0)
+            if (selected.Length > 0)
                 foreach (Field field in selected)
                     Apply(style, field);
             else

@@ -22,8 +22,6 @@ namespace BrironexControls
         /// <summary>Raised when the user chooses an entry of the list.</summary>
         public event MyEventHandlerOnValueChange ValueChange;
 
-        private object prefixText = DBNull.Value;
-
         /// <summary>The rows listed, as the last SetDropDown fetched them.</summary>
         public DataTable dtList { get; set; }
         /// <summary>Column of dtList shown as the text.</summary>
@@ -45,10 +43,10 @@ namespace BrironexControls
             TabStop = tabStop;
         }
 
-        /// <summary>Fills the list for the current prefix (all rows when there is none).</summary>
+        /// <summary>Fills the list with all rows.</summary>
         public virtual void SetDropDown()
         {
-            SetDropDown(prefixText == null || prefixText is DBNull ? null : BrironexConvert.ToString(prefixText), 0);
+            SetDropDown(null, 0);
         }
 
         /// <summary>
@@ -57,13 +55,9 @@ namespace BrironexControls
         /// </summary>
         public virtual void SetDropDown(string Prefix, int RecordCount) { }
 
-        /// <summary>
-        /// Sets the prefix the next SetDropDown() lists by (DBNull: none); with SetText the combo
-        /// shows it as its text.
-        /// </summary>
+        /// <summary>With SetText the combo shows Prefix as its text (DBNull: "").</summary>
         public void SetPrefixText(object Prefix, bool SetText)
         {
-            prefixText = Prefix;
             if (SetText) Text = BrironexConvert.ToString(Prefix);
         }
 

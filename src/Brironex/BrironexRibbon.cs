@@ -14,7 +14,6 @@ namespace BrironexControls
         {
             Name = name;
             ToolTip = toolTip;
-            if (!string.IsNullOrEmpty(shortcut)) ShortcutKeys = (Keys)new KeysConverter().ConvertFromInvariantString(shortcut);
         }
     }
 
@@ -68,7 +67,6 @@ namespace BrironexControls
         private readonly Panel panel;
         private readonly Label label = new Label { TextAlign = ContentAlignment.MiddleLeft };
         private readonly TextBox textBox = new TextBox();
-        private bool isNumeric, isInteger, isPercentage;
 
         /// <summary>Raised when the text box loses the focus.</summary>
         public event EventHandler Leave;
@@ -82,6 +80,7 @@ namespace BrironexControls
             panel.Controls.Add(textBox);
             textBox.Leave += (s, e) => { if (Leave != null) Leave(this, e); };
             textBox.SizeChanged += (s, e) => Arrange();
+            // The ribbon sizes the host when it is added to its group, before the caller's widths.
             LabelWidth = 100;
             TextBoxWidth = 80;
         }
@@ -90,19 +89,14 @@ namespace BrironexControls
         public string Label { get { return label.Text; } set { label.Text = value; } }
         public int LabelWidth { get { return label.Width; } set { label.Width = value; Arrange(); } }
         public int TextBoxWidth { get { return textBox.Width; } set { textBox.Width = value; Arrange(); } }
-        public Color BackColor { get { return panel.BackColor; } set { panel.BackColor = value; label.BackColor = value; } }
+        public Color BackColor { get { return panel.BackColor; } set { panel.BackColor = value; } }
         public int TabIndex { get { return panel.TabIndex; } set { panel.TabIndex = value; } }
         /// <summary>Numeric text is shown right-aligned.</summary>
-        public bool IsNumeric { get { return isNumeric; } set { isNumeric = value; Align(); } }
-        public bool IsInteger { get { return isInteger; } set { isInteger = value; Align(); } }
-        public bool IsPercentage { get { return isPercentage; } set { isPercentage = value; Align(); } }
+        public bool IsNumeric { get { return textBox.TextAlign == HorizontalAlignment.Right; } set { textBox.TextAlign = value ? HorizontalAlignment.Right : HorizontalAlignment.Left; } }
+        public bool IsInteger { get; set; }
+        public bool IsPercentage { get; set; }
         /// <summary>Whether the value is one the form keeps.</summary>
         public bool IsSave { get; set; }
-
-        private void Align()
-        {
-            textBox.TextAlign = isNumeric || isInteger || isPercentage ? HorizontalAlignment.Right : HorizontalAlignment.Left;
-        }
 
         private void Arrange()
         {

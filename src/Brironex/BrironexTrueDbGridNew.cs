@@ -40,7 +40,6 @@ namespace BrironexControls
             ToolStripMenuItem delete = new ToolStripMenuItem("Delete");
             delete.Name = "mnuItemDelete";
             ctmsGrid.Items.Add(delete);
-            ctmsGrid.Opening += (s, e) => delete.Enabled = AllowDelete;
             ContextMenuStrip = ctmsGrid;
             AfterColUpdate += (s, e) => { if (AfterColumnUpdate != null) AfterColumnUpdate(e); };
             BeforeColEdit += (s, e) => { if (BeforeColumnEdit != null) BeforeColumnEdit(this, e); };

@@ -20,7 +20,7 @@ namespace ErrorClass
         public static string Get(string MsgCode)
         {
             string text;
-            return MsgCode != null && texts.TryGetValue(MsgCode, out text) ? text : MsgCode ?? "";
+            return texts.TryGetValue(MsgCode, out text) ? text : MsgCode;
         }
     }
 }

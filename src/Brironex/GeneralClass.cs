@@ -35,14 +35,8 @@ namespace GeneralClass
 
         public static int ToInt32(object value)
         {
-            if (IsEmpty(value)) return 0;
-            if (value is string)
-            {
-                int i; double d;
-                if (int.TryParse(((string)value).Trim(), out i)) return i;
-                value = TryDouble((string)value, out d) ? d : 0;
-            }
-            try { return Convert.ToInt32(value); } catch { return 0; }
+            long l = ToInt64(value);
+            return l < int.MinValue || l > int.MaxValue ? 0 : (int)l;
         }
 
         public static long ToInt64(object value)
@@ -57,7 +51,7 @@ namespace GeneralClass
             try { return Convert.ToInt64(value); } catch { return 0; }
         }
 
-        /// <summary>True for true, "True", "Yes" and any number but 0.</summary>
+        /// <summary>True for true, "True" and any number but 0.</summary>
         public static bool ToBoolean(object value)
         {
             if (IsEmpty(value)) return false;
@@ -66,7 +60,6 @@ namespace GeneralClass
                 string s = ((string)value).Trim();
                 bool b; double d;
                 if (bool.TryParse(s, out b)) return b;
-                if (s.Equals("yes", StringComparison.OrdinalIgnoreCase)) return true;
                 return TryDouble(s, out d) && d != 0;
             }
             try { return Convert.ToBoolean(value); } catch { return false; }

@@ -9,33 +9,27 @@ namespace SystemClass
 {
     /// <summary>
     /// The program's settings file (Connection.ini next to the exe): "Key=Value" lines, '#' or ';'
-    /// starts a comment. A key missing from the file, or a missing file, keeps its default.
+    /// starts a comment.
     /// </summary>
     internal static class Settings
     {
         public const string FileName = "Connection.ini";
         private static Dictionary<string, string> values;
 
-        public static string Get(string key, string defaultValue)
+        public static string Get(string key)
         {
             if (values == null)
             {
-                Dictionary<string, string> read = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName);
-                if (File.Exists(file))
+                values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName)))
                 {
-                    foreach (string line in File.ReadAllLines(file))
-                    {
-                        string l = line.Trim();
-                        int eq = l.IndexOf('=');
-                        if (l.Length == 0 || l[0] == '#' || l[0] == ';' || eq <= 0) continue;
-                        read[l.Substring(0, eq).Trim()] = l.Substring(eq + 1).Trim();
-                    }
+                    string l = line.Trim();
+                    int eq = l.IndexOf('=');
+                    if (l.Length == 0 || l[0] == '#' || l[0] == ';' || eq <= 0) continue;
+                    values[l.Substring(0, eq).Trim()] = l.Substring(eq + 1).Trim();
                 }
-                values = read;
             }
-            string value;
-            return values.TryGetValue(key, out value) ? value : defaultValue;
+            return values[key];
         }
     }
 
@@ -48,7 +42,7 @@ namespace SystemClass
         public static string gblstrExecutableDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
 
         /// <summary>The user the formats and the saved report settings belong to.</summary>
-        public static string gblstrUserID = Settings.Get("UserID", "1");
+        public static string gblstrUserID = Settings.Get("UserID");
 
         /// <summary>
         /// A character that never occurs in a layout's text (it is not allowed in XML), used to
@@ -64,7 +58,7 @@ namespace SystemClass
     {
         internal static string ConnectionString
         {
-            get { return Settings.Get("ConnectionString", "Server=127.0.0.1;Port=3306;Database=reportdesigner;User ID=root;Password=;"); }
+            get { return Settings.Get("ConnectionString"); }
         }
 
         private static MySqlCommand CreateCommand(MySqlConnection connection, string procedureName, string[] parameterNames, object[] values)
@@ -75,8 +69,7 @@ namespace SystemClass
             {
                 for (int i = 0; i < parameterNames.Length; i++)
                 {
-                    object value = values != null && i < values.Length ? values[i] : null;
-                    command.Parameters.AddWithValue(parameterNames[i], value ?? DBNull.Value);
+                    command.Parameters.AddWithValue(parameterNames[i], values[i] ?? DBNull.Value);
                 }
             }
             return command;
@@ -104,13 +97,9 @@ namespace SystemClass
         /// <summary>Runs the procedure and returns its first result set, in a table of no DataSet.</summary>
         public static DataTable GetDataTable(string procedureName, string[] parameterNames, object[] values)
         {
-            DataTable dt = new DataTable();
-            using (MySqlConnection connection = new MySqlConnection(ConnectionString))
-            using (MySqlCommand command = CreateCommand(connection, procedureName, parameterNames, values))
-            using (MySqlDataAdapter adapter = new MySqlDataAdapter(command))
-            {
-                adapter.Fill(dt);
-            }
+            DataSet ds = GetDataSet(procedureName, parameterNames, values);
+            DataTable dt = ds.Tables[0];
+            ds.Tables.Remove(dt);
             return dt;
         }
 

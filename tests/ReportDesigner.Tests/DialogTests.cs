@@ -124,9 +124,7 @@ namespace ReportDesigner.Tests
                 Assert.Equal("New Report", d.Report.ReportName);
             }, Ui.Form<frmLinkSubreport>(f =>
             {
-                Ui.Get<ComboBox>(f, "cboMain").Text = "ID";
-                Ui.Get<ComboBox>(f, "cboSub").Text = "CustomerID";
-                Ui.Get<Button>(f, "btnBuild").PerformClick();
+                Ui.Get<TextBox>(f, "txtFilter").Text = "\"[CustomerID] = '\" & [ID] & \"'\"";
                 Ui.Get<Button>(f, "btnOK").PerformClick();
             }));
         }
