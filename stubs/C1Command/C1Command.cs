@@ -74,11 +74,7 @@ namespace C1.Win.C1Command
         internal ToolStripItem CreateView(bool inMenu)
         {
             View = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            View.Click += (s, e) =>
-            {
-                if (command == null) return;
-                (command.Holder ?? Owner?.Holder)?.OnCommandClick(command);
-            };
+            View.Click += (s, e) => { if (command != null) command.Holder.OnCommandClick(command); };
             Apply();
             return View;
         }
@@ -104,8 +100,6 @@ namespace C1.Win.C1Command
     {
         readonly ToolStrip strip;
         readonly bool inMenu;
-        internal Func<C1CommandHolder> HolderOf;
-        internal C1CommandHolder Holder { get { return HolderOf?.Invoke(); } }
 
         internal C1CommandLinks(ToolStrip strip, bool inMenu) { this.strip = strip; this.inMenu = inMenu; }
 
@@ -133,7 +127,7 @@ namespace C1.Win.C1Command
 
         public C1ContextMenu()
         {
-            CommandLinks = new C1CommandLinks(Strip, true) { HolderOf = () => Holder };
+            CommandLinks = new C1CommandLinks(Strip, true);
             Strip.Opening += (s, e) => Popup?.Invoke(this, EventArgs.Empty);
         }
 
@@ -149,7 +143,7 @@ namespace C1.Win.C1Command
         {
             GripStyle = ToolStripGripStyle.Hidden;
             RenderMode = ToolStripRenderMode.System;
-            CommandLinks = new C1CommandLinks(this, false) { HolderOf = () => CommandHolder };
+            CommandLinks = new C1CommandLinks(this, false);
         }
 
         public C1CommandLinks CommandLinks { get; }
@@ -184,7 +178,7 @@ namespace C1.Win.C1Command
 
     /// <summary>The panel docking tabs sit in. Docked, it keeps its place at its parent's edge (a
     /// new location is ignored); its tabs fill its height, and it is as wide as the tab it shows,
-    /// nothing when it shows none (with GrowAndShrink).</summary>
+    /// nothing when it shows none.</summary>
     public class C1CommandDock : Panel, ISupportInitialize
     {
         public C1CommandDock() { AutoSize = true; }
@@ -199,7 +193,7 @@ namespace C1.Win.C1Command
 
         public override Size GetPreferredSize(Size proposedSize)
         {
-            int w = AutoSizeMode == AutoSizeMode.GrowAndShrink ? 0 : Width;
+            int w = 0;
             foreach (Control c in Controls) if (c.Visible) w = Math.Max(w, c.Right);
             return new Size(w, Height);
         }

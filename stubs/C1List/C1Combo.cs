@@ -61,7 +61,7 @@ namespace C1.Win.C1List
     {
         readonly Split split;
         internal SplitCollection(Split split) { this.split = split; }
-        public Split this[int index] { get { if (index != 0) throw new ArgumentOutOfRangeException("index"); return split; } }
+        public Split this[int index] { get { return split; } }
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ namespace C1.Win.C1List
         public C1DataColumnCollection Columns { get { return columns; } }
         public bool ExtendRightColumn { get; set; }
 
-        /// <summary>The rows listed: a DataTable, DataView or other list.</summary>
+        /// <summary>The rows listed: a DataTable.</summary>
         public new object DataSource
         {
             get { return base.DataSource; }
@@ -101,7 +101,7 @@ namespace C1.Win.C1List
                 {
                     base.DataSource = value;
                     Split0.DisplayColumns.List.Clear();
-                    var t = Table;
+                    var t = value as DataTable;
                     if (t != null) foreach (DataColumn c in t.Columns) Split0.DisplayColumns.List.Add(new C1DisplayColumn(this, c.ColumnName));
                 }
                 finally { binding = false; }
@@ -146,18 +146,6 @@ namespace C1.Win.C1List
             }
         }
 
-        DataTable Table
-        {
-            get
-            {
-                var ds = base.DataSource;
-                if (ds is DataTable) return (DataTable)ds;
-                if (ds is DataView) return ((DataView)ds).Table;
-                if (ds is DataSet && ((DataSet)ds).Tables.Count > 0) return ((DataSet)ds).Tables[0];
-                return null;
-            }
-        }
-
         internal DataRowView ChosenRow()
         {
             string text = Text;
@@ -177,15 +165,7 @@ namespace C1.Win.C1List
             return l;
         }
 
-        protected override void OnDropDown(EventArgs e)
-        {
-            base.OnDropDown(e);
-            int w = 4;
-            foreach (var c in Shown()) w += c.Width;
-            if (!ExtendRightColumn && w > DropDownWidth) DropDownWidth = w;
-        }
-
-        // The list shows the visible columns side by side; the last one fills the rest when ExtendRightColumn.
+        // The list shows the visible columns side by side; the last one fills the rest.
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
@@ -203,7 +183,7 @@ namespace C1.Win.C1List
             int x = e.Bounds.Left;
             for (int i = 0; i < shown.Count; i++)
             {
-                int w = i == shown.Count - 1 && ExtendRightColumn ? Math.Max(shown[i].Width, e.Bounds.Right - x) : shown[i].Width;
+                int w = i == shown.Count - 1 ? Math.Max(shown[i].Width, e.Bounds.Right - x) : shown[i].Width;
                 var r = new Rectangle(x, e.Bounds.Top, w, e.Bounds.Height);
                 e.Graphics.DrawString(Convert.ToString(row[shown[i].Name]), e.Font, brush, r, fmt);
                 if (i < shown.Count - 1) e.Graphics.DrawLine(SystemPens.ControlLight, r.Right - 1, r.Top, r.Right - 1, r.Bottom);

@@ -48,9 +48,7 @@ namespace C1.Win.C1Preview
         public void BeginInit() { }
         public void EndInit() { }
         readonly List<Image> pages = new List<Image>();
-        readonly List<Size> sizes = new List<Size>(); // page sizes in 1/100 inch
         object document;
-        PageSettings pageSettings;
         int startPage, cols = 1;
         float zoom = 1f;
         ZoomModeEnum zoomMode = ZoomModeEnum.Custom;
@@ -82,7 +80,7 @@ namespace C1.Win.C1Preview
         public object Document
         {
             get { return document; }
-            set { document = value; pageSettings = null; Render(); if (ViewHistory.Count == 0) AddCurrentViewStateToHistory(HistorySavedActionsEnum.All, "Open Document", true); }
+            set { document = value; Render(); if (ViewHistory.Count == 0) AddCurrentViewStateToHistory(HistorySavedActionsEnum.All, "Open Document", true); }
         }
 
         internal PrintDocument PrintDoc
@@ -98,8 +96,7 @@ namespace C1.Win.C1Preview
 
         public PageSettings PageSettings
         {
-            get { var d = PrintDoc; return pageSettings ?? (d == null ? null : d.DefaultPageSettings); }
-            set { pageSettings = value; var d = PrintDoc; if (d != null && value != null) d.DefaultPageSettings = value; Render(); }
+            set { var d = PrintDoc; if (d != null && value != null) d.DefaultPageSettings = value; Render(); }
         }
 
         /// <summary>Shows the page setup dialog for the document; true (and the pages redone) when accepted.</summary>
@@ -113,7 +110,6 @@ namespace C1.Win.C1Preview
                     if (dlg.ShowDialog(this) != DialogResult.OK) return false;
             }
             catch (InvalidPrinterException ex) { MessageBox.Show(ex.Message, "Page Setup"); return false; }
-            pageSettings = null;
             Render();
             return true;
         }
@@ -163,7 +159,6 @@ namespace C1.Win.C1Preview
 
         public ViewHistoryItem CurrentHistoryEntry
         {
-            get { return historyIndex >= 0 && historyIndex < ViewHistory.Count ? ViewHistory[historyIndex] : null; }
             set { int i = ViewHistory.IndexOf(value); if (i >= 0) { historyIndex = i; Apply(value); } }
         }
 
@@ -205,7 +200,7 @@ namespace C1.Win.C1Preview
         void Render()
         {
             foreach (var p in pages) p.Dispose();
-            pages.Clear(); sizes.Clear();
+            pages.Clear();
             var d = PrintDoc;
             if (d != null)
             {
@@ -237,7 +232,7 @@ namespace C1.Win.C1Preview
                             Call(d, "OnPrintPage", e);
                         }
                         if (e.Cancel) { bmp.Dispose(); break; }
-                        pages.Add(bmp); sizes.Add(new Size(w, h));
+                        pages.Add(bmp);
                         more = e.HasMorePages;
                     }
                     Call(d, "OnEndPrint", new PrintEventArgs());
@@ -254,14 +249,15 @@ namespace C1.Win.C1Preview
         float Dpi { get { if (!IsHandleCreated) return 96f; using (var g = CreateGraphics()) return g.DpiX; } }
         float PixelScale { get { return zoom * Dpi / 100f; } }
 
-        Size Shown(int i, float s) { return new Size((int)(sizes[i].Width * s), (int)(sizes[i].Height * s)); }
+        // Page images are 100 dpi: their size is the page size in 1/100 inch.
+        Size Shown(int i, float s) { return new Size((int)(pages[i].Width * s), (int)(pages[i].Height * s)); }
 
         float FitZoom()
         {
-            if (sizes.Count == 0) return zoom;
+            if (pages.Count == 0) return zoom;
             float dpi = Dpi / 100f;
             var c = ClientSize;
-            var p = sizes[Math.Min(startPage, sizes.Count - 1)];
+            var p = pages[Math.Min(startPage, pages.Count - 1)].Size;
             float fw = (c.Width - 2 * Gap - SystemInformation.VerticalScrollBarWidth) / (float)(p.Width * dpi);
             float fh = (c.Height - 2 * Gap) / (float)(p.Height * dpi);
             return Math.Max(0.05f, Math.Min(fw, fh));
@@ -384,7 +380,7 @@ namespace C1.Win.C1Preview
     {
         internal C1PreviewPane Pane;
         bool syncing;
-        public C1PreviewThumbnailView() { View = View.LargeIcon; MultiSelect = false; HideSelection = false; UseImageAsThumbnail = true; }
+        public C1PreviewThumbnailView() { View = View.LargeIcon; MultiSelect = false; HideSelection = false; }
         public bool UseImageAsThumbnail { get; set; }
 
         internal void Fill()
@@ -403,7 +399,7 @@ namespace C1.Win.C1Preview
                     g.Clear(BackColor);
                     float f = Math.Min(94f / img.Width, 122f / img.Height);
                     var r = new Rectangle((int)(48 - img.Width * f / 2), (int)(62 - img.Height * f / 2), (int)(img.Width * f), (int)(img.Height * f));
-                    if (UseImageAsThumbnail) g.DrawImage(img, r); else g.FillRectangle(Brushes.White, r);
+                    g.DrawImage(img, r);
                     g.DrawRectangle(Pens.Gray, r);
                 }
                 LargeImageList.Images.Add(th);

@@ -77,7 +77,6 @@ namespace C1.Win.C1Ribbon
             get { return qat; }
             set
             {
-                if (qat != null) qat.Ribbon = null;
                 qat = value;
                 if (value != null) value.Ribbon = this;
                 PlaceQat();
@@ -173,8 +172,6 @@ namespace C1.Win.C1Ribbon
         internal override void Changed()
         {
             Page.Text = Text;
-            Page.Name = Name;
-            Page.ToolTipText = ToolTip;
             Ribbon?.SyncTabs();
         }
     }

@@ -56,11 +56,9 @@ namespace C1.Win.C1Ribbon
 
         internal virtual void Apply(ToolStripItem v)
         {
-            v.Name = Name;
+            ApplyState(v);
             v.Text = Text;
             v.ToolTipText = ToolTip == null ? null : Regex.Replace(ToolTip, "<[^>]*>", "");
-            v.Enabled = Enabled;
-            v.Available = Visible;
             if (Font != null) v.Font = Font;
             bool large = LargeImage != null && !(v.Owner is ToolStripDropDown) && !(v is ToolStripMenuItem) && v.Owner?.Parent is RibbonGroupPanel;
             v.ImageScaling = large ? ToolStripItemImageScaling.None : ToolStripItemImageScaling.SizeToFit;
@@ -69,24 +67,12 @@ namespace C1.Win.C1Ribbon
             v.Image = large ? LargeImage : (SmallImage ?? LargeImage);
         }
 
+        internal void ApplyState(ToolStripItem v) { v.Name = Name; v.Enabled = Enabled; v.Available = Visible; }
+
         internal virtual void Changed()
         {
             foreach (ToolStripItem v in Views) Apply(v);
             Parent?.Changed();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                foreach (ToolStripItem v in Views.ToArray())
-                {
-                    v.Owner?.Items.Remove(v);
-                    v.Dispose();
-                }
-                Views.Clear();
-            }
-            base.Dispose(disposing);
         }
     }
 
@@ -249,7 +235,6 @@ namespace C1.Win.C1Ribbon
             Items.ItemsChanged = () => placeholder.Available = Items.Count == 0;
             // an empty list still opens (and so raises DropDown, whose handler may fill it)
             Drop.Items.Add(placeholder);
-            Items.Offset = () => 0;
         }
 
         public RibbonItemCollection Items { get; }
@@ -258,15 +243,10 @@ namespace C1.Win.C1Ribbon
 
         internal override ToolStripItem NewView(bool inMenu)
         {
-            ToolStripDropDownItem v = NewDropItem(inMenu);
+            ToolStripDropDownItem v = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
             v.DropDown = Drop;
             v.DropDownOpening += (s, e) => OnDropDown(EventArgs.Empty);
             return v;
-        }
-
-        internal virtual ToolStripDropDownItem NewDropItem(bool inMenu)
-        {
-            return inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
         }
     }
 
@@ -274,14 +254,6 @@ namespace C1.Win.C1Ribbon
     {
         public RibbonSplitButton() { }
         public RibbonSplitButton(string text) { Text = text; }
-
-        internal override ToolStripDropDownItem NewDropItem(bool inMenu)
-        {
-            if (inMenu) return new ToolStripMenuItem();
-            ToolStripSplitButton b = new ToolStripSplitButton();
-            b.ButtonClick += (s, e) => ViewClicked();
-            return b;
-        }
     }
 
     /// <summary>An entry of a list (the application menu's recent files): shows its items' text
@@ -290,13 +262,6 @@ namespace C1.Win.C1Ribbon
     {
         public RibbonListItem() { Items = new RibbonItemCollection(this, null, true); Items.ItemsChanged = Changed; }
         public RibbonItemCollection Items { get; }
-
-        internal override ToolStripItem NewView(bool inMenu)
-        {
-            ToolStripMenuItem v = new ToolStripMenuItem();
-            v.Click += (s, e) => ViewClicked();
-            return v;
-        }
 
         internal override void Apply(ToolStripItem v)
         {
@@ -326,7 +291,7 @@ namespace C1.Win.C1Ribbon
         public RibbonItemCollection Items { get; }
 
         internal override ToolStripItem NewView(bool inMenu) { return new ToolStripControlHost(strip) { AutoSize = true, Margin = new Padding(1) }; }
-        internal override void Apply(ToolStripItem v) { v.Name = Name; v.Enabled = Enabled; v.Available = Visible; }
+        internal override void Apply(ToolStripItem v) { ApplyState(v); }
         internal override void Changed()
         {
             foreach (ToolStripItem v in Views) { Apply(v); v.Size = strip.PreferredSize; }
@@ -345,9 +310,7 @@ namespace C1.Win.C1Ribbon
         internal override ToolStripItem NewView(bool inMenu) { return new ToolStripControlHost(control) { AutoSize = false, Size = control.Size }; }
         internal override void Apply(ToolStripItem v)
         {
-            v.Name = Name;
-            v.Enabled = Enabled;
-            v.Available = Visible;
+            ApplyState(v);
             if (Font != null) v.Font = Font;
         }
     }
@@ -478,7 +441,6 @@ namespace C1.Win.C1Ribbon
         {
             using (ColorDialog dlg = new ColorDialog { Color = Color.IsEmpty ? Color.Black : Color, FullOpen = true })
                 if (dlg.ShowDialog() == DialogResult.OK) Color = dlg.Color;
-            base.ViewClicked();
         }
 
         internal override void Apply(ToolStripItem v)
@@ -527,9 +489,7 @@ namespace C1.Win.C1Ribbon
 
         internal override void Apply(ToolStripItem v)
         {
-            v.Name = Name;
-            v.Enabled = Enabled;
-            v.Available = Visible;
+            ApplyState(v);
             v.ToolTipText = ToolTip;
             TrackBar tb = (TrackBar)((ToolStripControlHost)v).Control;
             busy = true;

@@ -10,13 +10,9 @@ namespace Microsoft.VisualBasic.PowerPacks
 {
     public abstract class Shape : Component
     {
-        Point location;
-        Size size = new Size(75, 23);
-        internal ShapeContainer Owner;
         public string Name { get; set; }
-        public Point Location { get { return location; } set { location = value; Redraw(); } }
-        public Size Size { get { return size; } set { size = value; Redraw(); } }
-        internal void Redraw() { if (Owner != null) Owner.Invalidate(); }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
         internal abstract void Draw(Graphics g);
     }
 
@@ -28,16 +24,13 @@ namespace Microsoft.VisualBasic.PowerPacks
 
     public class ShapeCollection : Collection<Shape>
     {
-        readonly ShapeContainer owner;
-        internal ShapeCollection(ShapeContainer owner) { this.owner = owner; }
         public void AddRange(Shape[] shapes) { foreach (var s in shapes) Add(s); }
-        protected override void InsertItem(int index, Shape item) { base.InsertItem(index, item); item.Owner = owner; owner.Invalidate(); }
     }
 
     /// <summary>The surface the shapes are drawn on.</summary>
     public class ShapeContainer : UserControl
     {
-        public ShapeContainer() { Shapes = new ShapeCollection(this); DoubleBuffered = true; }
+        public ShapeContainer() { Shapes = new ShapeCollection(); DoubleBuffered = true; }
         public ShapeCollection Shapes { get; private set; }
         protected override void OnPaint(PaintEventArgs e)
         {
