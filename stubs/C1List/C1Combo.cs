@@ -165,7 +165,7 @@ namespace C1.Win.C1List
             return l;
         }
 
-        // The list shows the visible columns side by side; the last one fills the rest.
+        // The list shows the visible columns side by side; the last one fills the rest when ExtendRightColumn.
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
@@ -183,7 +183,7 @@ namespace C1.Win.C1List
             int x = e.Bounds.Left;
             for (int i = 0; i < shown.Count; i++)
             {
-                int w = i == shown.Count - 1 ? Math.Max(shown[i].Width, e.Bounds.Right - x) : shown[i].Width;
+                int w = i == shown.Count - 1 && ExtendRightColumn ? Math.Max(shown[i].Width, e.Bounds.Right - x) : shown[i].Width;
                 var r = new Rectangle(x, e.Bounds.Top, w, e.Bounds.Height);
                 e.Graphics.DrawString(Convert.ToString(row[shown[i].Name]), e.Font, brush, r, fmt);
                 if (i < shown.Count - 1) e.Graphics.DrawLine(SystemPens.ControlLight, r.Right - 1, r.Top, r.Right - 1, r.Bottom);
