@@ -23,7 +23,7 @@ namespace BrironexControls
         public event MyEventHandlerOnAfterColUpdate AfterColumnUpdate;
         /// <summary>Raised before a cell goes into editing.</summary>
         public event MyEventHandlerOnBeforeColEdit BeforeColumnEdit;
-        /// <summary>Raised when the user starts a new row, once that row is in the table (at Row).</summary>
+        /// <summary>Raised when the user types the first value into a new row, which is in the table (at Row).</summary>
         public event MyEventHandlerOnAddNew OnAddNewRow;
 
         private readonly ContextMenuStrip ctmsGrid = new ContextMenuStrip();
@@ -63,39 +63,50 @@ namespace BrironexControls
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            // mono raises this as soon as the cursor enters the new-row line, and again from inside
-            // the base call, which would add a second record and move the cursor to the first column.
-            if (addingRow) return;
+            // mono raises this as soon as the cursor enters the new-row line, and its base call makes
+            // the record through the list's AddNew, whose rows mono then shows twice. The row is put
+            // into the table here instead (or the one still untouched is kept) and the cursor onto
+            // it; it stays only once something is typed into it.
             int col = Math.Max(0, CurrentCellAddress.X);
-            addingRow = true;
-            try
-            {
-                base.OnUserAddedRow(e);
-                // The record the grid has just made is put into its table and the current cell onto
-                // it; then the handlers can fill the row at Row.
-                DataRowView record = NewRecord(e.Row.Index) ?? NewRecord(e.Row.Index - 1);
-                if (record == null) return;
-                record.EndEdit();
-                for (int i = 0; i < Rows.Count; i++)
-                {
-                    DataRowView shown = Rows[i].DataBoundItem as DataRowView;
-                    if (shown != null && shown.Row == record.Row)
-                    {
-                        if (CurrentCellAddress != new Point(col, i)) CurrentCell = Rows[i].Cells[col];
-                        if (OnAddNewRow != null) OnAddNewRow(this, EventArgs.Empty);
-                        break;
-                    }
-                }
-            }
-            finally { addingRow = false; }
+            if (newRow == null || RowOf(newRow) < 0) newRow = ((DataView)((CurrencyManager)BindingContext[DataSource, DataMember]).List).Table.Rows.Add();
+            int row = RowOf(newRow);
+            if (row >= 0) CurrentCell = Rows[row].Cells[col];
         }
 
-        private bool addingRow;
-
-        private DataRowView NewRecord(int row)
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            DataRowView record = row >= 0 && row < Rows.Count ? Rows[row].DataBoundItem as DataRowView : null;
-            return record != null && record.IsNew ? record : null;
+            base.OnCellValueChanged(e);
+            // The first value typed into the new row makes it a row: the handlers fill it at Row.
+            if (newRow == null || e.RowIndex != RowOf(newRow) || Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == "") return;
+            newRow = null;
+            if (OnAddNewRow != null) OnAddNewRow(this, EventArgs.Empty);
+        }
+
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            // A new row left with nothing typed into it is taken out again once the cursor has moved
+            // elsewhere.
+            DataRow left = newRow;
+            if (left == null || e.RowIndex != RowOf(left)) return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (newRow != left || CurrentCellAddress.Y == RowOf(left)) return;
+                newRow = null;
+                left.Delete();
+            });
+        }
+
+        private DataRow newRow;
+
+        private int RowOf(DataRow record)
+        {
+            for (int i = 0; i < Rows.Count; i++)
+            {
+                DataRowView shown = Rows[i].DataBoundItem as DataRowView;
+                if (shown != null && shown.Row == record) return i;
+            }
+            return -1;
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

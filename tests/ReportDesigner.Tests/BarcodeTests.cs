@@ -203,6 +203,10 @@ namespace ReportDesigner.Tests
                 Type(grid, 0, "Sufix", "/-");
                 grid.CurrentCell = grid.Rows[1].Cells["Prefix"];
                 Menu(grid, "Delete");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Prefix"]; // entered, nothing typed
+                grid.CurrentCell = grid.Rows[0].Cells["Prefix"];
+                Application.DoEvents();
+                Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-" }, Rows(grid));
                 Type(grid, 1, "Prefix", "Qty"); // the new-row line
                 Type(grid, 1, "Variables", "Rate");
                 Assert.Equal(new[] { "Field0|MRP Rs.|Rate|/-", "Field1|Qty|Rate|" }, Rows(grid));
