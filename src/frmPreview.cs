@@ -1487,8 +1487,9 @@ namespace ReportDesigner
         {
             // closeflag is 0 until a path in this form ends it for the designer (new, open,
             // recent file, close preview). Closing the window before that ends the whole
-            // application. Nothing shown here sets closeflag back to 0.
-            if (closeflag == 0) Application.Exit();
+            // application once: closeflag 1 keeps the closing that Application.Exit raises again
+            // on this form from exiting once more.
+            if (closeflag == 0) { closeflag = 1; Application.Exit(); }
         }
 
         private void PreviewThumbnailView_KeyUp(object sender, KeyEventArgs e)

@@ -535,6 +535,9 @@ namespace ReportDesigner
             rbnlblReady.Text = "Ready";
             InitRecentFiles();                      
             this.Text = AppName + " -" + fileName;
+            // mono leaves this window's loop running when Application.Exit, called from the
+            // preview, has closed the designer; the program ends here then.
+            if (IsDisposed) Environment.Exit(0);
         }
         #endregion
 
