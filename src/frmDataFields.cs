@@ -182,7 +182,7 @@ namespace ReportDesigner
                             fields[i] = dsField.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col+1].ToString();
                             i++;
                         }
-                        else if (Convert.ToBoolean(ds.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col]))
+                        else if (ds != null && Convert.ToBoolean(ds.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col]))
                         {
                             fields[i] = ds.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col + 1].ToString();
                             i++;

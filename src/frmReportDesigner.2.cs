@@ -854,8 +854,6 @@ namespace ReportDesigner
         private void FillList()
         {
             object selected = lstReports.SelectedItem;
-            // Field names are added to lstField without clearing it, so each call appends the
-            // names again.
             UpdateFields();
 
             // try to restore selection
@@ -876,6 +874,7 @@ namespace ReportDesigner
         private void UpdateFields()
         {
             cboReportfields.Items.Clear();
+            lstField.Items.Clear();
             // The combo lists the report name, then each section followed by its fields, in
             // section order.
             cboReportfields.Items.Add(ReportDesigner.Report.ReportName);

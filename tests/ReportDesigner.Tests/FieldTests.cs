@@ -59,7 +59,7 @@ public class FieldTests
         Assert.Equal(BarCodeEnum.Code128B, PlaceData(form, "rbnmnuBarcode").Single().BarCode);
         Assert.True(PlaceData(form, "rbnmnuRtf").Single().RTF);
         Assert.Equal(new[] { "Field1", "Field2", "Field3", "Field4", "Field5" }, Names(d, S.Detail));
-    }, Ticks(0, 2), Ticks(4), Ticks(4), Ticks(4));
+    }, Ticks(0, 2), Ticks(4), Ticks(4), Ticks(4, 4));  // ticked and unticked: the name recorded stays
 
     static readonly string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fieldtests.bmp");
 
@@ -194,6 +194,7 @@ public class FieldTests
         Assert.Equal(new object[] { 2, true }, new object[] { Names(d, S.Header).Length, On(form, "rbnbtnRedo") });
         Click(form, "rbnbtnRedo");
         Assert.Equal(new object[] { 1, false }, new object[] { Names(d, S.Header).Length, On(form, "rbnbtnRedo") });
+        Assert.Equal(d.Report.Sections.Cast<Section>().SelectMany(s => s.Fields.Cast<Field>()).Select(f => f.Name), R<ListBox>(form, "lstField").Items.Cast<string>());
         ClickOn(d, F(d, "ftrRight"));
         Click(form, "rbnbtnCut");
         Assert.Null(F(d, "ftrRight"));
