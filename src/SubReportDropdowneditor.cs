@@ -23,11 +23,10 @@ namespace ReportDesigner {
         public void SelEditor() {
 
             Box.BorderStyle = BorderStyle.None;
-            // Rebuilt on every edit: "(none)" at index 0, then the designer's sub-report list from
-            // index 1, so the source list's first item is not copied.
+            // Rebuilt on every edit: "(none)" at index 0, then the designer's sub-report list.
             Box.Items.Clear();
             Box.Items.Insert(0, "(none)");
-            for (int j = 1; j < frmReportDesigner.subreportName.Items.Count; j++)
+            for (int j = 0; j < frmReportDesigner.subreportName.Items.Count; j++)
                 Box.Items.Add(frmReportDesigner.subreportName.Items[j]);
 
             Box.Height = Box.PreferredHeight; ;

@@ -114,6 +114,9 @@ namespace ReportDesigner.Tests
                 Assert.Contains(field, main.Sections[SectionTypeEnum.Detail].Fields.Cast<Field>());
                 Assert.Equal("New Report", field.Subreport.ReportName);
                 Assert.Same(field.Subreport, FieldTests.Row(form, "Subreport").Value);
+                var editor = (SubReportDropdowneditor)FieldTests.Row(form, "Subreport").PropertyDescriptor.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+                editor.SelEditor();  // the row's drop-down: "(none)" and every other layout
+                Assert.Equal(new[] { "(none)", "New Report" }, SubReportDropdowneditor.Box.Items.Cast<object>().Select(o => o.ToString()));
                 Assert.Equal(new[] { "New Report", "New Report 1" }, Ui.Get<ListBox>(form, "lstReports").Items.Cast<object>().Select(o => o.ToString()));
                 Click(form, "CommandLinkSubreportLink");
                 Assert.Equal("\"[CustomerID] = '\" & [ID] & \"'\"", field.Text);
