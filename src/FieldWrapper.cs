@@ -23,9 +23,10 @@ namespace ReportDesigner
 		}
 		
 		/// <summary>
-		/// The first matching test wins, so order matters. A field with both a border and a page
-		/// break becomes a BoxField. Any non-transparent back colour also makes a box. Only fields
-		/// matching none of the earlier tests reach the label/calculated choice.
+		/// The first matching test wins, so order matters. A field without text that has a border
+		/// or a non-transparent back colour becomes a BoxField, even with a page break; a label
+		/// with text keeps its text settings. Only fields matching none of the earlier tests reach
+		/// the label/calculated choice.
 		/// </summary>
 		public static object Create(Field field)
 		{
@@ -41,7 +42,7 @@ namespace ReportDesigner
 				return new BarCodeField(field);
 			else if (field.Picture != null)
 				return new UnboundImageField(field);
-            else if (field.BorderStyle != BorderStyleEnum.None ||field.BackColor !=Color .Transparent)
+            else if ((field.BorderStyle != BorderStyleEnum.None ||field.BackColor !=Color .Transparent) && string.IsNullOrWhiteSpace(field.Text))
 				return new BoxField(field);
             else if (field.ForcePageBreak != ForcePageBreakEnum.None)
                 return new PageBreakField(field);
@@ -230,8 +231,8 @@ namespace ReportDesigner
 		
 	}
 	/// <summary>
-	/// Derives from SubreportField, so its constructor marks the field Calculated. The grid also
-	/// shows Subreport and Text for it. The same holds for the line and image wrappers.
+	/// Derives from SubreportField, so the grid also shows Subreport and Text for it. The same
+	/// holds for the line and image wrappers.
 	/// </summary>
 	public class BoxField : SubreportField
 	{
@@ -340,8 +341,6 @@ namespace ReportDesigner
 	{
 		public SubreportField(Field field) : base(field)
 		{
-            // Marks the field Calculated for every subclass that derives from this wrapper.
-            feld.Calculated = true;
 		}
 
 		
@@ -401,8 +400,7 @@ namespace ReportDesigner
         public  RunningSumEnum RunningSum
         {
             get { return feld.RunningSum; }
-            // None is ignored, so a running sum cannot be cleared through the grid.
-            set { if (value != RunningSumEnum.None) feld.RunningSum = value; }
+            set { feld.RunningSum = value; }
         }
 
         [
@@ -749,16 +747,9 @@ namespace ReportDesigner
                 catch { }
             }
 
-            // If the base conversion also fails, the input is returned unchanged instead of
-            // throwing.
-            try
-            {
-                return base.ConvertFrom(context, culture, value);
-            }
-            catch
-            {
-                return value;
-            }
+            // If the base conversion also fails, its error reaches the grid, which refuses the
+            // input.
+            return base.ConvertFrom(context, culture, value);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
@@ -813,6 +804,7 @@ namespace ReportDesigner
             lbBox.Items.Clear();
             lbBox.Items.AddRange(formatList);
             lbBox.Height = lbBox.PreferredHeight;
+            lbBox.Click -= new EventHandler(lbBox_Click);
             lbBox.Click += new EventHandler(lbBox_Click);
         }
         private void lbBox_Click(object sender, EventArgs e)
@@ -836,8 +828,8 @@ namespace ReportDesigner
                 //call DropDown to show the user control
                 winfrmeditorservice.DropDownControl(this.lbBox);
                 // Items were rebuilt before showing, so closing without a click gives a null
-                // selection and clears the format.
-                return lbBox.SelectedItem;
+                // selection, and the format stays as it was.
+                return lbBox.SelectedItem ?? value;
             }
             else
                 return value;

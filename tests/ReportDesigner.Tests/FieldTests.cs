@@ -72,6 +72,7 @@ public class FieldTests
         Drag(d, S.Detail, 10, 2);
         Assert.Equal(new Size(8, 6), ((Image)d.SelectedFields.Single().Picture).Size);
         Assert.IsType<UnboundImageField>(Shown(form));
+        Assert.False(d.SelectedFields.Single().Calculated);  // shown, not changed
     }, Ui.File(picture));
 
     // ---- editing fields ----
@@ -103,7 +104,10 @@ public class FieldTests
         Click(form, "rbncpText");
         Click(form, "rbncpFill");
         Assert.Equal(new[] { Color.Red.ToArgb(), Color.Blue.ToArgb() }, new[] { title.ForeColor.ToArgb(), title.BackColor.ToArgb() });
-        Assert.IsType<BoxField>(FieldWrapper.Create(title));  // a filled field is a box
+        ClickOn(d, F(d, "ftrLeft"));
+        ClickOn(d, title);
+        Assert.IsType<LabelField>(Shown(form));  // a filled label keeps its text settings
+        Assert.False(title.Calculated);
         var aligns = new[] { "left", "center", "right", "justify" };
         foreach (var a in new[] { "justify", "right", "center", "left" })
         {
@@ -129,6 +133,14 @@ public class FieldTests
         Edit(form, "Text", "Sales");
         Edit(form, "Width", "2\"");  // inches
         Assert.Equal(new object[] { "Sales", 2880.0 }, new object[] { title.Text, title.Width });
+        Edit(form, "RunningSum", "Group");
+        Edit(form, "RunningSum", "None");
+        Assert.Equal(RunningSumEnum.None, title.RunningSum);
+        var now = F(d, "ftrLeft");
+        ClickOn(d, now);
+        Edit(form, "Format", "Percent");
+        DropDown(form, "Format");  // closed without a pick
+        Assert.Equal("Percent", now.Format);
         Drag(d, S.PageHeader, 5, -9);  // its title strip
         Assert.Equal("SectionProperties", Shown(form).GetType().Name);
         Edit(form, "Height", "800");
@@ -382,6 +394,15 @@ public class FieldTests
         Func<GridItem, IEnumerable<GridItem>> all = null;
         all = g => new[] { g }.Concat(g.GridItems.Cast<GridItem>().SelectMany(k => all(k)));
         return all(root).First(g => g.PropertyDescriptor?.Name == property);
+    }
+
+    // opens the drop-down of a row in the property grid and closes it again, as a click elsewhere does
+    static void DropDown(W form, string property)
+    {
+        Grid(form).SelectedGridItem = Row(form, property);
+        var view = Ui.Get<Control>(Grid(form), "property_grid_view");
+        view.BeginInvoke((Action)(() => Ui.Call(view, "CloseDropDown")));
+        Ui.Call(view, "DropDownButtonClicked", view, EventArgs.Empty);
     }
 
     // changes a value in the property grid as its editor does
