@@ -175,17 +175,26 @@ namespace ReportDesigner
                     // it stops at the array's 25 slots.
                     if (i < 25)
                     {
-                        if (Convert.ToBoolean(dsField.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col]))
+                        // The grid shows dsField until a search binds it to the filtered copy ds.
+                        // Col + 1 is the name column beside the tick box, because each
+                        // "IsFieldName" column was added just before its "FieldName" column.
+                        DataRow row = (ds ?? dsField).Tables[0].Rows[dgDataFields.Row];
+                        int k = Array.IndexOf(fields, row[dgDataFields.Col + 1].ToString());
+                        if (Convert.ToBoolean(row[dgDataFields.Col]))
                         {
-                            // Col + 1 is the name column beside the tick box, because each
-                            // "IsFieldName" column was added just before its "FieldName" column.
-                            fields[i] = dsField.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col+1].ToString();
-                            i++;
+                            if (k < 0)
+                            {
+                                fields[i] = row[dgDataFields.Col + 1].ToString();
+                                i++;
+                            }
                         }
-                        else if (ds != null && Convert.ToBoolean(ds.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col]))
+                        else if (k >= 0)
                         {
-                            fields[i] = ds.Tables[0].Rows[dgDataFields.Row][dgDataFields.Col + 1].ToString();
-                            i++;
+                            // An untick takes the name out and closes the gap, so the picks
+                            // stay in the first slots.
+                            Array.Copy(fields, k + 1, fields, k, fields.Length - k - 1);
+                            i--;
+                            fields[i] = null;
                         }
                     }
 

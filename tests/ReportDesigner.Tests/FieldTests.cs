@@ -59,7 +59,7 @@ public class FieldTests
         Assert.Equal(BarCodeEnum.Code128B, PlaceData(form, "rbnmnuBarcode").Single().BarCode);
         Assert.True(PlaceData(form, "rbnmnuRtf").Single().RTF);
         Assert.Equal(new[] { "Field1", "Field2", "Field3", "Field4", "Field5" }, Names(d, S.Detail));
-    }, Ticks(0, 2), Ticks(4), Ticks(4), Ticks(4, 4));  // ticked and unticked: the name recorded stays
+    }, Ticks(0, 4, 4, "FK", 0, 0, 2, "FK", 2), Ticks(4), Ticks(4), Ticks(4, 4, 4));  // an untick takes the name out, a search shows a copy to tick in, a name is taken once
 
     static readonly string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fieldtests.bmp");
 
@@ -360,13 +360,21 @@ public class FieldTests
         return d.Report.Sections[S.Detail].Fields.Cast<Field>().Skip(before).ToArray();
     }
 
-    // clicks tick boxes in the data field list (tick columns of its first row) and clicks OK
-    static Func<Form, bool> Ticks(params int[] cols) => Ui.Form<frmDataFields>(f =>
+    // clicks tick boxes in the data field list (tick columns of its first row), or searches for
+    // a text given, and clicks OK
+    static Func<Form, bool> Ticks(params object[] steps) => Ui.Form<frmDataFields>(f =>
     {
         var g = Ui.Get<DataGridView>(f, "dgDataFields");
-        foreach (int c in cols)
+        foreach (object step in steps)
         {
-            var r = g.GetCellDisplayRectangle(c, 0, false);
+            if (step is string search)
+            {
+                Ui.Get<TextBox>(f, "txtSearch").Text = search;
+                Ui.Get<Button>(f, "btnSearch").PerformClick();
+                Application.DoEvents();
+                continue;
+            }
+            var r = g.GetCellDisplayRectangle((int)step, 0, false);
             foreach (var m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 Ui.Call(g, m, new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
         }
