@@ -437,7 +437,6 @@ namespace ReportDesigner
             // The full path was stored in Tag by UpdateRecentFiles; the button text shows only the
             // file name.
             var file = (string)(((RibbonListItem)sender).Tag);
-            openFlag = 1;
             if (this.DiscardChangesOK())
             {
                 // DoNew clears the current lists and the designer's report before the chosen file
@@ -695,9 +694,9 @@ namespace ReportDesigner
                 // untouched.
                 if (openfile.ShowDialog() != DialogResult.OK)
                     return;
-                // This runs the New path, which clears the current definition and ends the dialog,
-                // before the chosen file is loaded.
-                rbnbtnNew_Click(sender, e);
+                // The current definition is cleared, as New does, before the chosen file is loaded;
+                // the changes were already saved or dropped above.
+                DoNew();
                 this.openfile(openfile.FileName);
                 closeflag = 1;
                 
@@ -722,13 +721,8 @@ namespace ReportDesigner
 
         private void rbnbtnClose_Click(object sender, EventArgs e)
         {
-            if (this.DiscardChangesOK())
-                rbnbtnNew_Click(sender, e);
-            else
-            {
-                
-            }
-        
+            // The New path asks about unsaved changes itself.
+            rbnbtnNew_Click(sender, e);
         }
 
         private void rbnbtnImport_Click(object sender, EventArgs e)
@@ -1213,8 +1207,8 @@ namespace ReportDesigner
             rbntbtnTwoPages.Pressed = false;
             previewPane.PreviewPane.Continuous = true;
             previewPane.PreviewPane.PageLayout = C1.Win.C1Preview.PageLayoutEnum.Custom;
-            rbntbtnContiunouspage.Pressed = true;
             updatepagelayout(false);
+            rbntbtnContiunouspage.Pressed = true;
             this.PageSelect((RibbonToggleButton)sender);
 
         }
@@ -1373,7 +1367,7 @@ namespace ReportDesigner
                     }
 
                     previewPane.PreviewPane.ZoomFactor = 1;
-                    rbntrbZoom.Value = 47;
+                    rbntrbZoom.Value = 100;
                     // All zoom presets are released before 100% is pressed, so exactly one zoom
                     // button shows as pressed.
                     Zoomupdate(false);

@@ -157,7 +157,8 @@ namespace ReportDesigner.Tests
                     + (Ui.Get<RibbonButton>(p, "rbnbtnPreviouspage").Enabled ? "<" : "-") + (Ui.Get<RibbonButton>(p, "rbnbtnNextpage").Enabled ? ">" : "-")
                     + " " + Math.Round(pane.ZoomFactor * 100) + "%";
                 string start = state();
-                Assert.StartsWith("1/3 1 ->", start);
+                Assert.Equal("1/3 1 -> 100%", start);   // as the pressed 100% button says
+                Assert.True(Ui.Get<RibbonToggleButton>(p, "rbntbtnZoom100").Pressed);
                 foreach (var step in new[] { "rbnbtnNextpage 2/3 2 <>", "rbnbtnLastpage 3/3 3 <-", "rbnbtnPreviouspage 2/3 2 <>", "rbnbtnFirstpage 1/3 1 ->" })
                 {
                     Click(p, step.Split(' ')[0]);

@@ -122,7 +122,7 @@ namespace ReportDesigner.Tests
         [Fact]
         public void OpenRecentFileAndNewReplaceTheDesignersLayoutsOnceChangesAreSavedOrDropped()
         {
-            string file = Temp(), saved = Temp();
+            string file = Temp(), saved = Temp(), again = Temp();
             using (var w = XmlWriter.Create(file))
             {
                 w.WriteStartElement("Reports");
@@ -142,7 +142,12 @@ namespace ReportDesigner.Tests
                 Assert.True(Ui.Get<RibbonGroup>(form, "rbngrpEdit").Enabled);
                 D(form).Report.ReportName = "Changed";
                 frmReportDesigner.saveUpdate = true;
-                Click(form, "rbnbtnPreview");       // the file from the recent list: Cancel, then No
+                Click(form, "rbnbtnPreview");       // the file from the recent list: Cancel, Save, then No
+                Assert.Equal(new[] { "Changed", "Stock" }, new C1Report().GetReportInfo(again));
+                Assert.Equal("Sales,Stock Sales", layouts());
+                D(form).Report.ReportName = "Edited";
+                frmReportDesigner.saveUpdate = true;
+                Click(form, "rbnbtnPreview");       // Open again: No, asked once
                 Assert.Equal("Sales,Stock Sales", layouts());
                 Click(form, "rbnbtnPreview");       // New
                 Assert.Equal(" ", layouts());
@@ -154,13 +159,17 @@ namespace ReportDesigner.Tests
                    Ui.Click(item);
                    Assert.True(p.Visible);
                    Assert.Equal("Changed", Ui.Get<ListBox>(p, "lstReports").Items[0].ToString());
-                   Ui.Click(item);
+                   Click(p, "rbnbtnSave");          // a new layout has no file yet: asks for one
+                   frmReportDesigner.saveUpdate = true;
+                   Ui.Click(Recent(p).First(i => (string)i.Tag == file));  // the list was made again
                    Assert.Equal(DialogResult.Cancel, p.DialogResult);
-               }), Ui.Button("Cancel"), Ui.Button("No"),
+               }), Ui.Button("Cancel"), Ui.File(again), Ui.Button("No"),
+               InPreview(p => Click(p, "rbnbtnOpen")), Ui.Button("No"), Ui.File(file),
                InPreview(p => Click(p, "rbnbtnNew")));
-            Assert.Equal(3, Ui.Messages.Count(m => m.Contains("save the changes")));
+            Assert.Equal(4, Ui.Messages.Count(m => m.Contains("save the changes")));
             File.Delete(file);
             File.Delete(saved);
+            File.Delete(again);
         }
 
         [Fact]
