@@ -46,6 +46,7 @@ namespace ReportDesigner {
             SelEditor();
             if (winfrmeditorservice != null) {
                 winfrmeditorservice.DropDownControl(Box);
+                Box.Click -= new EventHandler(Box_Click);
 
                 // DropDownControl returns once the drop-down closes. No selection keeps the old
                 // value, "(none)" clears it, and any other item must be a ReportHolder or the cast

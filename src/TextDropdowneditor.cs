@@ -64,6 +64,7 @@ namespace ReportDesigner {
             VbScrpt.StartPosition = FormStartPosition.CenterScreen;
             // Modal, so ScrptFnctn runs only after the script editor closes.
             VbScrpt.ShowDialog();
+            VbScrpt.Dispose();
             result = frmReportDesigner.ScrptFnctn(result);
             winfrmeditorsevice.CloseDropDown();
         }

@@ -142,11 +142,9 @@ namespace ReportDesigner
 
 								if (fieldnm.EndsWith(")"))
 								{
-										string shttext = rchtxt.Text;
-										// This searches the whole text, not just the inserted
-										// part, so the caret lands after the last "(" anywhere in
-										// the box.
-										int cursorpos = shttext.LastIndexOf('(');
+										// The caret lands after the last "(" of the inserted
+										// text.
+										int cursorpos = CursorPos + fieldnm.LastIndexOf('(');
 										cursorpos++;
 										rchtxt.Select(cursorpos, 0);
 								}
@@ -190,10 +188,11 @@ namespace ReportDesigner
 
 				private void CheckSyntex()
 				{
-						// The error button and separator are hidden before each parse, so they
-						// stay visible only while the current text fails to parse.
+						// The error button, separator and message are cleared before each parse,
+						// so they show only while the current text fails to parse.
 						rbnbtnErr.Visible = false;
 						rbnsepBtn.Visible = false;
+						rbnlblErrMsg.Text = "";
 						if (this.ReportDesigner.Report != null)
 						{
 								// A non-null Exception means the parse failed, and its Message is

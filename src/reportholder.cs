@@ -349,7 +349,7 @@ namespace ReportDesigner
 			return string.Format("Layout: {0},{1}", PaperSize, Orientation);
 		}
 
-		[System.ComponentModel.DefaultValue(C1.C1Report.ColumnLayoutEnum.Labels)]
+		[System.ComponentModel.DefaultValue(C1.C1Report.ColumnLayoutEnum.Down)]
 		public C1.C1Report.ColumnLayoutEnum ColumnLayout
 		{
 			get { return Report.Layout.ColumnLayout; }
@@ -427,7 +427,7 @@ namespace ReportDesigner
 			set { Report.Layout.MarginTop = value; }
 		}
 
-		[System.ComponentModel.DefaultValue(C1.C1Report.OrientationEnum.Landscape)]
+		[System.ComponentModel.DefaultValue(C1.C1Report.OrientationEnum.Portrait)]
 		public C1.C1Report.OrientationEnum Orientation
 		{
 			get { return Report.Layout.Orientation; }
