@@ -76,7 +76,7 @@ namespace ReportDesigner
 
         #endregion
 
-        private string fileName;
+        internal string fileName;
         private string[] fieldNames;
 
         internal const string AppName = "ReportDesigner";

@@ -243,9 +243,6 @@ namespace ReportDesigner
                             citem.Text = string.Format("   {0}", Path.GetFileName(st));
                         item.Items.Add(citem);
                         rbnApmnu.RightPaneItems.Add(item);
-                        // fileName is reset to the top recent path whenever at least one listed
-                        // file exists.
-                        fileName = recentFiles[0].ToString();
                     }
                 }
             }

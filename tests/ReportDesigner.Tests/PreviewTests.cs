@@ -175,8 +175,15 @@ namespace ReportDesigner.Tests
         [Fact]
         public void ARecentFileThatCannotBeOpenedIsDroppedFromTheList()
         {
-            string gone = Temp();
+            string gone = Temp(), kept = Temp();
+            using (var w = XmlWriter.Create(kept))
+            {
+                w.WriteStartElement("Reports");
+                new C1Report { ReportName = "Kept" }.Save(w);
+                w.WriteEndElement();
+            }
             var list = AppSettings.LoadList("recentfiles");
+            list.Insert(0, kept);
             list.Insert(0, gone);
             AppSettings.SaveList("recentfiles", list);
             try
@@ -185,15 +192,21 @@ namespace ReportDesigner.Tests
                 {
                     Click(form, "rbnbtnPreview");
                     Assert.DoesNotContain(gone, frmReportDesigner.recentFiles.Cast<string>());
+                    // the file now first in the list is not taken for the designer's own
+                    Click(form, "CommandLinkNewReport");
+                    Click(form, "rbnbtnPreview");       // looked at and closed
+                    Click(form, "CommandLinkNewReport");
+                    Assert.Equal(new[] { "Kept" }, new C1Report().GetReportInfo(kept));
+                    Assert.DoesNotContain(kept, form.Text);
                 }, InPreview(p =>
                 {
                     frmReportDesigner.saveUpdate = false;
                     Ui.Click(Recent(p).First(i => (string)i.Tag == gone));
-                }), Ui.Button("OK"));
+                }), Ui.Button("OK"), InPreview(p => { }));
                 Assert.Contains("cannot be opened", Ui.Messages.Single());
                 Assert.DoesNotContain(gone, AppSettings.LoadList("recentfiles").Cast<string>());
             }
-            finally { list.Remove(gone); AppSettings.SaveList("recentfiles", list); }   // the list as it was
+            finally { list.Remove(gone); list.Remove(kept); AppSettings.SaveList("recentfiles", list); File.Delete(kept); }   // the list as it was
         }
 
         [Fact]
