@@ -460,9 +460,13 @@ namespace ReportDesigner
             rbnlblReady.Text = string.Format("Exporting '{0}' to '{1}'...",
                 this.ReportDesigner.Report.ReportName, savedlg.FileName);
 
-            // save the file
-            string str = File.ReadAllText(fileName);
-            File.WriteAllText(savedlg.FileName, str);
+            // save the layouts as they are in the designer; the file being edited and its
+            // unsaved state stay as they were
+            string str = fileName;
+            bool changed = saveUpdate;
+            SaveTemp(savedlg.FileName);
+            fileName = str;
+            saveUpdate = changed;
             rbnlblReady.Text = "Ready";        
         }
 

@@ -180,7 +180,7 @@ namespace ReportDesigner.Tests
         [Fact]
         public void ExportCopiesTheDefinitionToTheChosenFile()
         {
-            string path = FileIn("export");
+            string path = FileIn("export"), edited = FileIn("export-edited");
             Ui.Run(() =>
             {
                 var form = Start();
@@ -189,7 +189,16 @@ namespace ReportDesigner.Tests
                 var report = new C1Report();
                 report.Load(path, "New Report");
                 Assert.Equal("New Report", Ui.Field(report, "titleLbl").Text);
-            }, Ui.File(path));
+                var designer = Ui.Get<C1.Win.C1ReportDesigner.C1ReportDesigner>(form, "ReportDesigner");
+                designer.SelectedFields = new[] { Ui.Field(designer.Report, "titleLbl") };
+                Click(form, "rbnbtnDel");  // an edit not saved yet goes into the export too
+                Click(form, "rbnbtnExport");
+                report = new C1Report();
+                report.Load(edited, "New Report");
+                Assert.Null(Ui.Field(report, "titleLbl"));
+                Assert.NotNull(Ui.Field(report, "ftrLeft"));
+                Assert.True(frmReportDesigner.saveUpdate);  // still unsaved
+            }, Ui.File(path), Ui.File(edited));
         }
 
         [Fact]
