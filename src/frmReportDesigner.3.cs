@@ -243,7 +243,6 @@ namespace ReportDesigner
             {
                 this.rtxtHeightLeave();
                 this.rtxtWidthLeave();
-                IsNewReport = false;
                 // The layout definitions are written to a temporary file one folder above the
                 // current directory. That file is then read back as the Format value passed to the
                 // stored procedure.

@@ -89,7 +89,13 @@ namespace ReportDesigner.Tests
                 var combo = Ui.Get<cboFormat>(form, "cboFormat");
                 Assert.Equal(name, combo.Text);
                 Assert.Equal(stored[0]["PKFormatID"].ToString(), combo.SelectedValue.ToString());
-            }, Named(name));
+                // a name longer than the database takes: each Save tries the insert and says it failed
+                Ui.Click(Ui.Get<object>(form, "rbtnNew"));
+                Ui.Click(Ui.Get<object>(form, "rbtnSave"));
+                Ui.Click(Ui.Get<object>(form, "rbtnSave"));
+                Assert.Equal(2, Ui.Messages.Count(m => m == "Format could not be saved."));
+                Assert.Single(SystemClass.GlobalConnection.GetDataTable("uspGetFormat", new[] { "Prefix" }, new object[] { name }).Rows.Cast<DataRow>());
+            }, Named(name), Named(name + new string('x', 200)), Ui.Button("OK"), Ui.Button("OK"), Ui.Button("OK"), Ui.Button("OK"));
         }
 
         static System.Xml.XmlDocument LoadXml(string xml) { var d = new System.Xml.XmlDocument(); d.LoadXml(xml); return d; }
