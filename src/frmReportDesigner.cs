@@ -481,8 +481,8 @@ namespace ReportDesigner
             this.Text = AppName;
         }
         /// <summary>
-        /// Creates a new format. The actual report creation happens only in barcode mode. In report
-        /// mode this only clears the designer after the discard check.
+        /// Creates a new format after the discard check: in barcode mode a WIN and DOS pair under the
+        /// name asked for, in report mode one layout named "New Report".
         /// </summary>
         private void NewFormat()
         {
@@ -492,51 +492,49 @@ namespace ReportDesigner
             if (DiscardChangesOK())
             {
                 DoNew();
+                IsNewReport = true;
                 if (IsBarcode)
                 {
-                    IsNewReport = true;
-                    if (IsBarcode)
+                    // Both size boxes are reset to 0 before the dialog opens, so no size from
+                    // the previous layout carries over.
+                    rtxtHeight.Text = "0";
+                    rtxtWidth.Text = "0";
+                    // The dialog receives the format list that the combo is bound to. The
+                    // owner is set so that the dialog is modal to this form.
+                    frmNewReport objfrm = new frmNewReport(cboFormat.dtList);
+                    objfrm.Owner = this;
+                    objfrm.ShowDialog();
+                    objfrm.Dispose();
+                    // An empty ReportName after the dialog closes aborts the operation. In
+                    // that case the designer has already been cleared by DoNew, and no report
+                    // is created.
+                    if (ReportName != "")
                     {
-                        // Both size boxes are reset to 0 before the dialog opens, so no size from
-                        // the previous layout carries over.
-                        rtxtHeight.Text = "0";
-                        rtxtWidth.Text = "0";
-                        // The dialog receives the format list that the combo is bound to. The
-                        // owner is set so that the dialog is modal to this form.
-                        frmNewReport objfrm = new frmNewReport(cboFormat.dtList);
-                        objfrm.Owner = this;
-                        objfrm.ShowDialog();
-                        // An empty ReportName after the dialog closes aborts the operation. In
-                        // that case the designer has already been cleared by DoNew, and no report
-                        // is created.
-                        if (ReportName != "")
-                        {
-                            // A new pair is always edited as the graphical layout first, so type
-                            // and the WIN radio both start on WIN.
-                            type = "WIN";
-                            IsNewReport = true;
-                            rchkWIN.Checked = true;
-                            DockingTab.Visible = true;
-                            ReportDesigner.Visible = true;
-                        }
-                        else
-                        {
-                            return;
-                        }
-                        // Every barcode format is created as a matching pair. The same name gets a
-                        // "WIN " prefix for the graphical layout and a "DOS " prefix for the
-                        // text-printer layout. For example, a name of "Shelf" gives the reports
-                        // "WIN Shelf" and "DOS Shelf". Code that looks up either layout must use
-                        // these exact prefixes, including the space.
-                        DoNewReport("WIN " + ReportName);
-                        // The DOS layout is added second, after the WIN layout.
-                        DoNewReport("DOS " + ReportName);
+                        // A new pair is always edited as the graphical layout first, so type
+                        // and the WIN radio both start on WIN.
+                        type = "WIN";
+                        IsNewReport = true;
+                        rchkWIN.Checked = true;
+                        DockingTab.Visible = true;
+                        ReportDesigner.Visible = true;
                     }
                     else
                     {
-                        report = new C1.C1Report.C1Report();
-                        DoNewReport("New Report");
+                        return;
                     }
+                    // Every barcode format is created as a matching pair. The same name gets a
+                    // "WIN " prefix for the graphical layout and a "DOS " prefix for the
+                    // text-printer layout. For example, a name of "Shelf" gives the reports
+                    // "WIN Shelf" and "DOS Shelf". Code that looks up either layout must use
+                    // these exact prefixes, including the space.
+                    DoNewReport("WIN " + ReportName);
+                    // The DOS layout is added second, after the WIN layout.
+                    DoNewReport("DOS " + ReportName);
+                }
+                else
+                {
+                    report = new C1.C1Report.C1Report();
+                    DoNewReport("New Report");
                 }
             }
         }

@@ -54,7 +54,10 @@ namespace ReportDesigner.Tests
                 Assert.Equal("New Report", report.ReportName);
                 Assert.True(report.Sections[SectionTypeEnum.PageFooter].Visible);
                 Assert.Equal(new[] { "titleLbl", "ftrLeft", "ftrRight" }, report.Fields.Cast<Field>().Select(f => f.Name).OrderBy(n => n == "titleLbl" ? 0 : 1).ToArray());
-            });
+                Ui.Click(Ui.Get<object>(form, "rbnbtnNew"));  // File, New: the changes dropped (No), a new layout
+                Assert.Equal(new[] { "New Report" }, Names(form));
+                Assert.NotSame(report, Ui.Get<C1.Win.C1ReportDesigner.C1ReportDesigner>(form, "ReportDesigner").Report);
+            }, Ui.Button("No"));
         }
 
         [Fact]
