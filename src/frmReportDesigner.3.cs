@@ -835,10 +835,9 @@ namespace ReportDesigner
             opendlg.Title = "Import Report Definition";
             opendlg.FileName = "*.bmp;*.dib;*.ico;*.cur;*.gif;*.jpg;*.wmf;*.emf;*.png";
             // The Filter only allows bmp and dib files, even though the default file name lists
-            // more image types. If the dialog is cancelled, pictureFileName ends up as the default
-            // pattern rather than a real path.
+            // more image types. A cancelled dialog leaves everything as it was.
             opendlg.Filter = "All Images Files|*.bmp;*.dib";
-            opendlg.ShowDialog();
+            if (opendlg.ShowDialog() != DialogResult.OK) return;
             pictureFileName = opendlg.FileName;
             flag = "Unbound";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Unbound

@@ -68,12 +68,17 @@ public class FieldTests
     {
         using (var bmp = new Bitmap(8, 6)) bmp.Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
         var form = New(out var d);
+        frmReportDesigner.saveUpdate = false;
+        Click(form, "rbbtnUnbound");  // cancelled: the next click selects, nothing changed
+        Drag(d, S.Detail, 10, 2);
+        Assert.Empty(Names(d, S.Detail));
+        Assert.False(frmReportDesigner.saveUpdate);
         Click(form, "rbbtnUnbound");
         Drag(d, S.Detail, 10, 2);
         Assert.Equal(new Size(8, 6), ((Image)d.SelectedFields.Single().Picture).Size);
         Assert.IsType<UnboundImageField>(Shown(form));
         Assert.False(d.SelectedFields.Single().Calculated);  // shown, not changed
-    }, Ui.File(picture));
+    }, Ui.Button("Cancel"), Ui.File(picture));
 
     // ---- editing fields ----
 
