@@ -258,7 +258,8 @@ namespace ReportDesigner
                 if (DiscardChangesOK())
                 {
                     DoNew();
-                    OpenFile(filename);
+                    if (!OpenFile(filename))
+                        return;
                     saveUpdate = false;
                     openFlag = 1;
                 }
