@@ -171,21 +171,19 @@ namespace ReportDesigner
         {
             if (!IsBarcode)
             {
-                // A file already in the list trades places with entry 0 instead of shifting the
-                // others down, so for [a, b, c] reopening c gives [c, b, a].
+                // A file already in the list moves to entry 0 and the others shift down, so for
+                // [a, b, c] reopening c gives [c, a, b].
                 int index = recentFiles.IndexOf(filename);
                 if (index != -1)
                 {
-                    object t = recentFiles[0];
-                    recentFiles[0] = recentFiles[index];
-                    recentFiles[index] = t;
+                    recentFiles.RemoveAt(index);
+                    recentFiles.Insert(0, filename);
                 }
                 else
                 {
-                    // The last entry is dropped only when the count is already above
-                    // MaxRecentFilesCount, so after the insert the list can hold
-                    // MaxRecentFilesCount + 1 entries.
-                    if (recentFiles.Count > MaxRecentFilesCount)
+                    // The last entry is dropped when the list is full, so after the insert it
+                    // holds at most MaxRecentFilesCount entries.
+                    if (recentFiles.Count >= MaxRecentFilesCount)
                         recentFiles.RemoveAt(recentFiles.Count - 1);
                     recentFiles.Insert(0, filename);
                 }
@@ -554,7 +552,7 @@ namespace ReportDesigner
             }
             else
             {
-                lstReports.SelectedIndex = 0;
+                lstReports.SelectedIndex = lstReports.Items.Count - 1;
             }
             Update(true);
             saveUpdate = true;

@@ -727,8 +727,7 @@ namespace ReportDesigner
             foreach (Field k in f)
             {
                 // Font size changes by one point for each field. The size box shows the size of
-                // the last field handled, and only if the box is not already empty. Nothing stops
-                // the size from going to zero or below.
+                // the last field handled, and only if the box is not already empty.
                 k.Font.Size = k.Font.Size + 1;
                 if (rbncboSize.Text != string.Empty)
                     rbncboSize.Text = k.Font.Size.ToString();
@@ -746,7 +745,8 @@ namespace ReportDesigner
             Field[] f = this.ReportDesigner.SelectedFields;
             foreach (Field k in f)
             {
-                k.Font.Size = k.Font.Size - 1;
+                if (k.Font.Size > 1)
+                    k.Font.Size = k.Font.Size - 1;
                 if (rbncboSize.Text != string.Empty)
                     rbncboSize.Text = k.Font.Size.ToString();
 

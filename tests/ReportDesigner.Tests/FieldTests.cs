@@ -132,6 +132,7 @@ public class FieldTests
     {
         var form = New(out var d);
         Click(form, "CommandLinkNewReport");
+        R<ListBox>(form, "lstReports").SelectedIndex = 0;
         var title = F(d, "titleLbl");
         ClickOn(d, title);
         Assert.IsType<LabelField>(Shown(form));

@@ -173,6 +173,7 @@ namespace ReportDesigner.Tests
                 var report = new C1Report();
                 Assert.Equal(new[] { "New Report", "New Report 1" }, report.GetReportInfo(path));
 
+                Ui.Get<ListBox>(form, "lstReports").SelectedIndex = 0;
                 Click(form, "CommandLinkMoveReportDown");
                 Click(form, "rbnbtnSave");
                 Assert.Equal(new[] { "New Report 1", "New Report" }, new C1Report().GetReportInfo(path));
@@ -239,6 +240,7 @@ namespace ReportDesigner.Tests
                 var form = Start();
                 var list = Ui.Get<ListBox>(form, "lstReports");
                 for (int i = 0; i < 3; i++) Click(form, "CommandLinkNewReport");
+                list.SelectedIndex = 0;
                 Click(form, "CommandLinkMoveReportDown");
                 Assert.Equal(new[] { "New Report 1", "New Report", "New Report 2" }, Names(form));
                 Assert.Equal(1, list.SelectedIndex);
