@@ -306,7 +306,10 @@ namespace ReportDesigner
             else
             if (IsBarcode == false || type == "WIN")
             {
-                openFlag = 1;
+                // A barcode layout is saved without asking for a file; a report layout not saved
+                // yet (openFlag 0) asks for one.
+                if (IsBarcode)
+                    openFlag = 1;
                 DoSave();
             }
             else

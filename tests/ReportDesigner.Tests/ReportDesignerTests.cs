@@ -166,7 +166,7 @@ namespace ReportDesigner.Tests
         [Fact]
         public void SaveAsWritesAFileThatLoadsWithTheLayoutsAndFieldsAndSaveRewritesIt()
         {
-            string path = FileIn("save");
+            string path = FileIn("save"), other = FileIn("save-new");
             Ui.Run(() =>
             {
                 var form = SaveTwoLayouts();
@@ -178,7 +178,13 @@ namespace ReportDesigner.Tests
                 Click(form, "rbnbtnSave");
                 Assert.Equal(new[] { "New Report 1", "New Report" }, new C1Report().GetReportInfo(path));
                 Assert.Equal("Report Designer -" + path, form.Text);
-            }, Ui.File(path));
+
+                Click(form, "rbnbtnClose");
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnSave");  // a layout never saved: Save asks for its file
+                Assert.Equal(new[] { "New Report" }, new C1Report().GetReportInfo(other));
+                Assert.Equal("Report Designer -" + other, form.Text);
+            }, Ui.File(path), Ui.File(other));
         }
 
         [Fact]
