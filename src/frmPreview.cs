@@ -373,20 +373,19 @@ namespace ReportDesigner
         private void AddRecentFile(string fileName)
         {
             // The recent list keeps the most recent file at index 0. A file already in the list
-            // swaps places with the entry at index 0; the other entries keep their positions. For
-            // example, opening the third entry in [A, B, C] gives [C, B, A].
+            // moves to index 0 and the entries before it shift down. For example, opening the
+            // third entry in [A, B, C] gives [C, A, B].
             int i = frmReportDesigner.recentFiles.IndexOf(fileName);
             if (i != -1)
             {
-                // swap
-                object t = frmReportDesigner.recentFiles[0];
-                frmReportDesigner.recentFiles[0] = frmReportDesigner.recentFiles[i];
-                frmReportDesigner.recentFiles[i] = t;
+                // move to the start
+                frmReportDesigner.recentFiles.RemoveAt(i);
+                frmReportDesigner.recentFiles.Insert(0, fileName);
             }
             else
             {
                 // just insert at start
-                if (frmReportDesigner.recentFiles.Count > MaxRecentFilesCount)
+                if (frmReportDesigner.recentFiles.Count >= MaxRecentFilesCount)
                     frmReportDesigner.recentFiles.RemoveAt(frmReportDesigner.recentFiles.Count - 1);
                 frmReportDesigner.recentFiles.Insert(0, fileName);
             }
@@ -458,8 +457,7 @@ namespace ReportDesigner
         private int openFlag;
         private int closeflag;
         /// <summary>
-        /// Upper bound used by AddRecentFile. Because the check is "greater than", the list can
-        /// hold one more entry than this value.
+        /// Upper bound used by AddRecentFile: the list holds at most this many entries.
         /// </summary>
         private int MaxRecentFilesCount = 9;
 
@@ -468,16 +466,16 @@ namespace ReportDesigner
             string[] names = null;
             // Any error while reading the file is swallowed. It ends up in the same branch as a
             // file with no reports, where names is null or empty.
+            // fileName is set only once the file reads, so a failed open leaves it as it was.
             try
             {
-                this.fileName = filename;
-                names = cReport.GetReportInfo(fileName);
+                names = cReport.GetReportInfo(filename);
             }
             catch { }
             if (names == null || names.Length == 0)
             {
-                DeleteRecentFile(this.fileName);
-                this.Warning(string.Format("File '{0}' cannot be opened and has been removed from the recent file list.", this.fileName));
+                DeleteRecentFile(filename);
+                this.Warning(string.Format("File '{0}' cannot be opened and has been removed from the recent file list.", filename));
                 return false;
             }
             else
