@@ -332,10 +332,6 @@ namespace ReportDesigner
         private void rbnbtnMenu_Click(object sender, EventArgs e)
         {
             string name = ((RibbonButton)sender).Text;
-            TranName = ((RibbonButton)sender).Text;
-            // Tag must hold a boxed long; any other type makes this unboxing cast throw before
-            // anything is written.
-            FormatID = (long)((RibbonItem)(RibbonButton)sender).Tag;
             // The button's Name carries the layout XML that is written to the temp file and then
             // opened as a report definition.
             string str = ((RibbonItem)(RibbonButton)sender).Name;
@@ -347,14 +343,16 @@ namespace ReportDesigner
             }
             string file = SystemClass.General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + name + ".xml";
 
-            // Nothing is written or reset until the user agrees to drop unsaved changes. Answering
-            // no leaves TranName and FormatID already updated from this button.
+            // Nothing is written or reset until the user agrees to drop unsaved changes, so a save
+            // made on the way still goes to the open format.
             if (DiscardChangesOK())
             {
+                TranName = ((RibbonButton)sender).Text;
+                // Tag must hold a boxed long; any other type makes this unboxing cast throw before
+                // anything is written.
+                FormatID = (long)((RibbonItem)(RibbonButton)sender).Tag;
                 DoNew();
-                // Encoding.ASCII turns any non-ASCII character in the XML into '?', so the layout
-                // text must be plain ASCII to round-trip.
-                File.WriteAllText(file, str, System.Text.Encoding.ASCII);
+                File.WriteAllText(file, str, System.Text.Encoding.UTF8);
                 OpenFile(file);
                 IsDBFormat = true;
                 // A freshly opened database format starts clean. It is flagged as database-backed,

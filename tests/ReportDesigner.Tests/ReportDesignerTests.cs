@@ -63,14 +63,16 @@ namespace ReportDesigner.Tests
         [Fact]
         public void FormatFromTheDatabaseOpensFromTheOpenFileMenuAndIsSavedBack()
         {
-            string path = FileIn("stored"), alias = "T" + Guid.NewGuid().ToString("N").Substring(0, 8), name = "Stored " + alias;
+            string path = FileIn("stored"), alias = "T" + Guid.NewGuid().ToString("N").Substring(0, 8), name = "Stored " + alias, other = "Other " + alias;
             string[] keys = { "Format", "FormatName", "UserID", "TranName", "Alias", "IsDefault" };
-            Func<string> stored = () => SystemClass.GlobalConnection.GetDataTable("uspGetFormatByTranName",
-                new[] { "TranAlias", "FormatName" }, new object[] { alias, name }).Rows[0]["Format"].ToString();
+            Func<string, string> stored = n => SystemClass.GlobalConnection.GetDataTable("uspGetFormatByTranName",
+                new[] { "TranAlias", "FormatName" }, new object[] { alias, n }).Rows[0]["Format"].ToString();
             Ui.Run(() =>
             {
                 SaveTwoLayouts().Dispose();
-                SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", keys, new object[] { File.ReadAllText(path), "Test formats", 1, name, alias, false });
+                string text = File.ReadAllText(path).Replace("New Report 1", "Nouveau Café");  // accented layout name
+                foreach (var n in new[] { name, other })
+                    SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", keys, new object[] { text, "Test formats", 1, n, alias, false });
                 var form = Start();
                 // File, then Open File, then the format's group: each opens as the mouse reaches it
                 Ui.Get<ToolStripDropDownMenu>(Ui.Get<RibbonApplicationMenu>(form, "rbnApmnu"), "Menu").Show(form, 0, 0);
@@ -80,13 +82,14 @@ namespace ReportDesigner.Tests
                 foreach (var menu in new[] { open, split })
                     Ui.Get<System.Collections.IEnumerable>(menu, "Views").Cast<ToolStripDropDownItem>().First().ShowDropDown();
                 Ui.Click(split.Items.Single(i => i.Text == name));
-                Assert.Equal(new[] { "New Report", "New Report 1" }, Names(form));
+                Assert.Equal(new[] { "New Report", "Nouveau Café" }, Names(form));
                 Click(form, "CommandLinkDeleteReport");
+                Ui.Click(split.Items.Single(i => i.Text == other));  // Cancel keeps the open format
                 Click(form, "rbnbtnSave");
-                var saved = new System.Xml.XmlDocument();
-                saved.LoadXml(stored());
-                Assert.Equal(new[] { "New Report 1" }, new C1Report().GetReportInfo(saved));
-            }, Ui.File(path), Ui.Button("Yes"));
+                Func<string, string[]> saved = n => { var x = new System.Xml.XmlDocument(); x.LoadXml(stored(n)); return new C1Report().GetReportInfo(x); };
+                Assert.Equal(new[] { "Nouveau Café" }, saved(name));
+                Assert.Equal(new[] { "New Report", "Nouveau Café" }, saved(other));
+            }, Ui.File(path), Ui.Button("Yes"), Ui.Button("Cancel"));
         }
 
         [Fact]
