@@ -492,13 +492,13 @@ namespace ReportDesigner
                     string[] strParam = new string[] { "TranName", "Format", "FormatID", "IsDefault" };
                     object[] objValue = { "PRBC", dsTemp.GetXml(), FormatID, false };
                     SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatUpdate", strParam, objValue, 0);
+                    MessageBox.Show("DOS Format Saved");
+                    IsDosSaveUpdate = false;
                 }
                 catch (Exception ex)
                 {
                     SystemClass.GlobalError.ErrorHandling("NtSaveProper", ex, true, ex.Message, "blExportImpFormat_blFormatUpdate");
                 }
-                MessageBox.Show("DOS Format Saved");
-                IsDosSaveUpdate = false;
             }
         }
 
