@@ -74,7 +74,7 @@ namespace ReportDesigner
 
                 DoNew();
                 string filePath = SystemClass.General.gblstrExecutableDir + @"\SWILTemp\" + cboFormat.SelectedItem + ".xml";
-                File.WriteAllText(filePath, Format, Encoding.ASCII);
+                File.WriteAllText(filePath, Format, Encoding.UTF8);
                 OpenFile(filePath);
                 IsDBFormat = true;
                 saveUpdate = false;

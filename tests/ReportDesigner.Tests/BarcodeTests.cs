@@ -116,11 +116,14 @@ namespace ReportDesigner.Tests
                 Assert.Equal(Convert.ToInt64(Stored(name)[0]["PKFormatID"]), Ui.Get<long>(form, "FormatID"));
                 designer.SelectedFields = new[] { Ui.Field(designer.Report, "fldMRP") };
                 Ui.Click(Ui.Get<object>(form, "rbnbtnDel"));
+                Ui.Field(designer.Report, "Field1").Text = "Prix €";
                 Ui.Click(Ui.Get<object>(form, "rbtnSave"));
                 form.Dispose();
                 form = Open();
                 Choose(form, name);
-                Assert.Equal(new[] { "fldProduct", "Field1" }, FieldNames(Ui.Get<Designer>(form, "ReportDesigner").Report));
+                var report = Ui.Get<Designer>(form, "ReportDesigner").Report;
+                Assert.Equal(new[] { "fldProduct", "Field1" }, FieldNames(report));
+                Assert.Equal("Prix €", Ui.Field(report, "Field1").Text);
             }, Named(name));
         }
 
