@@ -446,12 +446,12 @@ namespace ReportDesigner
                             {
                                 PreString = "\"" + drDOS["Prefix"].ToString().Trim().Replace("\"", SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), SystemClass.General.gblcharSeprator.ToString() + SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), "\"") + "\"+";
                                 PostString = "+\"" + drDOS["Sufix"].ToString().Trim().Replace("\"", SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), SystemClass.General.gblcharSeprator.ToString() + SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), "\"") + "\"";
-                                dr["Text"] = PreString + PostString;
-                                dr["Calculated"] = "";
+                                dr["Text"] = PreString + "\"\"" + PostString;
+                                dr["Calculated"] = "-1";
                             }
                             else if (drDOS["Sufix"].ToString().Trim() != "" && drDOS["Prefix"].ToString().Trim() == "" && drDOS["Variables"].ToString().Trim() == "")
                             {
-                                dr["Text"] = " + + " + drDOS["Sufix"].ToString().Trim();
+                                dr["Text"] = drDOS["Sufix"].ToString().Trim();
                                 dr["Calculated"] = "";
                             }
                             else if (drDOS["Prefix"].ToString().Trim() != "" && drDOS["Sufix"].ToString().Trim() == "" && drDOS["Variables"].ToString().Trim() == "")

@@ -237,10 +237,8 @@ namespace ReportDesigner.Tests
             {
                 frmReportDesigner form;
                 var grid = DosGrid(out form);
-                Menu(grid, "Insert Row");
-                Menu(grid, "Insert Row");
-                Menu(grid, "Insert Row");
-                var cells = new[] { new[] { "Rs.", "", "" }, new[] { "", "Rate", "" }, new[] { "Say \"hi\"", "Rate", "" }, new[] { "", "Rate", "/-" } };
+                for (int i = 0; i < 6; i++) Menu(grid, "Insert Row");
+                var cells = new[] { new[] { "Rs.", "", "" }, new[] { "", "Rate", "" }, new[] { "Say \"hi\"", "Rate", "" }, new[] { "", "Rate", "/-" }, new[] { "Rs.", "", "/-" }, new[] { "", "", "/-" } };
                 for (int r = 0; r < cells.Length; r++)
                     for (int c = 0; c < 3; c++)
                         if (cells[r][c] != "") Type(grid, r, new[] { "Prefix", "Variables", "Sufix" }[c], cells[r][c]);
@@ -252,9 +250,11 @@ namespace ReportDesigner.Tests
                     var f = doc.SelectSingleNode("//Report[Name='DOS " + name + "']/Fields/Field[Name='" + n + "']");
                     return f["Text"].InnerText + "|" + f["Calculated"].InnerText;
                 };
-                Assert.Equal(new[] { "Rs.|", "Rate|-1", "\"Say \"\"hi\"\"\"+Rate|-1", "\"\" + Rate+\"/-\"|-1" }, names.Take(4).Select(text));
+                Assert.Equal(new[] { "Rs.|", "Rate|-1", "\"Say \"\"hi\"\"\"+Rate|-1", "\"\" + Rate+\"/-\"|-1", "\"Rs.\"+\"\"+\"/-\"|-1", "/-|" }, names.Take(6).Select(text));
                 form.Dispose();
-                Assert.Equal(new[] { "Rs.||", "|Rate|", "Say \"hi\"|Rate|" }, Rows(Reopened(name)).Take(3).Select(r => r.Substring(r.IndexOf('|') + 1)));
+                var reopened = Rows(Reopened(name)).Select(r => r.Substring(r.IndexOf('|') + 1)).ToArray();
+                Assert.Equal(new[] { "Rs.||", "|Rate|", "Say \"hi\"|Rate|" }, reopened.Take(3));
+                Assert.Equal("Rs.||/-", reopened[4]);
             }, Named(name), Ui.Button("OK"));
         }
 
