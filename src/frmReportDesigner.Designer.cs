@@ -93,7 +93,8 @@ namespace ReportDesigner
 
         private void listBox1_MouseDown(object sender, MouseEventArgs e)
         {
-            listBox1.DoDragDrop(listBox1.SelectedItem, DragDropEffects.Move);
+            if (listBox1.SelectedItem != null)
+                listBox1.DoDragDrop(listBox1.SelectedItem, DragDropEffects.Move);
         }
 
         private void listBox1_DragOver(object sender, DragEventArgs e)
