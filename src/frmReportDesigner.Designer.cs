@@ -278,9 +278,9 @@ namespace ReportDesigner
                                                 if (stemp[1].StartsWith("\""))
                                                     stemp[1] = stemp[1].Trim().Substring(1);
                                                 if (stemp[0].EndsWith("\""))
-                                                    stemp[0] = stemp[0].Trim().Substring(0, stemp[0].Length - 1);
+                                                    stemp[0] = stemp[0].Trim().Substring(0, stemp[0].Trim().Length - 1);
                                                 if (stemp[1].EndsWith("\""))
-                                                    stemp[1] = stemp[1].Trim().Substring(0, stemp[1].Length - 1);
+                                                    stemp[1] = stemp[1].Trim().Substring(0, stemp[1].Trim().Length - 1);
 
                                                 dr1["Prefix"] = stemp[0].Replace("\"", SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString() + SystemClass.General.gblcharSeprator.ToString(), SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), "\"");
                                                 dr1["Variables"] = stemp[1].Replace("\"", SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString() + SystemClass.General.gblcharSeprator.ToString(), SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), "\"");
@@ -295,11 +295,11 @@ namespace ReportDesigner
                                                     stemp[2] = stemp[2].Trim().Substring(1);
 
                                                 if (stemp[0].EndsWith("\""))
-                                                    stemp[0] = stemp[0].Trim().Substring(0, stemp[0].Length - 1);
+                                                    stemp[0] = stemp[0].Trim().Substring(0, stemp[0].Trim().Length - 1);
                                                 if (stemp[1].EndsWith("\""))
-                                                    stemp[1] = stemp[1].Trim().Substring(0, stemp[1].Length - 1);
+                                                    stemp[1] = stemp[1].Trim().Substring(0, stemp[1].Trim().Length - 1);
                                                 if (stemp[2].EndsWith("\""))
-                                                    stemp[2] = stemp[2].Trim().Substring(0, stemp[2].Length - 1);
+                                                    stemp[2] = stemp[2].Trim().Substring(0, stemp[2].Trim().Length - 1);
 
                                                 dr1["Prefix"] = stemp[0].Replace("\"", SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString() + SystemClass.General.gblcharSeprator.ToString(), SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), "\"");
                                                 dr1["Variables"] = stemp[1].Replace("\"", SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString() + SystemClass.General.gblcharSeprator.ToString(), SystemClass.General.gblcharSeprator.ToString()).Replace(SystemClass.General.gblcharSeprator.ToString(), "\"");
