@@ -893,10 +893,9 @@ namespace ReportDesigner
                     }
                     else if (flag == "Date Created")
                     {
-                        field.Calculated = true;
-                        // Date Created stores today's date as fixed text at design time. Because
-                        // it is marked calculated, that text is evaluated as an expression when
-                        // the report renders.
+                        field.Calculated = false;
+                        // Date Created stores today's date as fixed text at design time, shown as
+                        // it is when the report renders.
                         field.Text = DateTime.Now.ToShortDateString();
                         field.Format = "Date";
                     }
@@ -908,7 +907,7 @@ namespace ReportDesigner
                     }
                     else if (flag == "Time Created")
                     {
-                        field.Calculated = true;
+                        field.Calculated = false;
                         // Like Date Created, this captures the design-time clock as text instead
                         // of an expression.
                         field.Text = DateTime.Now.ToShortTimeString();

@@ -40,10 +40,13 @@ public class FieldTests
         Assert.Equal(texts.Values, placed.Values.Select(f => f.Text));
         Assert.Equal(new object[] { LineSlantEnum.Down, BorderStyleEnum.Solid, ForcePageBreakEnum.After },
             new object[] { placed["Line"].LineSlant, placed["Rectangle"].BorderStyle, placed["Pagebreak"].ForcePageBreak });
-        Assert.All(placed.Skip(4), p => Assert.True(p.Value.Calculated, p.Key));
+        Assert.All(placed.Skip(4), p => Assert.Equal(p.Key != "Datecreated", p.Value.Calculated));  // the creation date is plain text
         Assert.Equal(new[] { typeof(LabelField), typeof(LineField), typeof(BoxField), typeof(PageBreakField), typeof(CalculatedField) },
             placed.Values.Take(5).Select(f => FieldWrapper.Create(f).GetType()));
         Assert.IsType<CalculatedField>(Shown(form));
+        Click(form, "rbnbtnTimecreated");
+        Drag(d, S.Detail, 4 * placed.Count + 4, 2);
+        Assert.False(d.SelectedFields.Single().Calculated);
         Assert.True(frmReportDesigner.saveUpdate);
     });
 
