@@ -466,20 +466,18 @@ namespace ReportDesigner
                 {
                     foreach (System.Drawing.FontFamily ff in ifc.Families)
                     {
-                        // Once the font is applied, the method returns early, so saveUpdate is set
-                        // only when no installed font matched.
                         if (ff.Name == font)
                         {
                             ReportDesigner.UndoStack.SaveState();
                             foreach (Field fld in flds)
                                 fld.Font.Name = font;
+                            saveUpdate = true;
                             ReportDesigner.Refresh();
                             propertyGrid.Refresh();
                             return;
                         }
                     }
                 }
-                saveUpdate = true;
             }
         }
         private void rbncboSize_TextChanged(object sender, EventArgs e)

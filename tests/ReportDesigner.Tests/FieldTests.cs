@@ -93,7 +93,9 @@ public class FieldTests
         ClickOn(d, title);
         Assert.Equal(new object[] { "Arial", "24", true }, new object[] { Txt(form, "rbncbofont"), Txt(form, "rbncboSize"), Pressed(form, "rbntbtnBold") });
         string font = FontFamily.Families.First(f => f.Name != "Arial").Name;
+        frmReportDesigner.saveUpdate = false;
         Type(form, "rbncbofont", font);
+        Assert.True(frmReportDesigner.saveUpdate);
         Type(form, "rbncboSize", "14");
         foreach (var b in new[] { "Bold", "Italic", "Underline", "Increase", "Increase", "Decrease" }) Click(form, "rbntbtn" + b);
         Assert.Equal(new object[] { font, 15f, false, true, true, "15" },
