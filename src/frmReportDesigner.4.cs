@@ -366,8 +366,8 @@ namespace ReportDesigner
         {
             OpenFileDialog fle = new OpenFileDialog();
             if (fle.ShowDialog() != DialogResult.OK) return;
-            // The picture is set on the layout without marking the report dirty.
             ReportDesigner.Report.Layout.Picture = Image.FromFile(fle.FileName);
+            saveUpdate = true;
         }
 
         #endregion Form

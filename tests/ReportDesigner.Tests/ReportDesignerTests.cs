@@ -125,9 +125,11 @@ namespace ReportDesigner.Tests
             {
                 var form = Start();
                 Click(form, "CommandLinkNewReport");
+                frmReportDesigner.saveUpdate = false;
                 Click(form, "rbnbtnBackPicture");
                 var layout = Ui.Get<C1.Win.C1ReportDesigner.C1ReportDesigner>(form, "ReportDesigner").Report.Layout;
                 Assert.Equal(new System.Drawing.Size(40, 30), ((System.Drawing.Image)layout.Picture).Size);
+                Assert.True(frmReportDesigner.saveUpdate);
             }, Ui.File(picture));
         }
 
