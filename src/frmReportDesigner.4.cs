@@ -619,8 +619,10 @@ namespace ReportDesigner
                 case Keys.Control | Keys.G:
                     if (rbntbtnShowgrid.Enabled)
                     {
-                        // The Show-grid handler reads the button's current Pressed state, which a
-                        // shortcut does not toggle.
+                        if (rbntbtnShowgrid.Pressed == true)
+                            rbntbtnShowgrid.Pressed = false;
+                        else
+                            rbntbtnShowgrid.Pressed = true;
                         rbntbtnShowgrid_Click(sender, e);
                         e.Handled = true;
                     }
