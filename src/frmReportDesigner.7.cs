@@ -113,7 +113,6 @@ namespace ReportDesigner
             this.rbntbtnZoom200 = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.rbntbtnZoom500 = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.rbntabArrange = new C1.Win.C1Ribbon.RibbonTab();
-            this.rbngrpEdit = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbngrpAutoFormat = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbnbtnStyles = new C1.Win.C1Ribbon.RibbonButton();
             this.ribbonSeparator8 = new C1.Win.C1Ribbon.RibbonSeparator();
@@ -147,7 +146,6 @@ namespace ReportDesigner
             this.rbnbtnWidthtowidest = new C1.Win.C1Ribbon.RibbonButton();
             this.rbnbtnWidthtoNarrowest = new C1.Win.C1Ribbon.RibbonButton();
             this.rbntabPagesetup = new C1.Win.C1Ribbon.RibbonTab();
-            this.rbngrpEdit = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbngrpPagelayout = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbntbtnPortrait = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.rbntbtnLandscape = new C1.Win.C1Ribbon.RibbonToggleButton();
@@ -910,22 +908,9 @@ namespace ReportDesigner
             this.rbntbtnZoom500.Text = "500%";
             this.rbntbtnZoom500.Click += new System.EventHandler(this.rbntbtnZoom500_Click);
             // 
-            // rbngrpEdit
-            // 
-            this.rbngrpEdit.Items.Add(this.rbnbtnPreview);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator1);
-            this.rbngrpEdit.Items.Add(this.rbnbtnPaste);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCut);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCopy);
-            this.rbngrpEdit.Items.Add(this.rbnbtnDel);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator2);
-            this.rbngrpEdit.Items.Add(this.rbnbtnUndo);
-            this.rbngrpEdit.Items.Add(this.rbnbtnRedo);
-            this.rbngrpEdit.Name = "rbngrpEdit";
-            this.rbngrpEdit.Text = "Edit";
-            // 
             // rbntabArrange
             // 
+            // the Edit group filled for the Design tab: the three tabs share it
             this.rbntabArrange.Groups.Add(this.rbngrpEdit);
             this.rbntabArrange.Groups.Add(this.rbngrpAutoFormat);
             this.rbntabArrange.Groups.Add(this.rbngrpGrid);
@@ -1186,20 +1171,6 @@ namespace ReportDesigner
             this.rbnbtnWidthtoNarrowest.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbnbtnWidthtoNarrowest.SmallImage")));
             this.rbnbtnWidthtoNarrowest.ToolTip = "Width to Narrowest";
             this.rbnbtnWidthtoNarrowest.Click += new System.EventHandler(this.rbnbtnWidthtoNarrowest_Click);
-            // 
-            // rbngrpEdit
-            // 
-            this.rbngrpEdit.Items.Add(this.rbnbtnPreview);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator1);
-            this.rbngrpEdit.Items.Add(this.rbnbtnPaste);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCut);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCopy);
-            this.rbngrpEdit.Items.Add(this.rbnbtnDel);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator2);
-            this.rbngrpEdit.Items.Add(this.rbnbtnUndo);
-            this.rbngrpEdit.Items.Add(this.rbnbtnRedo);
-            this.rbngrpEdit.Name = "rbngrpEdit";
-            this.rbngrpEdit.Text = "Edit";
             // 
             // rbntabPagesetup
             // 
