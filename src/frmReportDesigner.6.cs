@@ -276,8 +276,9 @@ namespace ReportDesigner
                 }
                 if (dgDOS != null)
                 {
-                    dgDOS.Visible = false;
-                    brironexDropDown1.Visible = false;
+                    dgDOS.Dispose();
+                    brironexDropDown1.Dispose();
+                    dgDOS = null;
                 }
                 // The zoom factor 2 and the slider value 200 (percent) describe the same zoom and
                 // must change together.
