@@ -534,7 +534,7 @@ namespace ReportDesigner
                 case Keys.Control | Keys.N:
                     if (rbnbtnNew.Enabled)
                     {
-                        DoNew();
+                        rbnbtnNew_Click(sender, e);
                         e.Handled = true;
                     }
                     break;

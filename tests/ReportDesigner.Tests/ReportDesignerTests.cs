@@ -101,6 +101,7 @@ namespace ReportDesigner.Tests
                 SaveTwoLayouts().Dispose();
                 var form = Start();
                 Click(form, "CommandLinkNewReport");
+                Ui.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.N));  // Cancel keeps the layout
                 Click(form, "rbnbtnClose");  // Cancel keeps the layout
                 Assert.Single(Names(form));
                 Click(form, "rbnbtnClose");  // No drops it
@@ -113,7 +114,7 @@ namespace ReportDesigner.Tests
                 Assert.True(form.Visible);
                 form.Close();  // No closes it
                 Assert.False(form.Visible);
-            }, Ui.File(path), Ui.Button("Cancel"), Ui.Button("No"), Ui.Button("No"), Ui.File(path), Ui.Button("Cancel"), Ui.Button("No"));
+            }, Ui.File(path), Ui.Button("Cancel"), Ui.Button("Cancel"), Ui.Button("No"), Ui.Button("No"), Ui.File(path), Ui.Button("Cancel"), Ui.Button("No"));
         }
 
         [Fact]
