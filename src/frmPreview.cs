@@ -454,7 +454,7 @@ namespace ReportDesigner
 
         }
 
-        private int openFlag;
+        internal int openFlag;
         private int closeflag;
         /// <summary>
         /// Upper bound used by AddRecentFile: the list holds at most this many entries.

@@ -533,12 +533,14 @@ namespace ReportDesigner
         private void rbnbtnPreview_Click(object sender, EventArgs e)
         {
             // The preview form gets the designer together with many ribbon groups, buttons and
-            // commands. Afterwards the file name is taken back from the preview, which can save
-            // or open another file, and the recent files list and the title are refreshed.
+            // commands. Afterwards the file name and whether it is chosen (openFlag) are taken back
+            // from the preview, which can save, open or close a file, and the recent files list and
+            // the title are refreshed.
             frmPreview frmprev = new frmPreview(this.ReportDesigner, fileName, openFlag, lstReports, lstField, rbnmnuDatafield, rbnmnuCheckbox, rbnmnuBarcode, rbnmnuRtf, rbngrpEdit, rbngrpFont, rbngrpData, rbngrpFields, rbngrpGrid, rbngrpAutoFormat, rbngrpControlalignment, rbngrpPagelayout, rbngrpPosition, rbngrpTools, rbngrpSize, rbnbtnCopy, rbnbtnPaste, rbnbtnDel, rbnbtnUndo, rbnbtnRedo, fieldNames, cboReportfields, rbnbtnCut, rbntbtnShowgrid, rbnbtnTablerow, rbntbtnPortrait, rbntbtnLandscape, cCutReport, cCopyReport, cDeleteReport, cPasteReport, cMoveReportUp, cMoveReportDown);
             rbnlblReady.Text = string.Format("Rendering {0}...", this.ReportDesigner.Report.ReportName);
             frmprev.ShowDialog();
             fileName = frmprev.fileName;
+            openFlag = frmprev.openFlag;
             frmprev.Dispose();
             rbnlblReady.Text = "Ready";
             InitRecentFiles();                      

@@ -140,10 +140,10 @@ namespace ReportDesigner.Tests
                 Assert.Equal(new[] { "Mine" }, new C1Report().GetReportInfo(saved));
                 Assert.Equal("Sales,Stock Sales", layouts());
                 Assert.True(Ui.Get<RibbonGroup>(form, "rbngrpEdit").Enabled);
+                Click(form, "rbnbtnSave");          // the file the preview opened, without asking
                 D(form).Report.ReportName = "Changed";
                 frmReportDesigner.saveUpdate = true;
-                Click(form, "rbnbtnPreview");       // the file from the recent list: Cancel, Save, then No
-                Assert.Equal(new[] { "Changed", "Stock" }, new C1Report().GetReportInfo(again));
+                Click(form, "rbnbtnPreview");       // the file from the recent list: Cancel, then No
                 Assert.Equal("Sales,Stock Sales", layouts());
                 D(form).Report.ReportName = "Edited";
                 frmReportDesigner.saveUpdate = true;
@@ -152,6 +152,11 @@ namespace ReportDesigner.Tests
                 Click(form, "rbnbtnPreview");       // New
                 Assert.Equal(" ", layouts());
                 Assert.False(Ui.Get<RibbonGroup>(form, "rbngrpEdit").Enabled);
+                Click(form, "rbnbtnSave");          // no file since New: asks for one
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnPreview");       // the recent file after New: Yes asks for a file name
+                Assert.Equal(new[] { "New Report" }, new C1Report().GetReportInfo(again));
+                Assert.Equal("Sales,Stock Sales", layouts());
             }, InPreview(p => Click(p, "rbnbtnOpen")), Ui.Button("Yes"), Ui.File(saved), Ui.File(file),
                InPreview(p =>
                {
@@ -159,14 +164,13 @@ namespace ReportDesigner.Tests
                    Ui.Click(item);
                    Assert.True(p.Visible);
                    Assert.Equal("Changed", Ui.Get<ListBox>(p, "lstReports").Items[0].ToString());
-                   Click(p, "rbnbtnSave");          // a new layout has no file yet: asks for one
-                   frmReportDesigner.saveUpdate = true;
                    Ui.Click(Recent(p).First(i => (string)i.Tag == file));  // the list was made again
                    Assert.Equal(DialogResult.Cancel, p.DialogResult);
-               }), Ui.Button("Cancel"), Ui.File(again), Ui.Button("No"),
+               }), Ui.Button("Cancel"), Ui.Button("No"),
                InPreview(p => Click(p, "rbnbtnOpen")), Ui.Button("No"), Ui.File(file),
-               InPreview(p => Click(p, "rbnbtnNew")));
-            Assert.Equal(4, Ui.Messages.Count(m => m.Contains("save the changes")));
+               InPreview(p => Click(p, "rbnbtnNew")), Ui.Button("Cancel"),
+               InPreview(p => Ui.Click(Recent(p).First(i => (string)i.Tag == file))), Ui.Button("Yes"), Ui.File(again));
+            Assert.Equal(5, Ui.Messages.Count(m => m.Contains("save the changes")));
             File.Delete(file);
             File.Delete(saved);
             File.Delete(again);
