@@ -103,7 +103,6 @@ namespace C1.Win.C1Ribbon
 
         protected override void InsertItem(int index, RibbonItem item)
         {
-            if (Contains(item)) return;  // an item added again is shown once
             base.InsertItem(index, item);
             if (owner != null) item.Parent = owner;
             views.Insert(index, Show(index, item));
