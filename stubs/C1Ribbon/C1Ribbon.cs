@@ -14,7 +14,6 @@ namespace C1.Win.C1Ribbon
 
     public class C1RibbonForm : Form
     {
-        public Color BackgroundColor { get { return BackColor; } set { BackColor = value; } }
     }
 
     public class C1Ribbon : Control, ISupportInitialize
