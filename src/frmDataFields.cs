@@ -129,7 +129,7 @@ namespace ReportDesigner
             // DataSet implementation
 
             dsField = new BrironexDataSet();
-            dsField.Tables.Add(((DataTable)dt));
+            dsField.Tables.Add(dt);
 
             dgDataFields.SetDataBinding(dsField, dsField.Tables[0].TableName, false);
 
@@ -233,7 +233,7 @@ namespace ReportDesigner
             dt = dsField.Tables[0].DefaultView.ToTable();
 
             ds = new BrironexDataSet();
-            ds.Tables.Add(((DataTable)dt));
+            ds.Tables.Add(dt);
 
             dgDataFields.SetDataBinding(ds, ds.Tables[0].TableName, false);
         }

@@ -334,7 +334,7 @@ namespace ReportDesigner
             string name = ((RibbonButton)sender).Text;
             // The button's Name carries the layout XML that is written to the temp file and then
             // opened as a report definition.
-            string str = ((RibbonItem)(RibbonButton)sender).Name;
+            string str = ((RibbonButton)sender).Name;
             // The temp folder is created on demand under the executable directory, so the write
             // below has somewhere to go.
             if (Directory.Exists(SystemClass.General.gblstrExecutableDir + "\\BRIRONEXTemp") == false)
@@ -350,7 +350,7 @@ namespace ReportDesigner
                 TranName = ((RibbonButton)sender).Text;
                 // Tag must hold a boxed long; any other type makes this unboxing cast throw before
                 // anything is written.
-                FormatID = (long)((RibbonItem)(RibbonButton)sender).Tag;
+                FormatID = (long)((RibbonButton)sender).Tag;
                 DoNew();
                 File.WriteAllText(file, str, System.Text.Encoding.UTF8);
                 OpenFile(file);

@@ -57,9 +57,9 @@ namespace ReportDesigner
                     }                  
                     type = "DOS";
                     TranName = cboFormat.SelectedItem;
-                    FormatID = BrironexConvert.ToInt64(((C1Combo)this.cboFormat).SelectedValue);
+                    FormatID = BrironexConvert.ToInt64(this.cboFormat.SelectedValue);
                     rbnlblReport.Text = "Report: DOS " + TranName;
-                    string FormatName = ((Control)this.cboFormat).Text.Trim() != "" ? ((Control)this.cboFormat).Text : "Print Barcode";
+                    string FormatName = this.cboFormat.Text.Trim() != "" ? this.cboFormat.Text : "Print Barcode";
                     string[] _ParameterNameSumm = new string[] { "TranAlias", "FormatName" };
 
                     // "PRBC" is the transaction alias the format lookup is keyed on. When the
@@ -113,8 +113,8 @@ namespace ReportDesigner
                         dgDOS.Text = "brironexTrueDbGridNew1";
                         dgDOS.WrapCellPointer = true;
                         dgDOS.IsSaveLayout = false;
-                        ((ToolStrip)dgDOS.CTMSGrid).Items.Add("Insert Row");
-                        ((ToolStrip)dgDOS.CTMSGrid).ItemClicked += new ToolStripItemClickedEventHandler(CTMSGrid_ItemClicked);
+                        dgDOS.CTMSGrid.Items.Add("Insert Row");
+                        dgDOS.CTMSGrid.ItemClicked += new ToolStripItemClickedEventHandler(CTMSGrid_ItemClicked);
                         dgDOS.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgDOS_BeforeDelete);
                         dgDOS.BeforeColEdit+=new C1.Win.C1TrueDBGrid.BeforeColEditEventHandler(dgDOS_BeforeColEdit);
                         dgDOS.BeforeColumnEdit+=new BrironexControls.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgDOS_BeforeColumnEdit);
@@ -267,7 +267,7 @@ namespace ReportDesigner
                 // only a new report may continue.
                 if (cboFormat.Text != "")
                 {
-                    cboFormatValueChange(BrironexConvert.ToInt64(((C1Combo)this.cboFormat).SelectedValue));
+                    cboFormatValueChange(BrironexConvert.ToInt64(this.cboFormat.SelectedValue));
                 }
                 else if (!IsNewReport)
                 {

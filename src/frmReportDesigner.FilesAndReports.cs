@@ -459,7 +459,7 @@ namespace ReportDesigner
                 sect = report.Sections[SectionTypeEnum.Header];
                 sect.Visible = true;
                 sect.Height = 600;
-                field = sect.Fields.Add("titleLbl", report.ReportName, 0, 0, (float)4000, 600);
+                field = sect.Fields.Add("titleLbl", report.ReportName, 0, 0, 4000, 600);
                 field.Font.Bold = true;
                 field.Font.Size = 24;
                 field.ForeColor = Color.Navy;
