@@ -739,8 +739,7 @@ namespace ReportDesigner
                     {
                         // TrimEnd removes every trailing quote, so 2"" is also read as 2 inches.
                         s = s.TrimEnd(new[] { '"' });
-                        double l = GeneralClass.BrironexConvert.ToDouble(s) * 1440.0;
-                        return l;
+                        return GeneralClass.BrironexConvert.ToDouble(s) * 1440.0;
                     }
                     
                 }
@@ -769,8 +768,7 @@ namespace ReportDesigner
                     if (s.EndsWith("\""))
                     {
                         s = s.TrimEnd(new[] { '"' });
-                        double l = GeneralClass.BrironexConvert.ToDouble(s) * 1440.0;
-                        return l;
+                        return GeneralClass.BrironexConvert.ToDouble(s) * 1440.0;
                     }
 
                 }

@@ -227,10 +227,9 @@ namespace ReportDesigner
             // names contains the text.
             dsField.Tables[0].DefaultView.RowFilter = "FieldName0 like '%" + search + "%'" + " Or FieldName1 like '%" + search + "%'" + " Or FieldName2 like '%" + search + "%'" + " Or FieldName3 like '%" + search + "%'" + " Or FieldName4 like '%" + search + "%' ";
 
-            DataTable dt = new DataTable();
             // ToTable copies only the rows that pass the filter into a new table, so ticks made
             // after a search land in that copy and not in dsField.
-            dt = dsField.Tables[0].DefaultView.ToTable();
+            DataTable dt = dsField.Tables[0].DefaultView.ToTable();
 
             ds = new BrironexDataSet();
             ds.Tables.Add(dt);

@@ -66,14 +66,12 @@ namespace ReportDesigner
                     // combo is blank, the name falls back to "Print Barcode".
                     object[] _ValueObjectSumm = new object[] { "PRBC", FormatName };
                     DataSet dsTemplate = SystemClass.GlobalConnection.GetDataSet("uspGetFormatByTranName", _ParameterNameSumm, _ValueObjectSumm);
-                    string templateFormat = "";
                     // With no stored template there is nothing to load, so the method exits before
                     // the grid is built.
                     if (dsTemplate.Tables[0].Rows.Count == 0) return;
-                    templateFormat = dsTemplate.Tables[0].Rows[0]["Format"].ToString();
+                    string templateFormat = dsTemplate.Tables[0].Rows[0]["Format"].ToString();
                     dsTemp = new DataSet();
-                    StringReader strreader = new StringReader(templateFormat);
-                    dsTemp.ReadXml(strreader);
+                    dsTemp.ReadXml(new StringReader(templateFormat));
                     // A template that fails the text-layout check is left in graphical mode, and
                     // no grid is created.
                     if (!IsValidDos(templateFormat))
@@ -199,8 +197,7 @@ namespace ReportDesigner
                         Field_Id = FieldID.Max();
                     }
                     dsDOS.Tables[0].Rows[Row]["Field_Id"] = Field_Id + 1;
-                    int Fields_i = BrironexConvert.ToInt32(dsDOS.Tables[0].Rows[dgDOS.Row]["Fields_Id"]);
-                    dsDOS.Tables[0].Rows[Row]["Fields_Id"] = Fields_i;
+                    dsDOS.Tables[0].Rows[Row]["Fields_Id"] = BrironexConvert.ToInt32(dsDOS.Tables[0].Rows[dgDOS.Row]["Fields_Id"]);
                     dsDOS.Tables[0].Rows[Row]["Top"] = dsDOS.Tables[0].Rows[dgDOS.Row]["Top"];
                     // New fields get fixed twip sizes: 270 high, 9300 wide, 180 from the left. Top
                     // is taken from the row now at the current position.
@@ -518,7 +515,7 @@ namespace ReportDesigner
             Boolean blnPrdIDCheck = false;
             foreach (DataRow dr in detail.Rows)
             {
-                DataRow[] dtTable = new DataRow[0];
+                DataRow[] dtTable;
                 // Once a row has no product id, or no key column exists, the flag stays set. From
                 // then on, every remaining row takes its values from the first product row instead
                 // of a key match.

@@ -123,19 +123,16 @@ namespace ReportDesigner
         private bool IsValidDos(string xml)
         {
             string[] objReports = null;
-            string FileType = "";
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.LoadXml(xml);
             try
             {
-                C1Report tempreport = new C1Report();
                 objReports = report.GetReportInfo(xmldoc);
                 foreach (string stemp in objReports)
                 {
                     if (stemp == type + " " + cboFormat.Text)
                     {
                         FormatType = type + " Format";
-                        FileType = stemp;
                         break;
                     }
                 }

@@ -468,19 +468,17 @@ namespace ReportDesigner
                 sect = report.Sections[SectionTypeEnum.PageHeader];
                 sect.Visible = true;
                 sect.Height = 400;
-                Rectangle rect = new Rectangle(0, 0, 1000, (int)sect.Height);
 
                 // Detail 
                 sect = report.Sections[SectionTypeEnum.Detail];
                 sect.Visible = true;
                 sect.Height = 300;
-                rect = new Rectangle(0, 0, 1000, (int)sect.Height);
 
                 // PageFooter 
                 sect = report.Sections[SectionTypeEnum.PageFooter];
                 sect.Visible = true;
                 sect.Height = 400;
-                rect = new Rectangle(0, 0, 4680, (int)sect.Height);
+                Rectangle rect = new Rectangle(0, 0, 4680, (int)sect.Height);
                 field = sect.Fields.Add("ftrLeft", "Now()", rect);
                 field.Calculated = true;
                 rect.Offset(rect.Width, 0);
@@ -497,7 +495,6 @@ namespace ReportDesigner
                 sect = report.Sections[SectionTypeEnum.Detail];
                 sect.Visible = true;
                 sect.Height = 6000;
-                Rectangle rect = new Rectangle(0, 0, 1000, (int)sect.Height);
                 if (!ReportName.StartsWith("DOS ", StringComparison.Ordinal))
                 {
                     //create Product field
@@ -624,8 +621,6 @@ namespace ReportDesigner
         private IDataObject BuildDataObject()
         {
             //determine the selected report to copy
-            report = new C1Report();
-            // The object created just above is replaced at once by the selected layout.
             report = ((ReportHolder)lstReports.SelectedItem).Report;
             if (report == null)
                 return null;

@@ -335,7 +335,6 @@ namespace ReportDesigner
                 for (int k = 0; k < dtsFName.Tables[0].Rows.Count; k++)
                 {
                     string ID = BrironexConvert.ToString(dtsFName.Tables[0].Rows[k]["TranName"]);
-                    string Naration = BrironexConvert.ToString(dtsFName.Tables[0].Rows[k]["Alias"]);
                     // The Alias column becomes the button Name and the TranName column becomes its
                     // Text. Splitbtn_DropDown and the buttons it creates rely on this mapping.
                     CreateSplitButton(dtsFName.Tables[0].Rows[k]["Alias"].ToString(), ID);

@@ -107,9 +107,7 @@ namespace ReportDesigner
 								tsmnuDatabasefields.Enabled = false;
 						}
 
-						FieldCollection coll = ReportDesigner.Report.Fields;
-
-						foreach (C1.C1Report.Field f in coll)
+						foreach (C1.C1Report.Field f in ReportDesigner.Report.Fields)
 						{
 								// Report fields with null Text get no menu entry.
 								if (f.Text != null)
@@ -171,8 +169,7 @@ namespace ReportDesigner
 										rchtxt.Text = rchtxt.Text + brackets;
 
 										//For setting position of the cursor based on the text inserted
-										string aftertxt = this.rchtxt.Text;
-										int cursorplc = aftertxt.LastIndexOf('(');
+										int cursorplc = this.rchtxt.Text.LastIndexOf('(');
 										cursorplc++;
 										rchtxt.Select(cursorplc, 0);
 
