@@ -24,7 +24,7 @@ namespace ReportDesigner
 
         string[] fieldNames;
         public string[] fields;
-        int i = 0;
+        int selectedCount = 0;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -171,9 +171,9 @@ namespace ReportDesigner
             
                  if (e.Column.DataColumn.DataField.Contains("IsFieldName"))
                  {
-                    // i is both the number of recorded ticks and the next free slot in fields, so
+                    // selectedCount is both the number of recorded ticks and the next free slot in fields, so
                     // it stops at the array's 25 slots.
-                    if (i < 25)
+                    if (selectedCount < 25)
                     {
                         // The grid shows dsField until a search binds it to the filtered copy ds.
                         // Col + 1 is the name column beside the tick box, because each
@@ -184,8 +184,8 @@ namespace ReportDesigner
                         {
                             if (k < 0)
                             {
-                                fields[i] = row[dgDataFields.Col + 1].ToString();
-                                i++;
+                                fields[selectedCount] = row[dgDataFields.Col + 1].ToString();
+                                selectedCount++;
                             }
                         }
                         else if (k >= 0)
@@ -193,8 +193,8 @@ namespace ReportDesigner
                             // An untick takes the name out and closes the gap, so the picks
                             // stay in the first slots.
                             Array.Copy(fields, k + 1, fields, k, fields.Length - k - 1);
-                            i--;
-                            fields[i] = null;
+                            selectedCount--;
+                            fields[selectedCount] = null;
                         }
                     }
 

@@ -324,11 +324,11 @@ namespace ReportDesigner
             savetemp(fileName);
         }
 
-        private void savetemp(string filename1)
+        private void savetemp(string filename)
         {
             // Encoding.Default is the machine's ANSI code page, so the bytes written depend on
             // that setting. Indentation is two spaces per level.
-            var writer = new XmlTextWriter(filename1, Encoding.Default);
+            var writer = new XmlTextWriter(filename, Encoding.Default);
             writer.Formatting = Formatting.Indented;
             writer.Indentation = 2;
             writer.WriteStartDocument();
@@ -337,17 +337,17 @@ namespace ReportDesigner
             // lstReports. openfile reads them back by name from the same file.
             writer.WriteStartElement("Reports");
             int count = 0;
-            foreach (ReportHolder report in lstReports.Items)
+            foreach (ReportHolder holder in lstReports.Items)
             {
                 count++;
                 rbnlblReady.Text = string.Format("Saving {0} of {1}: '{2}'",
-                    count, lstReports.Items.Count, report);
+                    count, lstReports.Items.Count, holder);
             
-                report.Report.Save(writer);
+                holder.Report.Save(writer);
             }
             rbnlblReady.Text = "Ready";
             writer.WriteEndElement();
-            fileName = filename1;
+            fileName = filename;
             this.Cursor = Cursors.Default;
             // The writer is closed before the recent list is updated, so the file is complete on
             // disk before its name is recorded.
@@ -685,17 +685,17 @@ namespace ReportDesigner
         {
             if (DiscardChangesOK())
             {
-                var openfile = new System.Windows.Forms.OpenFileDialog();
-                openfile.FileName = "*.xml";
-                openfile.Title = "Open Report Definition File";
+                var opendlg = new System.Windows.Forms.OpenFileDialog();
+                opendlg.FileName = "*.xml";
+                opendlg.Title = "Open Report Definition File";
                 // Cancelling the file dialog leaves the preview open and the current definition
                 // untouched.
-                if (openfile.ShowDialog() != DialogResult.OK)
+                if (opendlg.ShowDialog() != DialogResult.OK)
                     return;
                 // The current definition is cleared, as New does, before the chosen file is loaded;
                 // the changes were already saved or dropped above.
                 DoNew();
-                this.openfile(openfile.FileName);
+                this.openfile(opendlg.FileName);
                 closeflag = 1;
                 
             }

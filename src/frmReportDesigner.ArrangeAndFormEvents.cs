@@ -334,7 +334,7 @@ namespace ReportDesigner
             string name = ((RibbonButton)sender).Text;
             // The button's Name carries the layout XML that is written to the temp file and then
             // opened as a report definition.
-            string str = ((RibbonButton)sender).Name;
+            string format = ((RibbonButton)sender).Name;
             // The temp folder is created on demand under the executable directory, so the write
             // below has somewhere to go.
             if (Directory.Exists(SystemClass.General.gblstrExecutableDir + "\\BRIRONEXTemp") == false)
@@ -352,7 +352,7 @@ namespace ReportDesigner
                 // anything is written.
                 FormatID = (long)((RibbonButton)sender).Tag;
                 DoNew();
-                File.WriteAllText(file, str, System.Text.Encoding.UTF8);
+                File.WriteAllText(file, format, System.Text.Encoding.UTF8);
                 OpenFile(file);
                 IsDBFormat = true;
                 // A freshly opened database format starts clean. It is flagged as database-backed,
@@ -772,16 +772,16 @@ namespace ReportDesigner
                 // A multi-field drop applies only to these four kinds. Each non-null entry in
                 // filds becomes its own field, with its own undo state.
                 if (filds != null && (filds.Length > 0 &&
-                                        (flag == "datafield" ||
-                                         flag == "checkbox" ||
-                                         flag == "barcode" || flag == "rtf")))
+                                        (fieldType == "datafield" ||
+                                         fieldType == "checkbox" ||
+                                         fieldType == "barcode" || fieldType == "rtf")))
                 {
 
-                    foreach (string bando in filds)
+                    foreach (string dataFieldName in filds)
                     {
-                        if (bando != null)
+                        if (dataFieldName != null)
                         {
-                            btnName = bando;
+                            btnName = dataFieldName;
                             //Starting an undoable operation - save undo state now
                             ReportDesigner.CreateFieldInfo = "FieldInfo";
                             ReportDesigner.UndoStack.SaveState();
@@ -817,25 +817,25 @@ namespace ReportDesigner
 
                             Rectangle size = new Rectangle(0, 0, 1000, (int)field.Height);
 
-                            if (flag == "datafield")
+                            if (fieldType == "datafield")
                             {
                                 // The list entry's text becomes a calculated expression, so the
                                 // field prints the data value rather than the name.
                                 field.Text = btnName;
                                 field.Calculated = true;
                             }
-                            else if (flag == "checkbox")
+                            else if (fieldType == "checkbox")
                             {
                                 // Checkbox fields show the list entry's text next to a Square1
                                 // box.
                                 field.CheckBox = CheckBoxEnum.Square1;
                                 field.Text = btnName;
                             }
-                            else if (flag == "barcode")
+                            else if (fieldType == "barcode")
                             {
                                 field.BarCode = BarCodeEnum.Code128B;
                             }
-                            else if (flag == "rtf")
+                            else if (fieldType == "rtf")
                             {
                                 field.RTF = true;
                             }
@@ -863,7 +863,7 @@ namespace ReportDesigner
                     string fieldName = string.Format("Field{0}", fcount);
                     string fieldText = fieldName;
 
-                    // Single fields use the drawn bounds as they are. The flag below then decides
+                    // Single fields use the drawn bounds as they are. fieldType below then decides
                     // what kind of field it becomes.
                     Field field = e.Section.Fields.Add(fieldName, fieldText, e.FieldBounds);
 
@@ -871,12 +871,12 @@ namespace ReportDesigner
 
 
 
-                    if (flag == "Unbound")
+                    if (fieldType == "Unbound")
                     {
                         field.Picture = pictureFileName;
                         field.Calculated = false;
                     }
-                    else if (flag == "subreport")
+                    else if (fieldType == "subreport")
                     {
                         // The subreport is loaded by name from fileName before it is attached to
                         // the field.
@@ -886,14 +886,14 @@ namespace ReportDesigner
                         field.Subreport = report;
                     }
                     //date printed
-                    else if (flag == "Date Printed")
+                    else if (fieldType == "Date Printed")
                     {
                         // Date Printed is an expression evaluated when the report renders, so it
                         // shows the print date.
                         field.Calculated = true;
                         field.Text = "Format(Now,\"Medium Date\")";
                     }
-                    else if (flag == "Date Created")
+                    else if (fieldType == "Date Created")
                     {
                         field.Calculated = false;
                         // Date Created stores today's date as fixed text at design time, shown as
@@ -902,12 +902,12 @@ namespace ReportDesigner
                         field.Format = "Date";
                     }
                     //time
-                    else if (flag == "Time Printed")
+                    else if (fieldType == "Time Printed")
                     {
                         field.Calculated = true;
                         field.Text = "Format(Now,\"Medium Time\")";
                     }
-                    else if (flag == "Time Created")
+                    else if (fieldType == "Time Created")
                     {
                         field.Calculated = false;
                         // Like Date Created, this captures the design-time clock as text instead
@@ -915,26 +915,26 @@ namespace ReportDesigner
                         field.Text = DateTime.Now.ToShortTimeString();
                     }
                     //report name
-                    else if (flag == "Report Name")
+                    else if (fieldType == "Report Name")
                     {
                         field.Calculated = true;
                         field.Text = "Report.ReportName";
                     }
 
                     //page number
-                    else if (flag == "Page No")
+                    else if (fieldType == "Page No")
                     {
                         field.Calculated = true;
                         field.Text = "Page";
                     }
                     //page count
-                    else if (flag == "Page Count")
+                    else if (fieldType == "Page Count")
                     {
                         field.Calculated = true;
                         field.Text = "Pages";
                     }
                     //page n of m
-                    else if (flag == "Page n of m")
+                    else if (fieldType == "Page n of m")
                     {
                         field.Calculated = true;
                         // The expression concatenates the page number and page count, for example
@@ -942,13 +942,13 @@ namespace ReportDesigner
                         field.Text = "\"Page \" & [Page] & \" of \" & [Pages]";
                     }
                     //Scriptexpreeditor
-                    else if (flag == "vbscrpteditor")
+                    else if (fieldType == "vbscrpteditor")
                     {
                         field.Calculated = true;
                         field.Text = scriptTxt;
                     }
                     //Page Break
-                    else if (flag == "pagebreak")
+                    else if (fieldType == "pagebreak")
                     {
                         // The field holds a single space and forces a new page after itself when
                         // rendered.
@@ -957,7 +957,7 @@ namespace ReportDesigner
                         field.Text = " ";
                     }
                     //Line
-                    else if (flag == "Line")
+                    else if (fieldType == "Line")
                     {
                         // A single-space text with a solid border and a downward slant draws as a
                         // diagonal line.
@@ -967,14 +967,14 @@ namespace ReportDesigner
                         field.LineSlant = LineSlantEnum.Down;
                     }
 
-                    else if (flag == "rect")
+                    else if (fieldType == "rect")
                     {
                         // A single-space text with a solid border draws as an empty box.
                         field.Calculated = true;
                         field.Text = " ";
                         field.BorderStyle = BorderStyleEnum.Solid;
                     }
-                    else if (flag == "lable") field.Text = fieldName;
+                    else if (fieldType == "lable") field.Text = fieldName;
                     FillList();
                     ReportDesigner.SelectedFields = new Field[] { field };
                     saveUpdate = true;

@@ -390,19 +390,19 @@ namespace ReportDesigner
                         if (dr.Length != 0)
                         {
                             int Report_Id = BrironexConvert.ToInt32(dr[0]["Report_Id"]);
-                            DataRow[] drSections = dsTemp.Tables["Layout"].Select("Report_Id=" + Report_Id);
-                            if (drSections.Length != 0)
+                            DataRow[] drLayout = dsTemp.Tables["Layout"].Select("Report_Id=" + Report_Id);
+                            if (drLayout.Length != 0)
                             {
                                 string width = rtxtWidth.Text;
                                 if (width.EndsWith("\""))
                                 {
                                     width = width.TrimEnd('"');
-                                    drSections[0]["Width"] = BrironexConvert.ToDouble(width) * 1440;
-                                    rtxtWidth.Text = drSections[0]["Width"].ToString();
+                                    drLayout[0]["Width"] = BrironexConvert.ToDouble(width) * 1440;
+                                    rtxtWidth.Text = drLayout[0]["Width"].ToString();
                                 }
                                 else
                                 {
-                                    drSections[0]["Width"] = BrironexConvert.ToDouble(width);
+                                    drLayout[0]["Width"] = BrironexConvert.ToDouble(width);
                                 }
                             }
 

@@ -103,7 +103,7 @@ namespace ReportDesigner
             // Stores the script text and switches the field creation mode to the script editor.
             // The same text is handed back to the caller unchanged.
             scriptTxt = txt;
-            flag = "vbscrpteditor";
+            fieldType = "vbscrpteditor";
             return scriptTxt;
         }
 
@@ -464,10 +464,10 @@ namespace ReportDesigner
 
             // save the layouts as they are in the designer; the file being edited and its
             // unsaved state stay as they were
-            string str = fileName;
+            string currentFileName = fileName;
             bool changed = saveUpdate;
             SaveTemp(savedlg.FileName);
-            fileName = str;
+            fileName = currentFileName;
             saveUpdate = changed;
             rbnlblReady.Text = "Ready";        
         }
@@ -818,9 +818,9 @@ namespace ReportDesigner
         #region ribbonGroupTools
         private void rbnbtnLine_Click(object sender, EventArgs e)
         {
-            // The flag tells the field creation handler what kind of field to place next.
+            // fieldType tells the field creation handler what kind of field to place next.
             // CreateFieldInfo puts the designer into field creation mode for the next click.
-            flag = "Line";
+            fieldType = "Line";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
         }
 
@@ -844,7 +844,7 @@ namespace ReportDesigner
             opendlg.Filter = "All Images Files|*.bmp;*.dib";
             if (opendlg.ShowDialog() != DialogResult.OK) return;
             pictureFileName = opendlg.FileName;
-            flag = "Unbound";
+            fieldType = "Unbound";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Unbound
             saveUpdate = true;
         }
@@ -855,7 +855,7 @@ namespace ReportDesigner
 
         private void rbnbtnTimeprinted_Click(object sender, EventArgs e)
         {
-            flag = "Time Printed";
+            fieldType = "Time Printed";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
             saveUpdate = true;
         }
@@ -863,43 +863,43 @@ namespace ReportDesigner
         private void rbnbtnDateprinted_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "Date Printed";
+            fieldType = "Date Printed";
         }
 
         private void rbnbtnReportname_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "Report Name";
+            fieldType = "Report Name";
         }
 
         private void rbnbtnPagenofm_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "Page n of m";
+            fieldType = "Page n of m";
         }
 
         private void rbnbtnPagecount_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "Page Count";
+            fieldType = "Page Count";
         }
 
         private void rbnbtnPagenumber_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "Page No";
+            fieldType = "Page No";
         }
 
         private void rbnbtnTimecreated_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "Time Created";
+            fieldType = "Time Created";
         }
 
         private void rbnbtnDatecreated_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";  //was Line
-            flag = "Date Created";
+            fieldType = "Date Created";
         }
 
         private void rbnbtnCalculated_Click(object sender, EventArgs e)
@@ -911,13 +911,13 @@ namespace ReportDesigner
         private void rbnbtnRectangle_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo"; //was Line
-            flag = "rect";
+            fieldType = "rect";
         }
 
         private void rbnbtnLabel_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "lable";
+            fieldType = "lable";
         }
 
         private void rbndatafieldMainmnubtn_Click(object sender, EventArgs e)
@@ -981,13 +981,13 @@ namespace ReportDesigner
         private void rbnsubreportmnubtn_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "subreport";
+            fieldType = "subreport";
             btnName = ((C1.Win.C1Ribbon.RibbonButton)sender).Text;
         }
 
         private void rbnbtnPagebreak_Click(object sender, EventArgs e)
         {
-            flag = "pagebreak";
+            fieldType = "pagebreak";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
         }
         #endregion

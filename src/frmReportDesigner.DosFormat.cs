@@ -367,12 +367,12 @@ namespace ReportDesigner
                         if (lsTop.Count > 0)
                             Top = lsTop.Max();
 
-                        List<int> lsFields_Id = (from DataRow row in dsTemp.Tables["Field"].AsEnumerable() select BrironexConvert.ToInt32(row["Field_Id"])).ToList();
-                        lsFields_Id.Sort();
-                        int Fields_Id1 = 0;
+                        List<int> lsField_Id = (from DataRow row in dsTemp.Tables["Field"].AsEnumerable() select BrironexConvert.ToInt32(row["Field_Id"])).ToList();
+                        lsField_Id.Sort();
+                        int Field_Id = 0;
 
-                        if (lsFields_Id.Count > 0)
-                            Fields_Id1 = lsFields_Id.Max();
+                        if (lsField_Id.Count > 0)
+                            Field_Id = lsField_Id.Max();
 
                         DataRow[] drSelDetailRow = null;
                         if (!Convert.IsDBNull(drDOS["Field_Id"]))
@@ -412,7 +412,7 @@ namespace ReportDesigner
                                     dr["Height"] = drDOS["Height"] = 270;
                                 dr["Section"] = 0;
                                 dr["Fields_Id"] = drDOS["Fields_Id"] = Fields_Id;
-                                dr["Field_Id"] = drDOS["Field_Id"] = Fields_Id1 + 1;
+                                dr["Field_Id"] = drDOS["Field_Id"] = Field_Id + 1;
 
                             }
                         }

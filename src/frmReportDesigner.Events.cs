@@ -45,8 +45,8 @@ namespace ReportDesigner
                 bool? bold = coll[0].Font.Bold;
                 bool? italic = coll[0].Font.Italic;
                 bool? underline = coll[0].Font.Underline;
-                Color? colr = coll[0].ForeColor;
-                Color? colr1 = coll[0].BackColor;
+                Color? foreColr = coll[0].ForeColor;
+                Color? backColr = coll[0].BackColor;
                 FieldAlignEnum? fa = coll[0].Align;
                 // Each property starts from the first field and is nulled as soon as any other
                 // selected field differs, so a null below means "mixed". Example: fields at 10 and
@@ -73,13 +73,13 @@ namespace ReportDesigner
                     {
                         underline = default(bool?);
                     }
-                    if (colr != coll[i].ForeColor)
+                    if (foreColr != coll[i].ForeColor)
                     {
-                        colr = default(Color?);
+                        foreColr = default(Color?);
                     }
-                    if (colr1 != coll[i].BackColor)
+                    if (backColr != coll[i].BackColor)
                     {
-                        colr1 = default(Color?);
+                        backColr = default(Color?);
                     }
                     if (fa != coll[i].Align)
                     {
@@ -117,13 +117,13 @@ namespace ReportDesigner
                 }
                 // A colour picker stays enabled only when every selected field shares that colour.
                 // When the colours are mixed, the picker is disabled and shows Color.Empty.
-                rbncpText.Enabled = colr.HasValue;
-                rbncpFill.Enabled = colr1.HasValue;
+                rbncpText.Enabled = foreColr.HasValue;
+                rbncpFill.Enabled = backColr.HasValue;
                 // selectFlag is 1 only while the ribbon controls are filled from the selection.
                 // The change handlers check it so that this refresh does not set saveUpdate.
                 selectFlag = 1;
-                rbncpText.Color = ((colr.HasValue) ? colr.Value : Color.Empty);
-                rbncpFill.Color = ((colr1.HasValue) ? colr1.Value : Color.Empty);
+                rbncpText.Color = ((foreColr.HasValue) ? foreColr.Value : Color.Empty);
+                rbncpFill.Color = ((backColr.HasValue) ? backColr.Value : Color.Empty);
                 rbncbofont.Text = Convert.ToString(fontName);
                 rbncboSize.Text = Convert.ToString(fontSize);
                 selectFlag = 0;
@@ -530,20 +530,20 @@ namespace ReportDesigner
         }
         private void rbnmnuRtf_DropDown(object sender, EventArgs e)
         {
-            flag = "rtf";
+            fieldType = "rtf";
             rbnmnuRtf.Items.Clear();
             CreateMenuButton(rbnmnuRtf);
         }
         private void rbnmnuDatafield_DropDown(object sender, EventArgs e)
         {
-            flag = "datafield";
+            fieldType = "datafield";
             rbnmnuDatafield.Items.Clear();
             CreateMenuButton(rbnmnuDatafield);
         }
         private void CreateMenuButton(RibbonMenu rbnMenu)
         {
             // The button names are the data groups offered by the RTF, data field, check box and
-            // barcode menus. The flag field records which of these menus opened the list.
+            // barcode menus. The fieldType field records which of these menus opened the list.
             String[] btnName = { "Transaction", "Detail", "BillingHead", "ReturnDtl", "VoucherDtl", "AdjustmentHdr", "AdvanceAdj", "TaxDtl", "PointsLedger" };
 
             int i = 0;
@@ -569,13 +569,13 @@ namespace ReportDesigner
         }
         private void rbnmnuCheckbox_DropDown(object sender, EventArgs e)
         {
-            flag = "checkbox";
+            fieldType = "checkbox";
             rbnmnuCheckbox.Items.Clear();
             CreateMenuButton(rbnmnuCheckbox);
         }
         private void rbnmnuBarcode_DropDown(object sender, EventArgs e)
         {
-            flag = "barcode";
+            fieldType = "barcode";
             rbnmnuBarcode.Items.Clear();
             CreateMenuButton(rbnmnuBarcode);
         }
@@ -657,12 +657,12 @@ namespace ReportDesigner
         private void cboReportfields_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboReportfields.SelectedItem == null) return;
-            string str = cboReportfields.SelectedItem.ToString();
+            string selName = cboReportfields.SelectedItem.ToString();
             // Section names are checked before field names, and the first match wins. If nothing
             // matches, the report name is tried last.
             foreach (C1.C1Report.Section section in ReportDesigner.Report.Sections)
             {
-                if (section.Name == str)
+                if (section.Name == selName)
                 {
                     ReportDesigner.SelectedFields = null;
                     ReportDesigner.SelectedSection = section;
@@ -672,7 +672,7 @@ namespace ReportDesigner
                 else
                 {
                     foreach (C1.C1Report.Field f in section.Fields)
-                        if (f.Name == str)
+                        if (f.Name == selName)
                         {
                             ReportDesigner.SelectedSection = section;
                             ReportDesigner.SelectedFields = new Field[] { f };
@@ -680,7 +680,7 @@ namespace ReportDesigner
                         }
                 }
             }
-            if (ReportDesigner.Report.ReportName == str)
+            if (ReportDesigner.Report.ReportName == selName)
             {
                 propertyGrid.SelectedObject = ReportProperties.Create(ReportDesigner.Report);
                 ReportDesigner.SelectedSection = null;
@@ -703,12 +703,12 @@ namespace ReportDesigner
         }
         private void Splitbtn_DropDown(object sender, EventArgs e)
         {
-            string ss = ((C1.Win.C1Ribbon.RibbonSplitButton)sender).Name;
-            string[] pContro = { "TranAlias", "FormatName" };
-            object[] pValue = { ss, "" };
+            string tranAlias = ((C1.Win.C1Ribbon.RibbonSplitButton)sender).Name;
+            string[] pName = { "TranAlias", "FormatName" };
+            object[] pValue = { tranAlias, "" };
             // The formats for this transaction are looked up by the split button's Name, passed as
             // TranAlias with an empty FormatName.
-            DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspGetFormatByTranName", pContro, pValue);
+            DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspGetFormatByTranName", pName, pValue);
             ((C1.Win.C1Ribbon.RibbonSplitButton)sender).Items.Clear();
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {

@@ -632,13 +632,13 @@ namespace ReportDesigner
         {
             return (data != null) && data.GetDataPresent(Report.Name);
         }
-        internal bool DeleteReport(C1Report report, bool IsDeleterpt)
+        internal bool DeleteReport(C1Report report, bool IsCut)
         {
             if (report == null)
                 return false;
             // Cutting passes true to skip the confirmation; a user delete asks first and stops on
             // any answer but Yes.
-            if (!IsDeleterpt)
+            if (!IsCut)
             {
                 //verify the delete
                 DialogResult res = Ask(string.Format("Are you sure you want to delete the '{0}' report?\r\nThis action cannot be undone.", report.ReportName), MessageBoxButtons.YesNo);

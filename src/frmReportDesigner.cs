@@ -56,7 +56,7 @@ namespace ReportDesigner
 
         #endregion
         #region Private Variables
-        private static string flag;
+        private static string fieldType;
         public static string scriptTxt;
         private string[] fieldNames;
         private string fileName;

@@ -94,9 +94,9 @@ namespace ReportDesigner
 						// With no database field list, the Database Fields menu is disabled.
 						if (fieldsName != null)
 						{
-								foreach (string i in fieldsName) // i = Fields
+								foreach (string fieldName in fieldsName)
 								{
-										DatabaseFields = new ToolStripMenuItem(i);
+										DatabaseFields = new ToolStripMenuItem(fieldName);
 										tsmnuDatabasefields.DropDownItems.Add(DatabaseFields);
 										DatabaseFields.Click += new EventHandler(DatabaseFields_Click);
 								}
@@ -211,13 +211,13 @@ namespace ReportDesigner
 						int lineno = this.rchtxt.GetLineFromCharIndex(index);
 						int colno = 0;
 
-						string str = this.rchtxt.Text;
+						string text = this.rchtxt.Text;
 						// The column is the count of characters between the caret and the previous
 						// '\n'. For "ab\ncd" with the caret at 5, it counts 'd' and 'c', stops at
 						// index 2, and shows "col3". Math.Min keeps i inside the text.
-						for (int i = Math.Min(index - 1, str.Length - 1); i >= 0; i--)
+						for (int i = Math.Min(index - 1, text.Length - 1); i >= 0; i--)
 						{
-								if (str[i] == '\n')
+								if (text[i] == '\n')
 								{
 										break;
 								}
