@@ -93,7 +93,7 @@ namespace BrironexControls
             {
                 if (newRow != left || CurrentCellAddress.Y == RowOf(left)) return;
                 newRow = null;
-                left.Delete();
+                left.Table.Rows.Remove(left);
             });
         }
 

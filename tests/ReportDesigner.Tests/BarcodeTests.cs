@@ -230,6 +230,25 @@ namespace ReportDesigner.Tests
         }
 
         [Fact]
+        public void DosRowInsertedAboveAnUntouchedNewRowIsSaved()
+        {
+            string name = Unique();
+            Ui.Run(() =>
+            {
+                frmReportDesigner form;
+                var grid = DosGrid(out form);
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Prefix"]; // entered, nothing typed
+                Menu(grid, "Insert Row");
+                grid.CurrentCell = grid.Rows[0].Cells["Prefix"];
+                Application.DoEvents();
+                Ui.Click(Ui.Get<object>(form, "rbtnSave"));
+                Assert.Contains("DOS Format Saved", Ui.Messages);
+                form.Dispose();
+                Assert.Equal(new[] { "Field1||Product|", "Field2|||" }, Rows(Reopened(name)));
+            }, Named(name), Ui.Button("OK"));
+        }
+
+        [Fact]
         public void DosTextIsBuiltFromPrefixVariableAndSuffix()
         {
             string name = Unique();
