@@ -171,8 +171,8 @@ namespace ReportDesigner
             
                  if (e.Column.DataColumn.DataField.Contains("IsFieldName"))
                  {
-                    // selectedCount is both the number of recorded ticks and the next free slot in fields, so
-                    // it stops at the array's 25 slots.
+                    // selectedCount is both the number of recorded ticks and the next free slot in
+                    // fields, so it stops at the array's 25 slots.
                     if (selectedCount < 25)
                     {
                         // The grid shows dsField until a search binds it to the filtered copy ds.
