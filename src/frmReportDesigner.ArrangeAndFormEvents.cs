@@ -353,7 +353,8 @@ namespace ReportDesigner
                 FormatID = (long)((RibbonButton)sender).Tag;
                 DoNew();
                 File.WriteAllText(file, format, System.Text.Encoding.UTF8);
-                OpenFile(file);
+                if (!OpenFile(file))
+                    return;
                 IsDBFormat = true;
                 // A freshly opened database format starts clean. It is flagged as database-backed,
                 // with openFlag 1, so later saves can tell where it came from.

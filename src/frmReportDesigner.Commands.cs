@@ -539,6 +539,8 @@ namespace ReportDesigner
             frmPreview frmprev = new frmPreview(this.ReportDesigner, fileName, openFlag, lstReports, lstField, rbnmnuDatafield, rbnmnuCheckbox, rbnmnuBarcode, rbnmnuRtf, rbngrpEdit, rbngrpFont, rbngrpData, rbngrpFields, rbngrpGrid, rbngrpAutoFormat, rbngrpControlalignment, rbngrpPagelayout, rbngrpPosition, rbngrpTools, rbngrpSize, rbnbtnCopy, rbnbtnPaste, rbnbtnDel, rbnbtnUndo, rbnbtnRedo, fieldNames, cboReportfields, rbnbtnCut, rbntbtnShowgrid, rbnbtnTablerow, rbntbtnPortrait, rbntbtnLandscape, cCutReport, cCopyReport, cDeleteReport, cPasteReport, cMoveReportUp, cMoveReportDown);
             rbnlblReady.Text = string.Format("Rendering {0}...", this.ReportDesigner.Report.ReportName);
             frmprev.ShowDialog();
+            // A file the preview saved, opened or closed is no longer a stored format's copy.
+            if (frmprev.fileName != fileName) IsDBFormat = false;
             fileName = frmprev.fileName;
             openFlag = frmprev.openFlag;
             frmprev.Dispose();

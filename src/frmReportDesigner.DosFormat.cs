@@ -75,7 +75,8 @@ namespace ReportDesigner
                 DoNew();
                 string filePath = SystemClass.General.gblstrExecutableDir + @"\SWILTemp\" + cboFormat.SelectedItem + ".xml";
                 File.WriteAllText(filePath, Format, Encoding.UTF8);
-                OpenFile(filePath);
+                if (!OpenFile(filePath))
+                    return;
                 IsDBFormat = true;
                 saveUpdate = false;
                 openFlag = 1;

@@ -282,7 +282,8 @@ namespace ReportDesigner
                     return;
                 openFlag = 1;
                 fileName = savedlg.FileName;
-
+                // The chosen file is the user's, no longer a stored format's temporary copy.
+                IsDBFormat = false;
             }
             // Save to current file name
             SaveTemp(fileName);

@@ -89,7 +89,10 @@ namespace ReportDesigner.Tests
                 Func<string, string[]> saved = n => { var x = new System.Xml.XmlDocument(); x.LoadXml(stored(n)); return new C1Report().GetReportInfo(x); };
                 Assert.Equal(new[] { "Nouveau Café" }, saved(name));
                 Assert.Equal(new[] { "New Report", "Nouveau Café" }, saved(other));
-            }, Ui.File(path), Ui.Button("Yes"), Ui.Button("Cancel"));
+                Click(form, "rbnbtnSaveas");
+                Click(form, "rbnbtnClose");
+                Assert.True(File.Exists(FileIn("stored copy")));  // the file chosen in Save As stays
+            }, Ui.File(path), Ui.Button("Yes"), Ui.Button("Cancel"), Ui.File(FileIn("stored copy")));
         }
 
         [Fact]
