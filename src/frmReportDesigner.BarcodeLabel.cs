@@ -197,7 +197,8 @@ namespace ReportDesigner
                         Field_Id = FieldID.Max();
                     }
                     dsDOS.Tables[0].Rows[Row]["Field_Id"] = Field_Id + 1;
-                    dsDOS.Tables[0].Rows[Row]["Fields_Id"] = BrironexConvert.ToInt32(dsDOS.Tables[0].Rows[dgDOS.Row]["Fields_Id"]);
+                    // The new field belongs to the DOS layout the grid shows.
+                    dsDOS.Tables[0].Rows[Row]["Fields_Id"] = Fields_Id;
                     dsDOS.Tables[0].Rows[Row]["Top"] = dsDOS.Tables[0].Rows[dgDOS.Row]["Top"];
                     // New fields get fixed twip sizes: 270 high, 9300 wide, 180 from the left. Top
                     // is taken from the row now at the current position.
@@ -218,11 +219,11 @@ namespace ReportDesigner
                     dr["Section"] = 0;
                     dsTemp.Tables["Field"].Rows.Add(dr);
                     dsTemp.AcceptChanges();
-                    // Reflows tops from the current row downward: each row sits 50 twips below the
+                    // Reflows tops from the inserted row downward: each row sits 50 twips below the
                     // bottom of the row above. For example, a top of 100 with a height of 270
                     // gives the next row a top of 420. Row 0 is never moved, because it has no
                     // predecessor.
-                    for (int j = Math.Max(dgDOS.Row, 1); j < dsDOS.Tables[0].Rows.Count; j++)
+                    for (int j = Math.Max(Row, 1); j < dsDOS.Tables[0].Rows.Count; j++)
                     {
                         dsDOS.Tables[0].Rows[j]["Top"] = BrironexConvert.ToDouble(dsDOS.Tables[0].Rows[j - 1]["Top"]) + BrironexConvert.ToDouble(dsDOS.Tables[0].Rows[j - 1]["Height"]) + 50;
                     }

@@ -244,7 +244,10 @@ namespace ReportDesigner.Tests
                 Ui.Click(Ui.Get<object>(form, "rbtnSave"));
                 Assert.Contains("DOS Format Saved", Ui.Messages);
                 form.Dispose();
-                Assert.Equal(new[] { "Field1||Product|", "Field2|||" }, Rows(Reopened(name)));
+                grid = Reopened(name);
+                Assert.Equal(new[] { "Field1||Product|", "Field2|||" }, Rows(grid));
+                var win = ((ReportHolder)Ui.Get<ListBox>(grid.FindForm(), "lstReports").Items[0]).Report;
+                Assert.Equal(new[] { "fldProduct", "Field1", "fldMRP" }, FieldNames(win));  // the inserted row is in DOS only
             }, Named(name), Ui.Button("OK"));
         }
 
