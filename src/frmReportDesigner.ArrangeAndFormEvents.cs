@@ -291,6 +291,7 @@ namespace ReportDesigner
 
             //Save Undo State
             ReportDesigner.UndoStack.SaveState();
+            rbnbtnUndo.Enabled = true;
 
             //Get the last selected field used as the model for
             //styles to be applied to all the other selected fields

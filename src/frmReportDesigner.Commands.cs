@@ -563,6 +563,7 @@ namespace ReportDesigner
             // The state is saved to the undo stack before fonts change, so one Undo reverts the
             // whole group toggle.
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             // Each field's bold setting is flipped on its own. In a mixed selection, some fields
             // become bold and others stop being bold.
             foreach (Field k in f) k.Font.Bold = !(k.Font.Bold);
@@ -575,6 +576,7 @@ namespace ReportDesigner
         {
             Field[] f = this.ReportDesigner.SelectedFields;
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             try
             {
                 // Failures while toggling italic are ignored. Fields already handled keep their
@@ -594,6 +596,7 @@ namespace ReportDesigner
         {
             Field[] f = this.ReportDesigner.SelectedFields;
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             foreach (Field k in f) k.Font.Underline = !(k.Font.Underline);
             this.ReportDesigner.Refresh();
             propertyGrid.Refresh();
@@ -662,6 +665,7 @@ namespace ReportDesigner
             // only one of them looks pressed. This button is pressed only when at least one field
             // is selected.
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             Field[] f = this.ReportDesigner.SelectedFields;
             rbntbtnAlignTextcenter.Pressed = false;
             rbntbtnAlignTextright.Pressed = false;
@@ -679,6 +683,7 @@ namespace ReportDesigner
         private void rbntbtnAlignTextright_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             rbntbtnAlignTextcenter.Pressed = false;
             rbntbtnAlignTextleft.Pressed = false;
             rbntbtnAlignTextjustify.Pressed = false;
@@ -696,6 +701,7 @@ namespace ReportDesigner
         private void rbntbtnAlignTextcenter_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             rbntbtnAlignTextleft.Pressed = false;
             rbntbtnAlignTextright.Pressed = false;
             rbntbtnAlignTextjustify.Pressed = false;
@@ -713,6 +719,7 @@ namespace ReportDesigner
         private void rbntbtnAlignTextjustify_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             rbntbtnAlignTextcenter.Pressed = false;
             rbntbtnAlignTextright.Pressed = false;
             rbntbtnAlignTextleft.Pressed = false;
@@ -730,6 +737,7 @@ namespace ReportDesigner
         private void rbntbtnIncrease_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             Field[] f = this.ReportDesigner.SelectedFields;
             foreach (Field k in f)
             {
@@ -749,6 +757,7 @@ namespace ReportDesigner
         private void rbntbtnDecrease_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.UndoStack.SaveState();
+            this.rbnbtnUndo.Enabled = true;
             Field[] f = this.ReportDesigner.SelectedFields;
             foreach (Field k in f)
             {

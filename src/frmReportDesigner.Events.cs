@@ -375,6 +375,7 @@ namespace ReportDesigner
                 {
                     Field[] coll = ReportDesigner.SelectedFields;
                     this.ReportDesigner.UndoStack.SaveState();
+                    this.rbnbtnUndo.Enabled = true;
                     foreach (Field fld in coll)
                         fld.ForeColor = rbncpText.Color;
                 }
@@ -419,6 +420,7 @@ namespace ReportDesigner
                     if (rbncpFill.Color != Color.Empty)
                     {
                         ReportDesigner.UndoStack.SaveState();
+                        rbnbtnUndo.Enabled = true;
                         foreach (Field fld in flds)
                             fld.BackColor = rbncpFill.Color;
                     }
@@ -469,6 +471,7 @@ namespace ReportDesigner
                         if (ff.Name == font)
                         {
                             ReportDesigner.UndoStack.SaveState();
+                            rbnbtnUndo.Enabled = true;
                             foreach (Field fld in flds)
                                 fld.Font.Name = font;
                             saveUpdate = true;

@@ -92,6 +92,9 @@ public class FieldTests
         var title = F(d, "titleLbl");
         ClickOn(d, title);
         Assert.Equal(new object[] { "Arial", "24", true }, new object[] { Txt(form, "rbncbofont"), Txt(form, "rbncboSize"), Pressed(form, "rbntbtnBold") });
+        foreach (var key in new[] { Keys.B, Keys.Z }) Ui.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | key));  // Ctrl+Z takes Ctrl+B back
+        title = F(d, "titleLbl");
+        Assert.True(title.Font.Bold);
         string font = FontFamily.Families.First(f => f.Name != "Arial").Name;
         frmReportDesigner.saveUpdate = false;
         Type(form, "rbncbofont", font);
