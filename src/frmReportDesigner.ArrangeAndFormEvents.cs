@@ -880,10 +880,11 @@ namespace ReportDesigner
                     }
                     else if (fieldType == "subreport")
                     {
-                        // The subreport is loaded by name from fileName before it is attached to
-                        // the field.
+                        // The subreport is a copy of the layout of that name as the designer holds
+                        // it, saved or not.
                         report = new C1Report();
-                        report.Load(fileName, btnName);
+                        foreach (ReportHolder holder in lstReports.Items)
+                            if (holder.ToString() == btnName) report.ReportDefinition = holder.Report.ReportDefinition;
                         field.Calculated = false;
                         field.Subreport = report;
                     }

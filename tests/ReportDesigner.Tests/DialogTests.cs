@@ -125,6 +125,11 @@ namespace ReportDesigner.Tests
                 Assert.NotEqual(shown, d.ShowSubreportContent);
                 Click(form, "CommandLinkEditSubreport");  // opens the subreport's layout
                 Assert.Equal("New Report", d.Report.ReportName);
+                main.ReportName = "Sub C";  // renamed, not saved: its subreport is the layout held
+                ((ToolStripDropDownItem)Ui.Get<IList>(menu, "Views")[0]).ShowDropDown();
+                Ui.Click(menu.Items.Cast<RibbonItem>().Single());
+                ClickIn(d, d.Report.Sections[SectionTypeEnum.Detail]);
+                Assert.Equal("Sub C", d.SelectedFields.Single().Subreport.ReportName);
             }, Ui.Form<frmLinkSubreport>(f =>
             {
                 Ui.Get<TextBox>(f, "txtFilter").Text = "\"[CustomerID] = '\" & [ID] & \"'\"";
