@@ -199,9 +199,9 @@ namespace ReportDesigner
                     dsDOS.Tables[0].Rows[Row]["Field_Id"] = Field_Id + 1;
                     // The new field belongs to the DOS layout the grid shows.
                     dsDOS.Tables[0].Rows[Row]["Fields_Id"] = Fields_Id;
-                    dsDOS.Tables[0].Rows[Row]["Top"] = dsDOS.Tables[0].Rows[dgDOS.Row]["Top"];
+                    dsDOS.Tables[0].Rows[Row]["Top"] = BrironexConvert.ToDouble(dsDOS.Tables[0].Rows[dgDOS.Row]["Top"]);
                     // New fields get fixed twip sizes: 270 high, 9300 wide, 180 from the left. Top
-                    // is taken from the row now at the current position.
+                    // is taken from the row now at the current position, 0 while that row has none.
                     dsDOS.Tables[0].Rows[Row]["Height"] = 270;
                     dsDOS.Tables[0].Rows[Row]["Width"] = 9300;
                     dsDOS.Tables[0].Rows[Row]["Left"] = 180;
