@@ -80,6 +80,8 @@ namespace ReportDesigner
         private string[] fieldNames;
 
         internal const string AppName = "ReportDesigner";
+        /// <summary>Told of each file this form saves, so that the designer can store its format.</summary>
+        internal Action<string> Saved;
         /// <summary>
         /// This constructor builds no controls and sets no shared references. The methods in this
         /// class expect the other constructor.
@@ -360,6 +362,7 @@ namespace ReportDesigner
             // saveUpdate is the shared unsaved-changes flag. Clearing it here stops
             // DiscardChangesOK from asking again for this content.
             frmReportDesigner.saveUpdate = false;
+            if (Saved != null) Saved(filename);
         }
 
         #region recentfile

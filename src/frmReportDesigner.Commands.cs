@@ -538,7 +538,11 @@ namespace ReportDesigner
             // the title are refreshed.
             frmPreview frmprev = new frmPreview(this.ReportDesigner, fileName, openFlag, lstReports, lstField, rbnmnuDatafield, rbnmnuCheckbox, rbnmnuBarcode, rbnmnuRtf, rbngrpEdit, rbngrpFont, rbngrpData, rbngrpFields, rbngrpGrid, rbngrpAutoFormat, rbngrpControlalignment, rbngrpPagelayout, rbngrpPosition, rbngrpTools, rbngrpSize, rbnbtnCopy, rbnbtnPaste, rbnbtnDel, rbnbtnUndo, rbnbtnRedo, fieldNames, cboReportfields, rbnbtnCut, rbntbtnShowgrid, rbnbtnTablerow, rbntbtnPortrait, rbntbtnLandscape, cCutReport, cCopyReport, cDeleteReport, cPasteReport, cMoveReportUp, cMoveReportDown);
             rbnlblReady.Text = string.Format("Rendering {0}...", this.ReportDesigner.Report.ReportName);
+            // A save of a stored format's copy in the preview writes its row, as Save here does.
+            frmprev.Saved = f => { if (IsDBFormat && f == fileName) SaveDb(f); };
             frmprev.ShowDialog();
+            // The preview's New or Close leaves a stored format as New here does: its copy goes.
+            if (frmprev.fileName == "" && IsDBFormat) DoNew();
             // A file the preview saved, opened or closed is no longer a stored format's copy.
             if (frmprev.fileName != fileName) IsDBFormat = false;
             fileName = frmprev.fileName;

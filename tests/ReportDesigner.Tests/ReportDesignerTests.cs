@@ -21,7 +21,7 @@ namespace ReportDesigner.Tests
             return form;
         }
 
-        static void Click(frmReportDesigner form, string item) { Ui.Click(Ui.Get<object>(form, item)); }
+        static void Click(object owner, string item) { Ui.Click(Ui.Get<object>(owner, item)); }
 
         static string[] Names(frmReportDesigner form)
         {
@@ -89,10 +89,17 @@ namespace ReportDesigner.Tests
                 Func<string, string[]> saved = n => { var x = new System.Xml.XmlDocument(); x.LoadXml(stored(n)); return new C1Report().GetReportInfo(x); };
                 Assert.Equal(new[] { "Nouveau Café" }, saved(name));
                 Assert.Equal(new[] { "New Report", "Nouveau Café" }, saved(other));
+                Click(form, "CommandLinkNewReport");
+                Click(form, "rbnbtnPreview");       // the preview's Save writes the format's row
+                Assert.Equal(new[] { "Nouveau Café", "New Report" }, saved(name));
                 Click(form, "rbnbtnSaveas");
                 Click(form, "rbnbtnClose");
                 Assert.True(File.Exists(FileIn("stored copy")));  // the file chosen in Save As stays
-            }, Ui.File(path), Ui.Button("Yes"), Ui.Button("Cancel"), Ui.File(FileIn("stored copy")));
+            }, Ui.File(path), Ui.Button("Yes"), Ui.Button("Cancel"), Ui.Form<frmPreview>(p => p.BeginInvoke((Action)(() =>
+            {
+                Click(p, "rbnbtnSave");
+                Click(p, "rbnbtnClosepreview");
+            }))), Ui.File(FileIn("stored copy")));
         }
 
         [Fact]
