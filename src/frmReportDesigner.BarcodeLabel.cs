@@ -187,6 +187,13 @@ namespace ReportDesigner
                         i = i + 1;
                     }
                     dsDOS.Tables[0].Rows[Row]["Name"] = "Field" + i;
+                    // Below a row not saved yet, the new row is placed by Save as that row is, in
+                    // the grid's order.
+                    if (Row > 0 && Convert.IsDBNull(dsDOS.Tables[0].Rows[Row - 1]["Field_Id"]))
+                    {
+                        dsDOS.AcceptChanges();
+                        return;
+                    }
                     // Field_Id is one above the highest id in the template, or 1 when the template
                     // has no fields. It is written to both tables so they refer to the same field.
                     List<int> FieldID = dsTemp.Tables["Field"].AsEnumerable().Select(row => BrironexConvert.ToInt32(row["Field_Id"])).ToList<int>();

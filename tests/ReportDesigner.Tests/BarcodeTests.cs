@@ -248,7 +248,14 @@ namespace ReportDesigner.Tests
                 Assert.Equal(new[] { "Field1||Product|", "Field2|||" }, Rows(grid));
                 var win = ((ReportHolder)Ui.Get<ListBox>(grid.FindForm(), "lstReports").Items[0]).Report;
                 Assert.Equal(new[] { "fldProduct", "Field1", "fldMRP" }, FieldNames(win));  // the inserted row is in DOS only
-            }, Named(name), Ui.Button("OK"));
+                Type(grid, 2, "Prefix", "A");       // typed rows, then a row inserted between them
+                Type(grid, 3, "Prefix", "C");
+                Menu(grid, "Insert Row");
+                Type(grid, 3, "Prefix", "B");
+                Ui.Click(Ui.Get<object>(grid.FindForm(), "rbtnSave"));
+                grid.FindForm().Dispose();
+                Assert.Equal(new[] { "A", "B", "C" }, Rows(Reopened(name)).Skip(2).Select(r => r.Split('|')[1]));
+            }, Named(name), Ui.Button("OK"), Ui.Button("OK"));
         }
 
         [Fact]
