@@ -46,7 +46,8 @@ CREATE TABLE IF NOT EXISTS tblProdLot_Dtl (
     PKLotID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     FKProdID BIGINT NOT NULL,
     FKLocationID BIGINT NULL,
-    LotCurQty DECIMAL(18,3) NOT NULL DEFAULT 0
+    LotCurQty DECIMAL(18,3) NOT NULL DEFAULT 0,
+    Barcode VARCHAR(100) NULL
 );
 
 -- The company's own values (one row).
@@ -148,7 +149,7 @@ END //
 CREATE OR REPLACE PROCEDURE uspPrintBarcodeProductLotGet(IN MainIDs LONGTEXT, IN LocationIds VARCHAR(4000))
 BEGIN
     DECLARE ids LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(MainIDs, ''), '//PKID')), ' ', ',');
-    SELECT l.PKLotID, l.FKProdID, l.FKLocationID, l.LotCurQty
+    SELECT l.PKLotID, l.FKProdID, l.FKLocationID, l.LotCurQty, l.Barcode
     FROM tblProdLot_Dtl l
     WHERE FIND_IN_SET(l.FKProdID, ids) > 0
     ORDER BY l.PKLotID;

@@ -140,11 +140,13 @@ namespace ReportDesigner.Tests
                 var designer = Ui.Get<Designer>(form, "ReportDesigner");
                 Drop(designer, "Brand");
                 Drop(designer, "EmptyLabel");
+                Drop(designer, "Barcode");          // the lots' Barcode column
                 var fields = designer.Report.Fields.Cast<Field>().Skip(3).ToArray();
-                Assert.Equal(new[] { "Field2", "Field3" }, fields.Select(f => f.Name));
-                Assert.Equal(new[] { "Brand", "EmptyLabel" }, fields.Select(f => f.Text));
-                Assert.Equal(new[] { true, false }, fields.Select(f => f.Calculated));
-                Assert.Same(fields[1], designer.SelectedFields.Single());
+                Assert.Equal(new[] { "Field2", "Field3", "Field4" }, fields.Select(f => f.Name));
+                Assert.Equal(new[] { "Brand", "EmptyLabel", "Field4" }, fields.Select(f => f.Text));
+                Assert.Equal(new[] { true, false }, fields.Take(2).Select(f => f.Calculated));
+                Assert.Equal(BarCodeEnum.Code128B, fields[2].BarCode);
+                Assert.Same(fields[2], designer.SelectedFields.Single());
             }, Named(name));
         }
 
